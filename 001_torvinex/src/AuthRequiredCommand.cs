@@ -1,0 +1,9 @@
+/// <summary>
+/// Marker base for RPC commands that need an authenticated session.
+/// </summary>
+public abstract class AuthRequiredCommand : RpcCommand
+{
+	protected AuthRequiredCommand()
+	{
+	}
+}
