@@ -50,7 +50,9 @@ public class Analytics
 	public const string BUILDING_COMPLETE_EVENT = "BuildingComplete";
 	public const string PAY_TO_SKIP_PRODUCTION_QUEUE_EVENT = "PayToSkipProductionQueue";
 	public const string PAY_TO_SKIP_SHARED_PRODUCTION_QUEUE_EVENT = "PayToSkipSharedProductionQueue";
+	public const string PAY_TO_SKIP_BUILDING_RECHARGE = "PayToSkipBuildingRecharge";
 	public const string TRAIN_TROOPS_EVENT = "TrainTroops";
+	public const string TROOP_TRAINING = "TroopTraining";
 	public const string PURCHASE_SHOP_OPENED = "Premium.PurchaseShopOpened";
 	public const string PURCHASE_ATTEMPT = "Premium.PurchaseAttempt";
 	public const string PURCHASE_PREMIUM_COMPLETE_EVENT = "Premium.PurchaseComplete";

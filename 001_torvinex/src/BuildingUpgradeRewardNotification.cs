@@ -58,7 +58,7 @@ public class BuildingUpgradeRewardNotification : BaseRewardNotificationItem
 
             // Sets the upgrade target, then clears cached map values and finishes at once, so the
             // upgrade completes with no build time.
-            structureComponent.SetUpgradeFields(global::com.torvinex.panda.proto.UpgradeType.UPGRADE_TYPE_NORMAL, targetRefId);
+            structureComponent.SetUpgradeFields(global::com.torvinex.panda.proto.UpgradeType.UPGRADE_TYPE_NORMAL, targetRefId, 0, global::com.torvinex.panda.proto.UpgradeType.UpgradeType_Level);
 
             SoundEngine.PostEvent("upgrade_start");
 

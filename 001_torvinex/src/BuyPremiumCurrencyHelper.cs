@@ -3,7 +3,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using com.torvinex.panda.proto;
-using PandaPersistenceModel;
 
 class QueuedPurchaseValidation
 {
@@ -335,7 +334,7 @@ public class BuyPremiumCurrencyHelper
 
         if (shouldConsume)
         {
-            PurchaseUtil.GetInstance().MakeConsumePurchaseAttempt(purchaseId, transactionId);
+            PurchaseUtil.GetInstance().MakeConsumePurchaseAttempt(purchaseId, transactionId, null, null, null);
         }
 
         CleanUp(shouldCleanUp);

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Text;
 using Pathfinding.Serialization.JsonFx;
 using com.torvinex.network;
-using com.torvinex.panda.proto.messages.translators;
 using com.torvinex.panda.proto;
 using UnityEngine;
 

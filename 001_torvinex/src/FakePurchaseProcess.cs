@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using PandaPersistenceModel;
 using com.torvinex.panda.proto;
 
 public class FakePurchaseProcess : PurchaseProcess

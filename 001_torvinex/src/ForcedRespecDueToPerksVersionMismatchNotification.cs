@@ -1,4 +1,3 @@
-using torvinex.logger;
 using com.torvinex.panda.proto;
 
 /// <summary>

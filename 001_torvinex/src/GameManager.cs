@@ -6,7 +6,6 @@ using com.torvinex.panda.proto;
 using ProtoBuf;
 using System.Linq;
 using System.Runtime.InteropServices;
-using com.torvinex.global;
 using System.IO;
 using System;
 
@@ -571,7 +570,7 @@ public class GameManager
     private void OnNotificationsManagerOnFeeds(NotificationsTO to)
 	{
 		if (profile != null)
-			 FeedCollection.AddLiveFeed(to, isHistoric:false);
+			 FeedCollection.AddLiveFeed(to);
 	}
 	
 	/// <summary>

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using P31.ThreadSafe;
-using PandaPersistenceModel;
 using com.torvinex.panda.proto;
 
 public class GameRunner : MonoBehaviour

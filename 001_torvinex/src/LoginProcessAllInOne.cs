@@ -124,8 +124,7 @@ public class LoginProcessAllInOne : LoginProcessBase
 		foreach (LoginConflict conflict2 in conflictsToValidate)
 		{
 			validatedEachConflict = null;
-			// Facebook conflicts pass the clide in the second id slot, all others in the first.
-			new GetProfileCommand((!(conflict2.type == LoginBy.FACEBOOK)) ? conflict2.clide : null, (!(conflict2.type == LoginBy.FACEBOOK)) ? null : conflict2.clide, true, false, null, true)
+			new GetProfileCommand(conflict2.clide)
 			{
 				onSuccess = delegate(BaseResp response)
 				{

@@ -2,8 +2,8 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using com.adjust.sdk;
-using Assets.Scripts.Utils;
 using com.torvinex.panda.proto;
+using com.torvinex.network.proto;
 using ProtoBuf.Meta;
 using UnityEngine;
 

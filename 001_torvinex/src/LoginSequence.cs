@@ -6,7 +6,6 @@ using System.Text;
 using UnityEngine;
 
 using com.torvinex.logging;
-using com.torvinex.analytics;
 using com.torvinex.panda.proto;
 using com.torvinex.network.proto;
 

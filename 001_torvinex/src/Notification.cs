@@ -235,6 +235,11 @@ public abstract partial class Notification
         return params1;
     }
 
+    virtual protected DateTime getEventTime()
+    {
+        return ServerTime.GetInstance().GetCurrentTime();
+    }
+
     virtual protected TimeSpan getEventOffset()
     {
         return getEventTime() - ServerTime.GetInstance().GetCurrentTime();

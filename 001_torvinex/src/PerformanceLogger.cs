@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Text;
 
 using com.torvinex.logging;
-using com.torvinex.analytics;
 
 public struct PerformanceMetric
 {

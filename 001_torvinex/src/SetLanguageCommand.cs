@@ -1,5 +1,4 @@
 using com.torvinex.panda.proto;
-using com.torvinex.rest;
 using com.torvinex.network;
 using System.IO;
 using UnityEngine;

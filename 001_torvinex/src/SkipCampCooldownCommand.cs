@@ -50,12 +50,12 @@ public class SkipCampCooldownCommand : AuditChangeCommand
         if (cost != null && entity != null)
         {
             Dictionary<string, object> analyticsParams = new Dictionary<string, object>();
-            analyticsParams.Add(Analytics.PURCHASE_CATEGORY, Analytics.PAY_TO_SKIP_PRODUCTION_QUEUE);
-            analyticsParams.Add(Analytics.COST, cost.amount);
-            analyticsParams.Add(Analytics.CURRENCY, cost.resource);
+            analyticsParams.Add(Analytics.PURCHASE_CATEGORY_PARAM, Analytics.PAY_TO_SKIP_PRODUCTION_QUEUE_EVENT);
+            analyticsParams.Add(Analytics.COST_PARAM, cost.amount);
+            analyticsParams.Add(Analytics.CURRENCY_PARAM, cost.resource);
             // The item id is the building's template id, while the audit itself carries the
             // building's instance id.
-            analyticsParams.Add(Analytics.ITEM_ID, entity.template.id);
+            analyticsParams.Add(Analytics.ITEM_ID_PARAM, entity.template.id);
             
             Analytics.TrackEvent(Analytics.PAY_TO_SKIP_BUILDING_RECHARGE, analyticsParams);
         }

@@ -49,19 +49,19 @@ public class SkipConversionCommand : AuditChangeCommand
         var costToSkip = building.GetCostToSkip();
         if (costToSkip != null) 
         {
-            analyticsParams.Add(Analytics.COST, costToSkip.amount);
-            analyticsParams.Add(Analytics.CURRENCY, costToSkip.resource);
+            analyticsParams.Add(Analytics.COST_PARAM, costToSkip.amount);
+            analyticsParams.Add(Analytics.CURRENCY_PARAM, costToSkip.resource);
         }
 
-        analyticsParams.Add(Analytics.PURCHASE_CATEGORY, Analytics.PAY_TO_SKIP_PRODUCTION_QUEUE);
+        analyticsParams.Add(Analytics.PURCHASE_CATEGORY_PARAM, Analytics.PAY_TO_SKIP_PRODUCTION_QUEUE_EVENT);
         
         var claimAmount = building.GetClaimAmount();
         if (claimAmount != null) 
         {
-            analyticsParams.Add(Analytics.QUANTITY, claimAmount.amount);
-            analyticsParams.Add(Analytics.ITEM_ID, claimAmount.resource);
+            analyticsParams.Add(Analytics.QUANTITY_PARAM, claimAmount.amount);
+            analyticsParams.Add(Analytics.ITEM_ID_PARAM, claimAmount.resource);
         }
 
-        Analytics.TrackEvent(Analytics.PAY_TO_SKIP_PRODUCTION_QUEUE, analyticsParams);
+        Analytics.TrackEvent(Analytics.PAY_TO_SKIP_PRODUCTION_QUEUE_EVENT, analyticsParams);
     }
 }

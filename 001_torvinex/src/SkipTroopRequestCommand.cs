@@ -30,13 +30,13 @@ public class SkipTroopRequestCommand : AuditChangeCommand
         baseAuditChange.type = AuditChangeType.AC_SKIP_TROOP_REQUEST;
         baseAuditChange.skipTroopRequest = troopRequestAuditChange;
         
-        string analyticsEvent = Analytics.PAY_TO_SKIP_PRODUCTION_QUEUE;
+        string analyticsEvent = Analytics.PAY_TO_SKIP_PRODUCTION_QUEUE_EVENT;
         Dictionary<string, object> analyticsParams = new Dictionary<string, object>();
-        analyticsParams.Add(Analytics.ITEM_ID, "AlliancePortal");
-        analyticsParams.Add(Analytics.CURRENCY, "premium");
-        analyticsParams.Add(Analytics.COST, cost.amount);
-        analyticsParams.Add(Analytics.QUANTITY, 1);
-        analyticsParams.Add(Analytics.PURCHASE_CATEGORY, Analytics.PAY_TO_SKIP_PRODUCTION_QUEUE);
+        analyticsParams.Add(Analytics.ITEM_ID_PARAM, "AlliancePortal");
+        analyticsParams.Add(Analytics.CURRENCY_PARAM, "premium");
+        analyticsParams.Add(Analytics.COST_PARAM, cost.amount);
+        analyticsParams.Add(Analytics.QUANTITY_PARAM, 1);
+        analyticsParams.Add(Analytics.PURCHASE_CATEGORY_PARAM, Analytics.PAY_TO_SKIP_PRODUCTION_QUEUE_EVENT);
         Analytics.TrackEvent(analyticsEvent, analyticsParams);
     }
 }

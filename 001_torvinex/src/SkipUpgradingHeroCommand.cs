@@ -55,10 +55,10 @@ public class SkipUpgradingHeroCommand : AuditChangeCommand
 		if (cost != null && hero != null)
 		{
 			Dictionary<string, object> analyticsParams = new Dictionary<string, object>();
-			analyticsParams.Add(Analytics.PURCHASE_CATEGORY, Analytics.PAY_TO_SKIP_PRODUCTION_QUEUE);
-			analyticsParams.Add(Analytics.COST, cost.amount);
-			analyticsParams.Add(Analytics.CURRENCY, cost.resource);
-			analyticsParams.Add(Analytics.ITEM_ID, hero.GetHeroId());
+			analyticsParams.Add(Analytics.PURCHASE_CATEGORY_PARAM, Analytics.PAY_TO_SKIP_PRODUCTION_QUEUE_EVENT);
+			analyticsParams.Add(Analytics.COST_PARAM, cost.amount);
+			analyticsParams.Add(Analytics.CURRENCY_PARAM, cost.resource);
+			analyticsParams.Add(Analytics.ITEM_ID_PARAM, hero.GetHeroId());
 			Analytics.TrackEvent("Hero.SkipUpgrade", analyticsParams);
 		}
 	}

@@ -40,19 +40,19 @@ public class StartConversionCommand : AuditChangeCommand
 		var costToConvert = building.GetCostToStartConverting();
 		if (costToConvert != null)
 		{
-			analyticsParams.Add(Analytics.COST, costToConvert.amount);
-			analyticsParams.Add(Analytics.CURRENCY, costToConvert.resource);
+			analyticsParams.Add(Analytics.COST_PARAM, costToConvert.amount);
+			analyticsParams.Add(Analytics.CURRENCY_PARAM, costToConvert.resource);
 		}
 
-		analyticsParams.Add(Analytics.PURCHASE_CATEGORY, Analytics.CONVERT);
+		analyticsParams.Add(Analytics.PURCHASE_CATEGORY_PARAM, Analytics.PURCHASE_CATEGORY_CONVERT);
 		
 		var claimAmount = building.GetClaimAmount();
 		if (claimAmount != null)
 		{
-			analyticsParams.Add(Analytics.QUANTITY, claimAmount.amount);
-			analyticsParams.Add(Analytics.ITEM_ID, claimAmount.resource);
+			analyticsParams.Add(Analytics.QUANTITY_PARAM, claimAmount.amount);
+			analyticsParams.Add(Analytics.ITEM_ID_PARAM, claimAmount.resource);
 		}
 		
-		Analytics.TrackEvent(Analytics.CONVERT_STARTED, analyticsParams);
+		Analytics.TrackEvent(Analytics.START_CONVERSION, analyticsParams);
 	}
 }

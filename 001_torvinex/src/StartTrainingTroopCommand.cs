@@ -27,14 +27,14 @@ public class StartTrainingTroopCommand : AuditChangeCommand
         // Balances are read after spending, so analytics report what is left over.
         int liquidCount = profile.GetResource(ResourceTypes.Liquid);
         int solidCount = profile.GetResource(ResourceTypes.Solid);
-        string analyticsEvent = Analytics.TRAIN_TROOPS;
+        string analyticsEvent = Analytics.TRAIN_TROOPS_EVENT;
         Dictionary<string, object> analyticsParams = new Dictionary<string, object>();
-        analyticsParams.Add(Analytics.ITEM_ID, template.id);
+        analyticsParams.Add(Analytics.ITEM_ID_PARAM, template.id);
         // The currency is the lowercase enum name of the resource.
-        analyticsParams.Add(Analytics.CURRENCY, template.purchaseCost.resource.ToString().ToLower());
-        analyticsParams.Add(Analytics.COST, template.purchaseCost.amount);
-        analyticsParams.Add(Analytics.QUANTITY, 1);
-        analyticsParams.Add(Analytics.PURCHASE_CATEGORY, Analytics.TROOP_TRAINING);
+        analyticsParams.Add(Analytics.CURRENCY_PARAM, template.purchaseCost.resource.ToString().ToLower());
+        analyticsParams.Add(Analytics.COST_PARAM, template.purchaseCost.amount);
+        analyticsParams.Add(Analytics.QUANTITY_PARAM, 1);
+        analyticsParams.Add(Analytics.PURCHASE_CATEGORY_PARAM, Analytics.TROOP_TRAINING);
         analyticsParams.Add("ige_essence_balance", liquidCount);
         analyticsParams.Add("ige_jade_balance", solidCount);
         Analytics.TrackEvent(analyticsEvent, analyticsParams);

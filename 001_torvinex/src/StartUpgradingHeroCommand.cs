@@ -45,10 +45,10 @@ public class StartUpgradingHeroCommand : AuditChangeCommand
         {
             Dictionary<string, object> analyticsParams = new Dictionary<string, object>();
             // Analytics use the hero id, unlike the audit.
-            analyticsParams.Add(Analytics.PURCHASE_CATEGORY, Analytics.UPGRADE_HERO);
-            analyticsParams.Add(Analytics.COST, cost.amount);
-            analyticsParams.Add(Analytics.CURRENCY, cost.resource);
-            analyticsParams.Add(Analytics.ITEM_ID, hero.GetHeroId());
+            analyticsParams.Add(Analytics.PURCHASE_CATEGORY_PARAM, Analytics.START_HERO_UPGRADE_EVENT);
+            analyticsParams.Add(Analytics.COST_PARAM, cost.amount);
+            analyticsParams.Add(Analytics.CURRENCY_PARAM, cost.resource);
+            analyticsParams.Add(Analytics.ITEM_ID_PARAM, hero.GetHeroId());
             Analytics.TrackEvent("Hero.Upgrade", analyticsParams);
         }
     }

@@ -59,14 +59,14 @@ public class StartUpgradingTroopCommand : AuditChangeCommand
                 var costTroop = troopTemplateNext.upgradeCost;
                 profile.SpendResource(costTroop);
 
-                var analyticsEventForTroopUpgradeStarted = Analytics.UPGRADE_TROOP;
+                var analyticsEventForTroopUpgradeStarted = Analytics.UPGRADE_TROOP_EVENT;
                 var analyticsTroopParams = new Dictionary<string, object> 
                 {
-                    { Analytics.ITEM_ID,  troopTemplate.id },
-                    { Analytics.CURRENCY, costTroop.resource.ToString().ToLower() },
-                    { Analytics.COST, costTroop.amount },
-                    { Analytics.QUANTITY, 1 },
-                    { Analytics.PURCHASE_CATEGORY, Analytics.UPGRADE_TROOP },
+                    { Analytics.ITEM_ID_PARAM,  troopTemplate.id },
+                    { Analytics.CURRENCY_PARAM, costTroop.resource.ToString().ToLower() },
+                    { Analytics.COST_PARAM, costTroop.amount },
+                    { Analytics.QUANTITY_PARAM, 1 },
+                    { Analytics.PURCHASE_CATEGORY_PARAM, Analytics.UPGRADE_TROOP_EVENT },
                     { "ige_essence_balance", liquidCount },
                     { "ige_jade_balance", solidCount },
                 };
@@ -81,14 +81,14 @@ public class StartUpgradingTroopCommand : AuditChangeCommand
                 var costVar = new Cost(variationNext.upgradePrice, resource);
                 profile.SpendResource(costVar);
 
-                var analyticsEventForTroopVariationUpgradeStarted = Analytics.UPGRADE_TROOP_VARIATION;
+                var analyticsEventForTroopVariationUpgradeStarted = Analytics.UPGRADE_TROOP_VARIATION_EVENT;
                 var analyticsTroopVariationParams = new Dictionary<string, object>
                 {
-                    { Analytics.ITEM_ID, variationNext.id },
-                    { Analytics.CURRENCY, costVar.resource.ToString().ToLower() },
-                    { Analytics.COST, costVar.amount },
-                    { Analytics.QUANTITY, 1 },
-                    { Analytics.PURCHASE_CATEGORY, Analytics.UPGRADE_TROOP_VARIATION },
+                    { Analytics.ITEM_ID_PARAM, variationNext.id },
+                    { Analytics.CURRENCY_PARAM, costVar.resource.ToString().ToLower() },
+                    { Analytics.COST_PARAM, costVar.amount },
+                    { Analytics.QUANTITY_PARAM, 1 },
+                    { Analytics.PURCHASE_CATEGORY_PARAM, Analytics.UPGRADE_TROOP_VARIATION_EVENT },
                     { "ige_essence_balance", liquidCount },
                     { "ige_jade_balance", solidCount },
                 };

@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 using com.torvinex.panda.proto;
-using com.torvinex.panda.sdk;
 
 /// <summary>
 /// Panel for one starter pack offer; Show picks the prefab and fills it, and every purchase step is

@@ -26,10 +26,10 @@ public class SwitchBuildingVariantCommand : AuditChangeCommand
         baseAuditChange.switchBuildingVariant = audit;
         
         // The event name is a string literal here, whereas the troop switch uses
-        // Analytics.SWITCH_TROOP_VARIATION.
+        // Analytics.SWITCH_TROOP_VARIATION_EVENT.
         var analytics_event = "SwitchTroopVariation";
         var analytics_params = new Dictionary<string, object>();
-        analytics_params.Add(Analytics.ITEM_ID, audit.buildingId);
+        analytics_params.Add(Analytics.ITEM_ID_PARAM, audit.buildingId);
         analytics_params.Add("variation_param", audit.variantId);
         Analytics.TrackEvent(analytics_event, analytics_params);
         

@@ -28,9 +28,9 @@ public class SwitchTroopVariantCommand : AuditChangeCommand
         baseAuditChange.type = AuditChangeType.AC_SWITCH_TROOP_VARIANT;
         baseAuditChange.switchTroopVariant = audit;
         
-        var analytics_event = Analytics.SWITCH_TROOP_VARIATION;
+        var analytics_event = Analytics.SWITCH_TROOP_VARIATION_EVENT;
         var analytics_params = new Dictionary<string, object>();
-        analytics_params.Add(Analytics.ITEM_ID, variantIdToChangeTo);
+        analytics_params.Add(Analytics.ITEM_ID_PARAM, variantIdToChangeTo);
         Analytics.TrackEvent(analytics_event, analytics_params);
         
         // The local switch happens last, after the change is recorded.

@@ -4,7 +4,6 @@ using System.Net;
 using System.Net.Sockets;
 using com.torvinex.network.proto;
 using com.torvinex.panda.proto;
-using com.torvinex.utils;
 using com.torvinex.network;
 using UnityEngine;
 

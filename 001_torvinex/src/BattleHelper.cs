@@ -1,0 +1,49 @@
+using System;
+using com.torvinex.panda.proto;
+
+/// <summary>
+/// Starting battles against other players.
+/// </summary>
+public class BattleHelper
+{
+	/// <summary>
+	/// Asks the server for an opponent (for territoryNodeId when given) and starts the battle
+	/// against the first one offered. onNoOpponent runs when none is offered, onError when the
+	/// request fails; onStarted runs once the battle is being entered.
+	/// </summary>
+	public static void StartFindBattle(UserProfile profile, string territoryNodeId, string collectionId,
+		Action onStarted, Action onNoOpponent, Action<BaseResp> onError)
+	{
+		PlayersToAttack command = new PlayersToAttack(territoryNodeId);
+		command.onSuccess = delegate (BaseResp response)
+		{
+			RespPlayersToAttack resp = response.respPlayersToAttack;
+			if (resp == null || resp.otherPlayers.Count == 0 || resp.otherPlayers[0].playerState == null)
+			{
+				Logger.InfoCh("battle", "No opponent found");
+				if (onNoOpponent != null)
+				{
+					onNoOpponent();
+				}
+				return;
+			}
+			StartBattleData data = new StartBattleData(resp.otherPlayers[0], profile.CreateTO());
+			data.territoryNodeId = territoryNodeId;
+			data.collectionId = collectionId;
+			GameManager.instance.startBattle(data);
+			if (onStarted != null)
+			{
+				onStarted();
+			}
+		};
+		command.onError = delegate (BaseResp response)
+		{
+			Logger.WarnCh("battle", "Finding an opponent failed");
+			if (onError != null)
+			{
+				onError(response);
+			}
+		};
+		command.execute();
+	}
+}

@@ -1,0 +1,30 @@
+using UnityEngine;
+
+/// <summary>
+/// One row of the prize popup: a resource prize (its amount and icon) or a named reward.
+/// </summary>
+public class ClanTournamentPrizeItem : MonoBehaviour
+{
+	public CurrencyLabelSymbol CostLabel;
+	public UILabel RewardLabel;
+
+	public void SetCost(Cost cost)
+	{
+		UIUtils.SetActiveIfExists(RewardLabel, false);
+		if (CostLabel != null)
+		{
+			CostLabel.gameObject.SetActive(true);
+			CostLabel.SetCost(cost);
+		}
+	}
+
+	public void SetRewardText(string text)
+	{
+		UIUtils.SetActiveIfExists(CostLabel, false);
+		if (RewardLabel != null)
+		{
+			RewardLabel.gameObject.SetActive(true);
+			RewardLabel.text = text;
+		}
+	}
+}

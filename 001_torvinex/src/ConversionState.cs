@@ -1,0 +1,6 @@
+public enum ConversionState
+{
+	notConverting,
+	conversionInProgress,
+	readyToCollect
+}

@@ -1,0 +1,80 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Asks the player to confirm spending premium currency; the confirm button shows the cost.
+/// </summary>
+public class DiamondConfirmDialog : GameUiPanel
+{
+	private const string PrefabPath = "UI/DiamondConfirmDialog";
+
+	public UILabel TextLabel;
+	public CurrencyButtonSymbol ConfirmButton;
+	public SimpleButtonSymbol CancelButton;
+
+	private Action onConfirm;
+	private bool closed;
+
+	public int Cost { get; private set; }
+
+	public static void ShowDiamondDialogForBuildingSkip(int cost, Action onConfirm, string text)
+	{
+		GameUiPanel panel = RootUI.AddPanelToTopOfRoot(PrefabPath);
+		if (panel == null)
+		{
+			return;
+		}
+		DiamondConfirmDialog dialog = panel.GetComponent<DiamondConfirmDialog>();
+		dialog.Populate(cost, onConfirm, text);
+	}
+
+	private void Populate(int cost, Action onConfirm, string text)
+	{
+		Cost = cost;
+		this.onConfirm = onConfirm;
+		if (TextLabel != null)
+		{
+			TextLabel.text = text;
+		}
+		if (ConfirmButton != null)
+		{
+			ConfirmButton.SetCost(new Cost(cost, ResourceTypes.Premium));
+			ConfirmButton.SetText(Lang.GetString("Confirm"));
+			ConfirmButton.OnClick += ConfirmClicked;
+		}
+		if (CancelButton != null)
+		{
+			CancelButton.SetText("Cancel");
+			CancelButton.OnClick += CancelClicked;
+		}
+	}
+
+	public void ConfirmClicked()
+	{
+		if (Close() && onConfirm != null)
+		{
+			onConfirm();
+		}
+	}
+
+	public void CancelClicked()
+	{
+		Close();
+	}
+
+	public void AndroidBackClicked()
+	{
+		Close();
+	}
+
+	private bool Close()
+	{
+		if (closed)
+		{
+			return false;
+		}
+		closed = true;
+		Destroy(gameObject);
+		return true;
+	}
+}

@@ -1,0 +1,4 @@
+/// <summary>
+/// Whether an inactivity action may fire now.
+/// </summary>
+public delegate bool InactivityCondition();

@@ -1,0 +1,69 @@
+using System;
+using com.torvinex.panda.proto;
+using UnityEngine;
+
+/// <summary>
+/// A clan's row in the clan, conquest or contest leaderboard: rank, name, flag and score; the
+/// player's own clan is highlighted. Clicking it opens the clan's details; onClose (closing the
+/// leaderboard) runs when those details close.
+/// </summary>
+public class LeaderboardClanItemContainer : MonoBehaviour
+{
+	public UILabel RankLabel;
+	public UILabel NameLabel;
+	public UILabel ScoreLabel;
+	public ClanFlagSymbol Flag;
+	public GameObject SelfHighlight;
+	public SimpleButtonSymbol DetailsButton;
+
+	private ClanLeaderboardTO clanTO;
+	private Action onClose;
+	private bool wired;
+
+	public ContestHelper Contest { get; private set; }
+
+	public bool Conquest { get; private set; }
+
+	public void SetClan(ClanLeaderboardTO clan, int rank, bool self, Action onClose, ContestHelper contest, bool conquest = false)
+	{
+		clanTO = clan;
+		this.onClose = onClose;
+		Contest = contest;
+		Conquest = conquest;
+		SetLabel(RankLabel, rank.ToString());
+		SetLabel(NameLabel, clan.name);
+		SetLabel(ScoreLabel, StringUtils.AddCommasToNumber(clan.score));
+		if (Flag != null && clan.clanSettings != null && clan.clanSettings.flagSetting != null)
+		{
+			Flag.SetFlag(clan.clanSettings.flagSetting.flag, clan.clanSettings.flagSetting.flagIcon);
+		}
+		UIUtils.SetActiveIfExists(SelfHighlight, self);
+		if (!wired && DetailsButton != null)
+		{
+			DetailsButton.OnClick += ShowDetails;
+			wired = true;
+		}
+	}
+
+	public void ShowDetails()
+	{
+		if (clanTO == null)
+		{
+			return;
+		}
+		Clan clan = ClanHandler.GetInstance().FindOrCreateClan(clanTO.id, clanTO.name);
+		ClanDetails details = ClanDetails.AddToRootUIWithClan(clan, ClanJoinType.Search);
+		if (details != null)
+		{
+			details.onClosed = onClose;
+		}
+	}
+
+	private static void SetLabel(UILabel label, string text)
+	{
+		if (label != null)
+		{
+			label.text = text ?? string.Empty;
+		}
+	}
+}

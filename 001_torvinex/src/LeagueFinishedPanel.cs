@@ -1,0 +1,75 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// The results of a finished league: the player's position, score and reward.
+/// </summary>
+public class LeagueFinishedPanel : GameUiPanel
+{
+	private const string PrefabPath = "UI/LeagueFinishedPanel";
+
+	public UILabel PositionLabel;
+	public UILabel ScoreLabel;
+	public UILabel RewardLabel;
+	public SimpleButtonSymbol OkButton;
+
+	private bool closed;
+
+	public FeedLeagueEnded League { get; private set; }
+
+	public static void AddToRootUI(FeedLeagueEnded league)
+	{
+		if (league == null)
+		{
+			return;
+		}
+		GameUiPanel panel = RootUI.AddPanelToTopOfRoot(PrefabPath);
+		if (panel == null)
+		{
+			return;
+		}
+		panel.GetComponent<LeagueFinishedPanel>().Populate(league);
+	}
+
+	private void Populate(FeedLeagueEnded league)
+	{
+		League = league;
+		Dictionary<string, string> values = new Dictionary<string, string>
+		{
+			{ "position", league.GetPosition().ToString() },
+			{ "score", StringUtils.AddCommasToNumber(league.GetScore()) },
+			{ "reward", league.GetRewardId() ?? string.Empty }
+		};
+		if (PositionLabel != null)
+		{
+			PositionLabel.text = Lang.GetString("LeagueFinishedPosition", values);
+		}
+		if (ScoreLabel != null)
+		{
+			ScoreLabel.text = Lang.GetString("LeagueFinishedScore", values);
+		}
+		if (RewardLabel != null)
+		{
+			RewardLabel.text = string.IsNullOrEmpty(league.GetRewardId()) ? string.Empty : Lang.GetString("LeagueFinishedReward", values);
+		}
+		if (OkButton != null)
+		{
+			OkButton.SetText("DialogOKButton");
+			OkButton.OnClick += Close;
+		}
+	}
+
+	public void AndroidBackClicked()
+	{
+		Close();
+	}
+
+	public void Close()
+	{
+		if (!closed)
+		{
+			closed = true;
+			Destroy(gameObject);
+		}
+	}
+}

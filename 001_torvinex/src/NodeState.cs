@@ -1,0 +1,7 @@
+public enum NodeState
+{
+	Unrevealed,
+	Locked,
+	Available,
+	Completed
+}

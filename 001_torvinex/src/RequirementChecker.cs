@@ -1,0 +1,173 @@
+using System.Collections.Generic;
+using com.torvinex.panda.proto;
+
+/// <summary>
+/// The requirement checks of the game's operations. Each gives a RequirementResult whose reason is
+/// null when the operation may go ahead. Debug switches can turn the checks off.
+/// </summary>
+public static class RequirementChecker
+{
+	private static bool debugDisabled;
+
+	/// <summary>
+	/// With troop requirements off, every troop type counts as available.
+	/// </summary>
+	public static bool DebugTroopRequirementsDisabled { get; private set; }
+
+	public static void ToggleDebugDisable(bool disable)
+	{
+		debugDisabled = disable;
+		Logger.InfoCh("debug", "Requirement checks " + (disable ? "off" : "on"));
+	}
+
+	public static void ToggleDebugTroopDisable(bool disable)
+	{
+		DebugTroopRequirementsDisabled = disable;
+		Logger.InfoCh("debug", "Troop requirements " + (disable ? "off" : "on"));
+	}
+
+	private static RequirementResult Result(RequirementFailedReason reason)
+	{
+		return new RequirementResult(debugDisabled ? null : reason);
+	}
+
+	/// <summary>
+	/// Fails with the reason that fits the resource: premium, gas (buyable when onyx is visible)
+	/// or a stored resource that premium can buy.
+	/// </summary>
+	public static RequirementResult CanPayCost(UserProfile profile, Cost cost)
+	{
+		if (cost == null || profile.CanAfford(cost))
+		{
+			return Result(null);
+		}
+		switch (cost.resource)
+		{
+			case ResourceTypes.Premium:
+				return Result(new CantAffordPremiumCostReason(cost, profile));
+			case ResourceTypes.Gas:
+				if (GameManager.instance.gameConfig.FeatureEnabled(FeatureFlags.VisibleOnyx))
+				{
+					return Result(new CantAffordPurchaseableGasCostReason(cost, profile));
+				}
+				return Result(new CantAffordGasCostReason(cost, profile));
+			default:
+				return Result(new CantAffordCostReason(cost, profile, false, PurchaseAnalyticContext.None, null));
+		}
+	}
+
+	/// <summary>
+	/// A building needs its unlock token, a count below the cap for the command center's level,
+	/// the honour it asks for, a free carpenter unless it needs none, and its price.
+	/// </summary>
+	public static RequirementResult CanBuyBuilding(UserProfile profile, BuildingTemplate template)
+	{
+		if (!string.IsNullOrEmpty(template.unlockTokenRequired) && !profile.HasRewardToken(template.unlockTokenRequired))
+		{
+			return Result(new NoUnlockTokenReason(template.unlockTokenRequired));
+		}
+
+		int count = profile.FindEntitiesCountOfType(template.type);
+		BuildingCap cap = GameManager.instance.gameConfig.FindBuildingCap(template.type);
+		if (cap != null && count >= CapAtLevel(cap, profile.GetCommandCenterLevel()))
+		{
+			int requiredLevel = LowestLevelAllowing(cap, count + 1);
+			if (requiredLevel <= 0)
+			{
+				return Result(new AbsoluteMaxReason(template));
+			}
+			return Result(new MaxLimitOfBuildingTypeReachedReason(profile, template, count, requiredLevel));
+		}
+
+		if (template.honourRequiredToBuy > profile.honour)
+		{
+			return Result(new NotEnoughHonourReason(template, template.honourRequiredToBuy, profile));
+		}
+
+		if (template.bto.doesntNeedCarpenter == 0 && template.buildSec > 0 && CountBusyCarpenters(profile) >= profile.GetNumCarpenterSlots())
+		{
+			return Result(new NoFreeCarpenterReason());
+		}
+
+		return CanPayCost(profile, template.purchaseCost);
+	}
+
+	/// <summary>
+	/// The cap for a command center level: the entry for the highest level not above it (0 below
+	/// every entry).
+	/// </summary>
+	private static int CapAtLevel(BuildingCap cap, int level)
+	{
+		int best = -1;
+		int value = 0;
+		foreach (BuildingLevelCap levelCap in cap.caps)
+		{
+			if (levelCap.level <= level && levelCap.level > best)
+			{
+				best = levelCap.level;
+				value = levelCap.cap;
+			}
+		}
+		return value;
+	}
+
+	/// <summary>
+	/// The lowest command center level allowing count buildings, or 0 when none does.
+	/// </summary>
+	private static int LowestLevelAllowing(BuildingCap cap, int count)
+	{
+		int lowest = 0;
+		foreach (BuildingLevelCap levelCap in cap.caps)
+		{
+			if (levelCap.cap >= count && (lowest == 0 || levelCap.level < lowest))
+			{
+				lowest = levelCap.level;
+			}
+		}
+		return lowest;
+	}
+
+	private static int CountBusyCarpenters(UserProfile profile)
+	{
+		int busy = 0;
+		if (profile.world == null || profile.world.tilemap == null)
+		{
+			return 0;
+		}
+		foreach (TileEntity entity in profile.world.tilemap.getAllEntitiesByOwnerType(OwnerType.Owner_Defence))
+		{
+			StructureTileEntityComponent structure = entity.FindComponentType<StructureTileEntityComponent>();
+			BuildingTemplate building = entity.template as BuildingTemplate;
+			if (structure != null && structure.isBeingConstructed && building != null && building.bto.doesntNeedCarpenter == 0)
+			{
+				busy++;
+			}
+		}
+		return busy;
+	}
+
+	public static RequirementResult CanPayToSkipUpgrade(UserProfile profile, StructureTileEntityComponent structure)
+	{
+		return CanPayCost(profile, new Cost(structure.GetCostToSkipUpgrade(), ResourceTypes.Premium));
+	}
+
+	public static RequirementResult CanRefillTrap(UserProfile profile, TileEntity trap)
+	{
+		return CanPayCost(profile, trap.GetCostToRefillTrap());
+	}
+
+	public static RequirementResult CanInteractWithFacebook()
+	{
+		return Result(FacebookHandler.GetInstance().IsSessionValid() ? null : new MustConnectToFacebookReason());
+	}
+
+	/// <summary>
+	/// True when the player's energy covers a territory war battle; a player who never spent any
+	/// has a full store.
+	/// </summary>
+	public static bool EnoughEnergyForTerritoryWar(UserProfile profile)
+	{
+		EnergyStateTO energy = profile.GetEnergyTo();
+		return debugDisabled || energy == null || new EnergyState(energy).HasEnoughToSpend();
+	}
+}

@@ -1,0 +1,30 @@
+/// <summary>
+/// A place in the shop to open at: the offers that buy a resource.
+/// </summary>
+public class ShopLocation
+{
+	private readonly ResourceTypes resource;
+
+	private ShopLocation(ResourceTypes resource)
+	{
+		this.resource = resource;
+	}
+
+	public ResourceTypes Resource
+	{
+		get { return resource; }
+	}
+
+	public static ShopLocation CreateForResource(ResourceTypes resource)
+	{
+		return new ShopLocation(resource);
+	}
+
+	public void Goto(ShopPanel panel)
+	{
+		if (panel != null)
+		{
+			panel.GotoResourceBuy(resource);
+		}
+	}
+}

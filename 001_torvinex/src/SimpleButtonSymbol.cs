@@ -1,0 +1,109 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// A button with a label. Disabled buttons ignore clicks; DisableUsingPressedState disables the
+/// button but draws it pressed (the look of a selected tab). AddShine puts a shine effect on it.
+/// </summary>
+public class SimpleButtonSymbol : MonoBehaviour
+{
+	public UIButton Button;
+	public UILabel Label;
+
+	public event Action OnClick;
+
+	private bool enabledState = true;
+	private GameObject shine;
+
+	public bool Enabled
+	{
+		get { return enabledState; }
+	}
+
+	/// <summary>
+	/// Sets the label; with localize the text is taken as a Lang key, falling back to the raw text.
+	/// </summary>
+	public void SetText(string text, bool localize = true)
+	{
+		if (Label == null)
+		{
+			return;
+		}
+		string result = text;
+		if (localize && !string.IsNullOrEmpty(text))
+		{
+			string localized = Lang.GetString(text);
+			if (localized != null)
+			{
+				result = localized;
+			}
+		}
+		Label.text = result;
+	}
+
+	public void SetEnabled(bool enabled)
+	{
+		enabledState = enabled;
+		if (Button != null)
+		{
+			Button.isEnabled = enabled;
+		}
+		UIImageButtonWithDisable image = GetImageButton();
+		if (image != null)
+		{
+			image.isEnabled = enabled;
+		}
+	}
+
+	public void DisableUsingPressedState()
+	{
+		enabledState = false;
+		if (Button != null)
+		{
+			Button.isEnabled = false;
+		}
+		UIImageButtonWithDisable image = GetImageButton();
+		if (image != null)
+		{
+			image.ShowPressed();
+		}
+	}
+
+	/// <summary>
+	/// Runs the click handlers, unless the button is disabled.
+	/// </summary>
+	public void Click()
+	{
+		if (enabledState && OnClick != null)
+		{
+			OnClick();
+		}
+	}
+
+	public void AddShine()
+	{
+		if (shine != null)
+		{
+			return;
+		}
+		GameObject prefab = Resources.Load("UI/ButtonShine") as GameObject;
+		if (prefab != null)
+		{
+			shine = NGUITools.AddChild(gameObject, prefab);
+		}
+	}
+
+	public void StopShine()
+	{
+		if (shine != null)
+		{
+			Destroy(shine);
+			shine = null;
+		}
+	}
+
+	private UIImageButtonWithDisable GetImageButton()
+	{
+		return Button != null ? Button.GetComponent<UIImageButtonWithDisable>() : null;
+	}
+}

@@ -1,0 +1,39 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// The list of villages to choose from: one button per option, laid out in OptionsGrid.
+/// </summary>
+public class VillageSelectionPanel : MonoBehaviour
+{
+	private const string OptionPrefab = "UI/VillageSelectionOption";
+
+	public UIGrid OptionsGrid;
+
+	private readonly List<SimpleButtonSymbol> options = new List<SimpleButtonSymbol>();
+
+	public List<SimpleButtonSymbol> Options
+	{
+		get { return options; }
+	}
+
+	public SimpleButtonSymbol AddOption(string text, Action onChosen)
+	{
+		GameObject parent = OptionsGrid != null ? OptionsGrid.gameObject : gameObject;
+		GameObject go = NGUITools.AddChild(parent, Resources.Load(OptionPrefab) as GameObject);
+		SimpleButtonSymbol button = go.GetComponent<SimpleButtonSymbol>();
+		if (button == null)
+		{
+			button = go.AddComponent<SimpleButtonSymbol>();
+		}
+		button.SetText(text, false);
+		button.OnClick += onChosen;
+		options.Add(button);
+		if (OptionsGrid != null)
+		{
+			OptionsGrid.Reposition();
+		}
+		return button;
+	}
+}

@@ -1,0 +1,13 @@
+using System;
+
+namespace com.torvinex.network
+{
+	public interface ConnectionInfo
+	{
+		DateTime LastSendTime { get; }
+
+		DateTime LastReceiveTime { get; }
+
+		NetworkState State { get; }
+	}
+}

@@ -1,0 +1,12 @@
+namespace com.torvinex.network
+{
+	public enum NetworkCallStatus
+	{
+		none,
+		queued,
+		sent,
+		answered,
+		failed,
+		cancelled
+	}
+}

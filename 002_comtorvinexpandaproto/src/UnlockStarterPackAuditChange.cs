@@ -1,0 +1,12 @@
+namespace com.torvinex.panda.proto
+{
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"UnlockStarterPackAuditChange")]
+	public class UnlockStarterPackAuditChange : global::ProtoBuf.IExtensible
+	{
+		public UnlockStarterPackAuditChange() {}
+
+		private global::ProtoBuf.IExtension extensionObject;
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return global::ProtoBuf.Extensible.GetExtensionObject(ref this.extensionObject, createIfMissing); }
+	}
+}

@@ -1,0 +1,12 @@
+namespace com.torvinex.panda.proto
+{
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"ValidateEndOfTournamentAuditChange")]
+	public class ValidateEndOfTournamentAuditChange : global::ProtoBuf.IExtensible
+	{
+		public ValidateEndOfTournamentAuditChange() {}
+
+		private global::ProtoBuf.IExtension extensionObject;
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return global::ProtoBuf.Extensible.GetExtensionObject(ref this.extensionObject, createIfMissing); }
+	}
+}

@@ -1,0 +1,698 @@
+// Stand-in for the game server: what it holds (accounts by login key, clans, the bundled game config,
+// the starting village and PvE node villages of serverData.json) and the answer to each request type
+// the client sends.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using com.torvinex.network;
+using com.torvinex.network.proto;
+using com.torvinex.panda.proto;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+public class GameServerState
+{
+	private const int MAX_CLAN_MEMBERS = 50;
+
+	private readonly object sync = new object();
+	// Accounts by login key ("cinta:...", "device:...", "googleplay:...", ...).
+	private readonly Dictionary<string, ServerAccount> byKey = new Dictionary<string, ServerAccount>();
+	private readonly Dictionary<string, ServerAccount> byClide = new Dictionary<string, ServerAccount>();
+	private readonly Dictionary<string, ServerAccount> byTicket = new Dictionary<string, ServerAccount>();
+	private readonly Dictionary<string, ClanTO> clans = new Dictionary<string, ClanTO>();
+	private readonly string rawGameConfig;
+	private readonly string startingVillageJson;
+	private readonly List<VillageTO> nodeVillages;
+	private readonly string localeDirectory;
+	private int nextId;
+
+	// Every request received, in order (for tests and inspection).
+	public readonly List<BaseReq> Received = new List<BaseReq>();
+
+	/// <summary>
+	/// Reads Resources/config/gameConfig.json and serverData.json from baseDirectory.
+	/// </summary>
+	public GameServerState(string baseDirectory)
+	{
+		string configPath = Path.Combine(baseDirectory, "Resources", "config", "gameConfig.json");
+		if (File.Exists(configPath))
+		{
+			GameConfigTo config = JsonConvert.DeserializeObject<GameConfigTo>(File.ReadAllText(configPath));
+			MemoryStream stream = new MemoryStream();
+			ProtoBuf.Serializer.Serialize(stream, config);
+			rawGameConfig = Convert.ToBase64String(Compression.Compress(stream.ToArray()));
+		}
+		else
+		{
+			Console.Error.WriteLine("GameServer: no game config at " + configPath + "; profile sync sends none");
+		}
+		localeDirectory = Path.Combine(baseDirectory, "Resources", "config");
+		JObject data = JObject.Parse(File.ReadAllText(Path.Combine(baseDirectory, "serverData.json")));
+		startingVillageJson = data["startingVillage"].ToString();
+		nodeVillages = data["nodeVillages"].ToObject<List<VillageTO>>();
+	}
+
+	public static long Now()
+	{
+		return DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
+	}
+
+	public static BaseResp Error(string message)
+	{
+		return new BaseResp { status = ReqRepStatus.ERROR, errorMessage = message };
+	}
+
+	public ServerAccount FindByClide(string clide)
+	{
+		lock (sync)
+		{
+			ServerAccount account;
+			return clide != null && byClide.TryGetValue(clide, out account) ? account : null;
+		}
+	}
+
+	/// <summary>
+	/// Answers one request; line gets the printable summary (type, player, audit types).
+	/// </summary>
+	public BaseResp Handle(ClientServerMessageHeader header, BaseReq req, out string line)
+	{
+		lock (sync)
+		{
+			Received.Add(req);
+			ServerAccount account = null;
+			string ticket = !string.IsNullOrEmpty(req.authenticationTicket) ? req.authenticationTicket : (header != null ? header.authentication : null);
+			if (!string.IsNullOrEmpty(ticket))
+			{
+				byTicket.TryGetValue(ticket, out account);
+			}
+			BaseResp resp;
+			if (req.reqAllInOneLogin != null)
+			{
+				resp = AllInOneLogin(req.reqAllInOneLogin, out account);
+			}
+			else if (req.reqLogin != null)
+			{
+				resp = Login(req.reqLogin, out account);
+			}
+			else if (req.reqGetIdentity != null)
+			{
+				ServerAccount found = FindByKey(req.reqGetIdentity.type, req.reqGetIdentity.key);
+				resp = found == null ? NotFound("no account for " + req.reqGetIdentity.type + " " + req.reqGetIdentity.key)
+					: new BaseResp { status = ReqRepStatus.OK, respGetIdentity = new RespGetIdentity { uid = new IdentityTO { clide = found.clide } } };
+			}
+			else if (req.reqValidateReceipt != null)
+			{
+				// Nothing is ever paid on this server.
+				resp = Error("receipt refused: unpaid");
+				resp.respValidateReceipt = new RespValidateReceipt { retry = false };
+			}
+			else if (account == null)
+			{
+				resp = Error("not signed in");
+			}
+			else
+			{
+				resp = HandleSignedIn(account, req);
+			}
+			resp.type = req.type;
+			if (resp.status == ReqRepStatus.OK && resp.notifications == null)
+			{
+				resp.notifications = new NotificationsTO();
+			}
+			line = req.type + " clide=" + (account != null ? account.clide : "-");
+			if (req.reqAuditChange != null)
+			{
+				line += " audits=[" + string.Join(",", req.reqAuditChange.auditChanges.Select(a => a.type.ToString())) + "]";
+			}
+			if (resp.status != ReqRepStatus.OK)
+			{
+				line += " (" + resp.errorMessage + ")";
+			}
+			return resp;
+		}
+	}
+
+	private BaseResp HandleSignedIn(ServerAccount account, BaseReq req)
+	{
+		BaseResp ok = new BaseResp { status = ReqRepStatus.OK };
+		if (req.reqSyncProfile != null)
+		{
+			RespSyncProfile sync = new RespSyncProfile();
+			sync.playerState = account.state;
+			sync.serverTime = Now();
+			sync.historicNotifications = new NotificationsTO();
+			if (rawGameConfig != null)
+			{
+				sync.gameContent = new GameContentTO { rawGameConfig = rawGameConfig };
+			}
+			if (!string.IsNullOrEmpty(req.reqSyncProfile.localeKey))
+			{
+				account.Profile.localeKey = req.reqSyncProfile.localeKey;
+				// The locale goes along when the client's copy is not the current one.
+				LocaleTO locale = LoadLocale(req.reqSyncProfile.localeKey);
+				if (locale != null && locale.version != req.reqSyncProfile.localeVersion)
+				{
+					sync.locale = locale;
+				}
+			}
+			account.Profile.lastLoginTime = sync.serverTime;
+			ok.respSyncProfile = sync;
+			return ok;
+		}
+		if (req.reqAuditChange != null)
+		{
+			foreach (BaseAuditChange change in req.reqAuditChange.auditChanges)
+			{
+				ApplyAudit(account, change);
+			}
+			ok.respAuditChange = new RespAuditChange();
+			return ok;
+		}
+		if (req.reqGetProfile != null)
+		{
+			ServerAccount other = FindByClide(req.reqGetProfile.clide);
+			if (other == null)
+			{
+				return NotFound("no player " + req.reqGetProfile.clide);
+			}
+			ok.respGetProfile = new RespGetProfile { playerState = other.state };
+			return ok;
+		}
+		if (req.reqGetNotifications != null)
+		{
+			ok.respGetNotifications = new RespGetNotifications { startTime = 0, historicNotifications = new NotificationsTO() };
+			return ok;
+		}
+		if (req.reqSetLocaleConfig != null)
+		{
+			LocaleTO locale = LoadLocale(req.reqSetLocaleConfig.localeKey);
+			if (locale == null)
+			{
+				return NotFound("no locale " + req.reqSetLocaleConfig.localeKey);
+			}
+			account.Profile.localeKey = locale.localeKey;
+			ok.respSetLocaleConfig = new RespSetLocaleConfig { localeConfig = locale };
+			return ok;
+		}
+		if (req.reqGetFriends != null)
+		{
+			RespGetFriends friends = new RespGetFriends();
+			foreach (string clide in req.reqGetFriends.clides)
+			{
+				ServerAccount friend = FindByClide(clide);
+				if (friend != null)
+				{
+					friends.friends.Add(new FriendProfileTO { clide = friend.clide, trophy = friend.Profile.trophy, level = friend.Profile.level, lastActiveNodeId = friend.Profile.lastActiveNodeId, clanName = friend.Profile.clanName });
+				}
+			}
+			ok.respGetFriends = friends;
+			return ok;
+		}
+		if (req.reqGetClidesByFacebook != null)
+		{
+			RespGetClidesByFacebook found = new RespGetClidesByFacebook();
+			foreach (string facebookId in req.reqGetClidesByFacebook.facebookIds)
+			{
+				ServerAccount friend;
+				if (byKey.TryGetValue("facebook:" + facebookId, out friend))
+				{
+					found.clides.Add(new FacebookClideTO { facebookId = facebookId, clide = friend.clide });
+				}
+			}
+			ok.respGetClidesByFacebook = found;
+			return ok;
+		}
+		if (req.reqAttachFacebook != null)
+		{
+			return Attach(account, "facebook", req.reqAttachFacebook.facebookId, ok);
+		}
+		if (req.reqAttachGooglePlay != null)
+		{
+			return Attach(account, "googleplay", req.reqAttachGooglePlay.googlePlayUserId, ok);
+		}
+		if (req.reqAttachGameCenter != null)
+		{
+			return Attach(account, "gamecenter", req.reqAttachGameCenter.gcid, ok);
+		}
+		if (req.reqAttachDeviceCintaToken != null)
+		{
+			return Attach(account, "cinta", req.reqAttachDeviceCintaToken.deviceCintaToken, ok);
+		}
+		if (req.reqPlayersToAttack != null)
+		{
+			RespPlayersToAttack rivals = new RespPlayersToAttack();
+			foreach (ServerAccount other in Others(account).OrderBy(a => Math.Abs(a.Profile.trophy - account.Profile.trophy)).Take(3))
+			{
+				rivals.otherPlayers.Add(new PlayerRivalTO { playerState = other.state });
+			}
+			ok.respPlayersToAttack = rivals;
+			return ok;
+		}
+		if (req.reqAttackPlayer != null || req.reqDebugAttackPlayer != null)
+		{
+			ServerAccount target = FindByClide(req.reqAttackPlayer != null ? req.reqAttackPlayer.clide : req.reqDebugAttackPlayer.clide);
+			if (target == null || target == account)
+			{
+				return NotFound("no player to attack");
+			}
+			bool canBeAttacked = target.Profile.shieldExpiry <= Now();
+			PlayerRivalTO rival = new PlayerRivalTO { playerState = target.state };
+			if (req.reqAttackPlayer != null)
+			{
+				ok.respAttackPlayer = new RespAttackPlayer { canBeAttacked = canBeAttacked, playerRival = rival, sheildExpiry = target.Profile.shieldExpiry };
+			}
+			else
+			{
+				ok.respDebugAttackPlayer = new RespDebugAttackPlayer { canBeAttacked = true, playerRival = rival };
+			}
+			return ok;
+		}
+		if (req.reqGetLeaderboard != null)
+		{
+			RespGetLeaderboard board = new RespGetLeaderboard();
+			board.topPlayers.AddRange(Page(byClide.Values.OrderByDescending(a => a.Profile.trophy).Select(a => a.Profile), req.reqGetLeaderboard.startIndex, req.reqGetLeaderboard.numOfPlayers));
+			ok.respGetLeaderboard = board;
+			return ok;
+		}
+		if (req.reqGetClanLeaderboard != null)
+		{
+			RespGetClanLeaderboard board = new RespGetClanLeaderboard();
+			board.topClans.AddRange(Page(ClanRanking(), req.reqGetClanLeaderboard.startIndex, req.reqGetClanLeaderboard.numOfClans));
+			ok.respGetClanLeaderboard = board;
+			return ok;
+		}
+		if (req.reqGetClan != null)
+		{
+			ClanTO clan;
+			if (req.reqGetClan.clanId == null || !clans.TryGetValue(req.reqGetClan.clanId, out clan))
+			{
+				return NotFound("no clan " + req.reqGetClan.clanId);
+			}
+			ok.respGetClan = new RespGetClan { clan = clan };
+			return ok;
+		}
+		if (req.reqCreateClan != null)
+		{
+			return CreateClan(account, req.reqCreateClan, ok);
+		}
+		if (req.reqSearchClan != null)
+		{
+			string name = req.reqSearchClan.clanname ?? string.Empty;
+			RespSearchClan search = new RespSearchClan();
+			search.clans.AddRange(clans.Values.Where(c => c.name.IndexOf(name, StringComparison.OrdinalIgnoreCase) >= 0).OrderByDescending(c => c.trophies).Take(50));
+			ok.respSearchClan = search;
+			return ok;
+		}
+		if (req.reqRecommendClan != null)
+		{
+			RespRecommendClan recommend = new RespRecommendClan();
+			recommend.clans.AddRange(clans.Values.Where(c => c.members.Count < MAX_CLAN_MEMBERS && c.id != account.Profile.clanId).OrderBy(c => Math.Abs(c.trophies - account.Profile.trophy)).Take(20));
+			ok.respRecommendClan = recommend;
+			return ok;
+		}
+		if (req.reqGetFriendClans != null)
+		{
+			RespGetFriendClans friendClans = new RespGetFriendClans();
+			foreach (IGrouping<string, ServerAccount> group in req.reqGetFriendClans.clides.Select(FindByClide).Where(a => a != null && !string.IsNullOrEmpty(a.Profile.clanId) && clans.ContainsKey(a.Profile.clanId)).GroupBy(a => a.Profile.clanId))
+			{
+				FriendClanTO friendClan = new FriendClanTO { clan = clans[group.Key] };
+				friendClan.friendClides.AddRange(group.Select(a => a.clide));
+				friendClans.clans.Add(friendClan);
+			}
+			ok.respGetFriendClans = friendClans;
+			return ok;
+		}
+		if (req.reqLeaveClan != null)
+		{
+			if (string.IsNullOrEmpty(account.Profile.clanId) || (!string.IsNullOrEmpty(req.reqLeaveClan.clanId) && req.reqLeaveClan.clanId != account.Profile.clanId))
+			{
+				return NotFound("not in clan " + req.reqLeaveClan.clanId);
+			}
+			LeaveClan(account);
+			ok.respLeaveClan = new RespLeaveClan();
+			return ok;
+		}
+		if (req.reqClearPersonalPerks != null)
+		{
+			ProfileTO profile = account.Profile;
+			profile.skillPointsAvailable += profile.skillPointsSpent;
+			profile.skillPointsSpent = 0;
+			account.state.personalPerks.Clear();
+			ok.respClearPersonalPerks = new RespClearPersonalPerks();
+			return ok;
+		}
+		if (req.reqGetNodeProgress != null)
+		{
+			RespGetNodeProgress progress = new RespGetNodeProgress();
+			progress.nodeProgress.AddRange(account.state.nodeProgress);
+			ok.respGetNodeProgress = progress;
+			return ok;
+		}
+		if (req.reqGetNodeWorld != null)
+		{
+			VillageTO village = nodeVillages.FirstOrDefault(v => v.name == req.reqGetNodeWorld.nodeName);
+			if (village == null)
+			{
+				return NotFound("no village " + req.reqGetNodeWorld.nodeName);
+			}
+			ok.respGetNodeWorld = new RespGetNodeWorld { village = village };
+			return ok;
+		}
+		if (req.reqGetNewsFeed != null)
+		{
+			ok.respGetNewsFeed = new RespGetNewsFeed { newNewsFeedExists = false };
+			return ok;
+		}
+		if (req.reqDebugDeletePlayer != null)
+		{
+			ServerAccount target = FindByClide(req.reqDebugDeletePlayer.clide);
+			if (target == null)
+			{
+				return NotFound("no player " + req.reqDebugDeletePlayer.clide);
+			}
+			DeleteAccount(target);
+			return ok;
+		}
+		if (req.reqDebugAddCloak != null || req.reqDebugRemoveCloak != null)
+		{
+			ServerAccount target = FindByClide(req.reqDebugAddCloak != null ? req.reqDebugAddCloak.clide : req.reqDebugRemoveCloak.clide);
+			if (target == null)
+			{
+				return NotFound("no player to cloak");
+			}
+			target.Profile.cloakExpiry = req.reqDebugAddCloak != null ? req.reqDebugAddCloak.expiry : 0;
+			target.Profile.cloakedBy = req.reqDebugAddCloak != null ? req.reqDebugAddCloak.cloakByClide : null;
+			return ok;
+		}
+		// Contests, tournaments, leagues, clan wars, gacha and the debug clock do not run on this
+		// server.
+		return NotFound(req.type + " is not available on this server");
+	}
+
+	/// <summary>
+	/// The bundled locale file Resources/config/KEY.json (a LocaleTO), or null.
+	/// </summary>
+	private LocaleTO LoadLocale(string key)
+	{
+		if (string.IsNullOrEmpty(key) || !key.All(c => char.IsLetterOrDigit(c) || c == '_' || c == '-'))
+		{
+			return null;
+		}
+		string path = Path.Combine(localeDirectory, key + ".json");
+		LocaleTO locale = File.Exists(path) ? JsonConvert.DeserializeObject<LocaleTO>(File.ReadAllText(path)) : null;
+		return locale != null && locale.localeKey == key ? locale : null;
+	}
+
+	private static BaseResp NotFound(string message)
+	{
+		return new BaseResp { status = ReqRepStatus.NOT_FOUND, errorMessage = message };
+	}
+
+	private static IEnumerable<T> Page<T>(IEnumerable<T> all, int startIndex, int count)
+	{
+		return all.Skip(Math.Max(0, startIndex)).Take(count > 0 ? count : 50);
+	}
+
+	private IEnumerable<ServerAccount> Others(ServerAccount account)
+	{
+		return byClide.Values.Where(a => a != account);
+	}
+
+	private IEnumerable<ClanLeaderboardTO> ClanRanking()
+	{
+		return clans.Values.OrderByDescending(c => c.trophies).Select(c => new ClanLeaderboardTO { id = c.id, name = c.name, score = c.trophies, clanSettings = c.clanSettings });
+	}
+
+	// ---- login ----
+
+	private BaseResp AllInOneLogin(ReqAllInOneLogin login, out ServerAccount account)
+	{
+		account = Lookup("cinta", login.cinta) ?? Lookup("googleplay", login.googlePlayId) ?? Lookup("gamecenter", login.gameCenterId) ?? Lookup("device", login.deviceId);
+		if (account == null)
+		{
+			account = CreateAccount(login.name);
+		}
+		Register(account, "device", login.deviceId);
+		Register(account, "googleplay", login.googlePlayId);
+		Register(account, "gamecenter", login.gameCenterId);
+		NewTicket(account);
+		RespAllInOneLogin resp = new RespAllInOneLogin { clide = account.clide, authenticationTicket = account.ticket, cinta = account.cinta, expiryTime = Now() + 86400000L };
+		return new BaseResp { status = ReqRepStatus.OK, respAllInOneLogin = resp };
+	}
+
+	private BaseResp Login(ReqLogin login, out ServerAccount account)
+	{
+		account = FindByKey(login.type, login.key) ?? Lookup("cinta", login.cinta);
+		if (account == null)
+		{
+			if (!login.createIfNotExist)
+			{
+				return NotFound("no account for " + login.type + " " + login.key);
+			}
+			account = CreateAccount(login.name);
+		}
+		Register(account, KeyKind(login.type), login.key);
+		NewTicket(account);
+		RespLogin resp = new RespLogin { clide = account.clide, authenticationTicket = account.ticket, cinta = account.cinta, expiryTime = Now() + 86400000L };
+		return new BaseResp { status = ReqRepStatus.OK, respLogin = resp };
+	}
+
+	private static string KeyKind(LookupKeyType type)
+	{
+		switch (type)
+		{
+		case LookupKeyType.LKP_DEVICE_TOKEN:
+			return "cinta";
+		case LookupKeyType.FACEBOOK:
+			return "facebook";
+		case LookupKeyType.GOOGLE_PLAY:
+			return "googleplay";
+		case LookupKeyType.GAME_CENTER:
+			return "gamecenter";
+		default:
+			return type.ToString().ToLowerInvariant();
+		}
+	}
+
+	/// <summary>
+	/// A device key may be the cinta the server gave or the device's own id.
+	/// </summary>
+	private ServerAccount FindByKey(LookupKeyType type, string key)
+	{
+		return Lookup(KeyKind(type), key) ?? (type == LookupKeyType.DEVICE ? Lookup("device", key) : null);
+	}
+
+	private ServerAccount Lookup(string kind, string key)
+	{
+		ServerAccount account;
+		return !string.IsNullOrEmpty(key) && byKey.TryGetValue(kind + ":" + key, out account) ? account : null;
+	}
+
+	private void Register(ServerAccount account, string kind, string key)
+	{
+		if (!string.IsNullOrEmpty(key))
+		{
+			byKey[kind + ":" + key] = account;
+		}
+	}
+
+	private BaseResp Attach(ServerAccount account, string kind, string key, BaseResp ok)
+	{
+		if (string.IsNullOrEmpty(key))
+		{
+			return Error("no " + kind + " id to attach");
+		}
+		ServerAccount owner = Lookup(kind, key);
+		if (owner != null && owner != account)
+		{
+			return Error(kind + " id already belongs to " + owner.clide);
+		}
+		Register(account, kind, key);
+		return ok;
+	}
+
+	private void NewTicket(ServerAccount account)
+	{
+		if (account.ticket != null)
+		{
+			byTicket.Remove(account.ticket);
+		}
+		account.ticket = Guid.NewGuid().ToString("N");
+		byTicket[account.ticket] = account;
+	}
+
+	/// <summary>
+	/// A new player: a new clide and cinta, and the starting village of serverData.json.
+	/// </summary>
+	private ServerAccount CreateAccount(string name)
+	{
+		nextId++;
+		ServerAccount account = new ServerAccount();
+		account.clide = "clide" + nextId + "-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+		account.cinta = Guid.NewGuid().ToString("N");
+		account.state = JsonConvert.DeserializeObject<PlayerStateTO>(startingVillageJson);
+		if (account.state.profile == null)
+		{
+			account.state.profile = new ProfileTO();
+		}
+		if (account.state.world == null)
+		{
+			account.state.world = new WorldTO();
+		}
+		ProfileTO profile = account.Profile;
+		profile.clide = account.clide;
+		profile.username = string.IsNullOrEmpty(name) ? "Player" + nextId : name;
+		profile.createdTime = Now();
+		profile.lastLoginTime = profile.createdTime;
+		byClide[account.clide] = account;
+		Register(account, "cinta", account.cinta);
+		return account;
+	}
+
+	private void DeleteAccount(ServerAccount account)
+	{
+		LeaveClan(account);
+		foreach (string key in byKey.Where(p => p.Value == account).Select(p => p.Key).ToList())
+		{
+			byKey.Remove(key);
+		}
+		byClide.Remove(account.clide);
+		if (account.ticket != null)
+		{
+			byTicket.Remove(account.ticket);
+		}
+	}
+
+	// ---- audits ----
+
+	/// <summary>
+	/// Records the change on the player and applies what it carries: the after-snapshot of level,
+	/// XP and resources, the buildings it adds, moves, upgrades or removes, and clan joins.
+	/// </summary>
+	private void ApplyAudit(ServerAccount account, BaseAuditChange change)
+	{
+		account.audits.Add(change);
+		ProfileTO profile = account.Profile;
+		if (change.levelAfter > 0)
+		{
+			profile.level = change.levelAfter;
+			profile.xp = change.xpAfter;
+		}
+		foreach (ResourceTO after in change.resourcesAfter)
+		{
+			ResourceTO held = profile.resources.FirstOrDefault(r => r.resourceType == after.resourceType);
+			if (held == null)
+			{
+				profile.resources.Add(new ResourceTO { resourceType = after.resourceType, amount = after.amount });
+			}
+			else
+			{
+				held.amount = after.amount;
+			}
+		}
+		WorldTO world = account.state.world;
+		if (change.buyBuilding != null && change.buyBuilding.building != null)
+		{
+			world.buildings.RemoveAll(b => b.id == change.buyBuilding.building.id);
+			world.buildings.Add(change.buyBuilding.building);
+			world.nextItemId = Math.Max(world.nextItemId, change.buyBuilding.building.id + 1);
+		}
+		if (change.moveBuilding != null)
+		{
+			BuildingTO moved = world.buildings.FirstOrDefault(b => b.id == change.moveBuilding.buildingId);
+			if (moved != null)
+			{
+				moved.x = change.moveBuilding.targetX;
+				moved.y = change.moveBuilding.targetY;
+			}
+		}
+		if (change.finishUpgradeBuilding != null && change.finishUpgradeBuilding.buildingAfter != null)
+		{
+			BuildingTO after = change.finishUpgradeBuilding.buildingAfter;
+			world.buildings.RemoveAll(b => b.id == after.id);
+			world.buildings.Add(after);
+		}
+		if (change.destroyBuilding != null && change.destroyBuilding.buildingToDestroy != null)
+		{
+			world.buildings.RemoveAll(b => b.id == change.destroyBuilding.buildingToDestroy.id);
+		}
+		if (change.sellBuilding != null)
+		{
+			world.buildings.RemoveAll(b => b.id == change.sellBuilding.buildingID);
+		}
+		if (change.requestJoinClan != null)
+		{
+			JoinClan(account, change.requestJoinClan.clanId);
+		}
+	}
+
+	// ---- clans ----
+
+	private BaseResp CreateClan(ServerAccount account, ReqCreateClan req, BaseResp ok)
+	{
+		string name = (req.name ?? string.Empty).Trim();
+		if (name.Length == 0)
+		{
+			return Error("a clan needs a name");
+		}
+		if (clans.Values.Any(c => string.Equals(c.name, name, StringComparison.OrdinalIgnoreCase)))
+		{
+			BaseResp taken = Error("clan name " + name + " is taken");
+			taken.respCreateClan = new RespCreateClan { hasExisting = true };
+			return taken;
+		}
+		LeaveClan(account);
+		nextId++;
+		ClanTO clan = new ClanTO { id = "clan" + nextId, name = name, level = 1, clanSettings = req.clanSettings, lastUpdateTime = Now() };
+		clans[clan.id] = clan;
+		AddMember(account, clan, ClanRoleTO.ClanLeader);
+		ok.respCreateClan = new RespCreateClan { clan = clan };
+		return ok;
+	}
+
+	private void JoinClan(ServerAccount account, string clanId)
+	{
+		ClanTO clan;
+		if (clanId == null || !clans.TryGetValue(clanId, out clan) || clan.members.Count >= MAX_CLAN_MEMBERS || account.Profile.clanId == clanId)
+		{
+			return;
+		}
+		LeaveClan(account);
+		AddMember(account, clan, ClanRoleTO.None);
+	}
+
+	private void AddMember(ServerAccount account, ClanTO clan, ClanRoleTO role)
+	{
+		clan.members.Add(new ClanMemberTO { clide = account.clide, name = account.Profile.username, trophies = account.Profile.trophy });
+		clan.trophies = clan.members.Sum(m => m.trophies);
+		ProfileTO profile = account.Profile;
+		profile.clanId = clan.id;
+		profile.clanName = clan.name;
+		profile.clanRole = role;
+		profile.clanJoinTime = Now();
+		account.state.clan = clan;
+	}
+
+	/// <summary>
+	/// Takes the player out of their clan; the last member to leave closes the clan.
+	/// </summary>
+	private void LeaveClan(ServerAccount account)
+	{
+		ProfileTO profile = account.Profile;
+		ClanTO clan;
+		if (!string.IsNullOrEmpty(profile.clanId) && clans.TryGetValue(profile.clanId, out clan))
+		{
+			clan.members.RemoveAll(m => m.clide == account.clide);
+			clan.trophies = clan.members.Sum(m => m.trophies);
+			if (clan.members.Count == 0)
+			{
+				clans.Remove(clan.id);
+			}
+		}
+		profile.clanId = null;
+		profile.clanName = null;
+		profile.clanRole = ClanRoleTO.None;
+		account.state.clan = null;
+	}
+}

@@ -1,0 +1,18 @@
+// Stand-in for the 2D Toolkit (tk2d) plug-in: a sprite that plays an animation clip. The clips'
+// frames are art, which the stand-in has none of, so a clip plays without end and never reports
+// completion.
+public class tk2dAnimatedSprite : tk2dSprite
+{
+    public delegate void AnimationCompleteDelegate(tk2dAnimatedSprite sprite, int clipId);
+
+    // Called when a clip that does not loop has played to its end.
+    public AnimationCompleteDelegate animationCompleteDelegate;
+
+    public bool Playing { get; private set; }
+
+    // Plays the current clip from its start.
+    public void Play()
+    {
+        Playing = true;
+    }
+}
