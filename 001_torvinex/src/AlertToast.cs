@@ -12,8 +12,6 @@ public class AlertToast : MonoBehaviour
 
 	private float shownFor;
 
-	public string Message { get; private set; }
-
 	public static void AddToRootUI(string message)
 	{
 		Logger.InfoCh("UI", "Toast: " + message);
@@ -27,7 +25,6 @@ public class AlertToast : MonoBehaviour
 		{
 			toast = go.AddComponent<AlertToast>();
 		}
-		toast.Message = message;
 		if (toast.MessageLabel != null)
 		{
 			toast.MessageLabel.text = message;

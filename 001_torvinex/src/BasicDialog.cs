@@ -17,8 +17,6 @@ public class BasicDialog : GameUiPanel
 	private bool backButtonBlocked;
 	private bool closed;
 
-	public string Text { get; private set; }
-
 	public static void Show(string text)
 	{
 		Create(text, Lang.GetString("DialogOKButton"), null, null, false);
@@ -58,7 +56,6 @@ public class BasicDialog : GameUiPanel
 
 	private void Populate(string text, string okText, string cancelText, Action<bool> onClosed, bool blockBackButton)
 	{
-		Text = text;
 		this.onClosed = onClosed;
 		backButtonBlocked = blockBackButton;
 		if (TextLabel != null)

@@ -239,7 +239,6 @@ public class BattleManager
 		}
 		EntityVariationTemplateWrapper variation = string.IsNullOrEmpty(variationId) ? null : GameManager.instance.gameConfig.GetBuildingVariation(variationId);
 		TileEntity unit = CreateUnit(template, OwnerType.Owner_Attack, variation);
-		unit.spendType = spendType;
 		unit.SetTilePosition(world.tilemap.FindFreeTileNear(position), false);
 		world.AddEntity(unit);
 

@@ -2,8 +2,8 @@ using System;
 using UnityEngine;
 
 /// <summary>
-/// A clan's details: name, flag, openness, description and message of the day. JoinType records
-/// where the player came from; onClosed runs when the panel is closed.
+/// A clan's details: name, flag, openness, description and message of the day. onClosed runs when
+/// the panel is closed.
 /// </summary>
 public class ClanDetails : GameUiPanel
 {
@@ -20,10 +20,6 @@ public class ClanDetails : GameUiPanel
 
 	private bool closed;
 
-	public Clan Clan { get; private set; }
-
-	public ClanJoinType JoinType { get; private set; }
-
 	public static ClanDetails AddToRootUIWithClan(Clan clan, ClanJoinType joinType)
 	{
 		GameUiPanel panel = RootUI.AddPanelToTopOfRoot(PrefabPath);
@@ -38,8 +34,6 @@ public class ClanDetails : GameUiPanel
 
 	private void SetClan(Clan clan, ClanJoinType joinType)
 	{
-		Clan = clan;
-		JoinType = joinType;
 		Logger.DebugCh("ClanJoin", "Showing clan details from " + joinType);
 		if (clan == null)
 		{

@@ -95,7 +95,17 @@ public class ClanHandler
 		};
 		command.onError = (BaseResp resp) =>
 		{
-			BasicDialog.Show(Lang.GetString("ClanCreateFailed"));
+			RespCreateClan refused = resp.respCreateClan;
+			string key = "ClanCreateFailed";
+			if (refused != null && refused.hasInappropriateName)
+			{
+				key = "ClanNameInappropriate";
+			}
+			else if (refused != null && refused.hasExisting)
+			{
+				key = "ClanNameTaken";
+			}
+			BasicDialog.Show(Lang.GetString(key));
 			if (onDone != null)
 			{
 				onDone(null);
@@ -118,20 +128,60 @@ public class ClanHandler
 		}
 		Logger.InfoCh("clans", "Joined clan " + clanId + " membership " + membershipId);
 
+		LoadClan(clanId, onJoined);
+	}
+
+	/// <summary>
+	/// Loads the full clan (members, war, territory war) from the server into the known clan;
+	/// onLoaded gets it, or null when the server has no such clan.
+	/// </summary>
+	public void LoadClan(string clanId, Action<Clan> onLoaded)
+	{
 		GetClan getClan = new GetClan(clanId);
 		getClan.onSuccess = (BaseResp resp) =>
 		{
 			RespGetClan full = resp.respGetClan;
+			Clan clan = null;
 			if (full != null && full.clan != null)
 			{
+				clan = FindOrCreateClan(string.IsNullOrEmpty(full.clan.id) ? clanId : full.clan.id, full.clan.name);
 				clan.InitFromTO(full.clan, full.clan.members, full.clanwar, full.territoryWar, true);
 			}
-			if (onJoined != null)
+			if (onLoaded != null)
 			{
-				onJoined(clan);
+				onLoaded(clan);
+			}
+		};
+		getClan.onError = (BaseResp resp) =>
+		{
+			if (onLoaded != null)
+			{
+				onLoaded(null);
 			}
 		};
 		getClan.execute();
+	}
+
+	/// <summary>
+	/// Clans whose name matches; an empty list when the search fails or is unavailable.
+	/// </summary>
+	public void SearchClans(string clanName, Action<List<Clan>> callback)
+	{
+		ClanSearchCommand command = new ClanSearchCommand(clanName);
+		command.onSuccess = (BaseResp resp) =>
+		{
+			List<Clan> result = new List<Clan>();
+			if (resp.respSearchClan != null)
+			{
+				foreach (ClanTO to in resp.respSearchClan.clans)
+				{
+					result.Add(FindOrCreateClan(to));
+				}
+			}
+			callback(result);
+		};
+		command.onError = (BaseResp resp) => callback(new List<Clan>());
+		command.execute();
 	}
 
 	/// <summary>

@@ -49,8 +49,12 @@ public class ContestHelper
 
 	private static List<ContestHelper> AllContests()
 	{
+		return AllContests(GameManager.instance.gameConfig);
+	}
+
+	private static List<ContestHelper> AllContests(GameConfig config)
+	{
 		List<ContestHelper> helpers = new List<ContestHelper>();
-		GameConfig config = GameManager.instance.gameConfig;
 		if (config != null && config.contests != null)
 		{
 			foreach (ContestTemplate contest in config.contests)
@@ -134,7 +138,7 @@ public class ContestHelper
 		int generation = ++statusUpdateGeneration;
 		DateTime now = Now();
 		DateTime next = DateTime.MaxValue;
-		foreach (ContestHelper helper in AllContests())
+		foreach (ContestHelper helper in AllContests(gameManager.gameConfig))
 		{
 			foreach (DateTime time in helper.IterateEventTimes())
 			{

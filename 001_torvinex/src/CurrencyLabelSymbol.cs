@@ -8,11 +8,8 @@ public class CurrencyLabelSymbol : MonoBehaviour
 	public UILabel AmountLabel;
 	public UISprite ResourceIcon;
 
-	public Cost Cost { get; private set; }
-
 	public void SetCost(Cost cost)
 	{
-		Cost = cost;
 		if (cost == null)
 		{
 			return;

@@ -15,8 +15,6 @@ public class DiamondConfirmDialog : GameUiPanel
 	private Action onConfirm;
 	private bool closed;
 
-	public int Cost { get; private set; }
-
 	public static void ShowDiamondDialogForBuildingSkip(int cost, Action onConfirm, string text)
 	{
 		GameUiPanel panel = RootUI.AddPanelToTopOfRoot(PrefabPath);
@@ -30,7 +28,6 @@ public class DiamondConfirmDialog : GameUiPanel
 
 	private void Populate(int cost, Action onConfirm, string text)
 	{
-		Cost = cost;
 		this.onConfirm = onConfirm;
 		if (TextLabel != null)
 		{

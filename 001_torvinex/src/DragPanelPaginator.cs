@@ -28,11 +28,6 @@ public class DragPanelPaginator : MonoBehaviour
 	private bool reachedEnd;
 	private int requestId;
 
-	public int EntryCount
-	{
-		get { return entries.Count; }
-	}
-
 	public void Initialise(Action<int, int, PopulatedMoreCallback, Action> populate, Func<UIGrid, PagedDragPanelContents, GameObject, GameObject> createRow, int pageSize, int preloadRows, int maxEntries, GameObject loader)
 	{
 		this.populate = populate;

@@ -18,8 +18,6 @@ public class EntityUnlockedPopup : GameUiPanel
 	private Action onDismiss;
 	private bool closed;
 
-	public BuildingTemplate Template { get; private set; }
-
 	public static EntityUnlockedPopup Show(BuildingTemplate template, Action onDismiss, bool showPortrait)
 	{
 		GameUiPanel panel = RootUI.AddPanelToTopOfRoot(PrefabPath);
@@ -28,7 +26,6 @@ public class EntityUnlockedPopup : GameUiPanel
 			return null;
 		}
 		EntityUnlockedPopup popup = panel.GetComponent<EntityUnlockedPopup>();
-		popup.Template = template;
 		popup.onDismiss = onDismiss;
 		if (popup.TitleLabel != null && template != null)
 		{

@@ -17,8 +17,6 @@ public class GachaPrizePanel : GameUiPanel
 
 	private bool closed;
 
-	public GachaRewardTemplate Reward { get; private set; }
-
 	public static void AddToRootUI(VideoGachaTemplate gacha, GachaRewardTemplate reward)
 	{
 		if (reward == null)
@@ -36,7 +34,6 @@ public class GachaPrizePanel : GameUiPanel
 
 	private void Populate(GachaRewardTemplate reward)
 	{
-		Reward = reward;
 		if (NameLabel != null)
 		{
 			NameLabel.text = Lang.GetString(reward.rewardNameKey);

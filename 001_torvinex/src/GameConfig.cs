@@ -325,14 +325,6 @@ public class GameConfig
 
 	#region Other look-ups
 
-	/// <summary>
-	/// The per command center level caps of a building type; null when it has none.
-	/// </summary>
-	public BuildingCap FindBuildingCap(string type)
-	{
-		return gameConfigTo.buildingCaps.Find(c => c.type == type);
-	}
-
 	public XPLevel FindXPLevel(int level)
 	{
 		return xpLevels.Find(l => l.level == level);

@@ -16,16 +16,6 @@ public class GameUiPanel : MonoBehaviour
 	private int fadeFrames;
 	private bool fullyShown;
 
-	public float Alpha
-	{
-		get { return alpha; }
-	}
-
-	public bool IsFullyShown
-	{
-		get { return fullyShown; }
-	}
-
 	/// <summary>
 	/// Skips the fade: the panel is shown at once.
 	/// </summary>

@@ -11,7 +11,9 @@ public class GooglePlayLoginStrategy : LoginStrategy
 
 	public GooglePlayLoginStrategy()
 	{
-		GameManager.instance.googlePlayLogin = this;
+		// While GameManager itself is being built, its field initializer is what registers this.
+		if (GameManager.HasInstance())
+			GameManager.instance.googlePlayLogin = this;
 		Logger.DebugCh("Login", "GooglePlayLoginStrategy");
 	}
 

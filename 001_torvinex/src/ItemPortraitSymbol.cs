@@ -8,11 +8,8 @@ public class ItemPortraitSymbol : MonoBehaviour
 	public UILabel LevelLabel;
 	public RenderTexture Portrait;
 
-	public BuildingTemplate Template { get; private set; }
-
 	public void SetTemplate(BuildingTemplate template, EntityVariationTemplateWrapper variation, bool showLevel)
 	{
-		Template = template;
 		if (template == null)
 		{
 			return;

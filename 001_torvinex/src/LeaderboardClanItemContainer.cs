@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using com.torvinex.panda.proto;
 using UnityEngine;
 
@@ -20,19 +21,19 @@ public class LeaderboardClanItemContainer : MonoBehaviour
 	private Action onClose;
 	private bool wired;
 
-	public ContestHelper Contest { get; private set; }
-
-	public bool Conquest { get; private set; }
-
 	public void SetClan(ClanLeaderboardTO clan, int rank, bool self, Action onClose, ContestHelper contest, bool conquest = false)
 	{
 		clanTO = clan;
 		this.onClose = onClose;
-		Contest = contest;
-		Conquest = conquest;
 		SetLabel(RankLabel, rank.ToString());
 		SetLabel(NameLabel, clan.name);
-		SetLabel(ScoreLabel, StringUtils.AddCommasToNumber(clan.score));
+		// Contest and conquest rows name what their score counts.
+		string score = StringUtils.AddCommasToNumber(clan.score);
+		if (contest != null || conquest)
+		{
+			score = Lang.GetString(contest != null ? "LeaderboardContestScore" : "LeaderboardConquestScore", new Dictionary<string, string> { { "score", score } });
+		}
+		SetLabel(ScoreLabel, score);
 		if (Flag != null && clan.clanSettings != null && clan.clanSettings.flagSetting != null)
 		{
 			Flag.SetFlag(clan.clanSettings.flagSetting.flag, clan.clanSettings.flagSetting.flagIcon);

@@ -15,8 +15,6 @@ public class LeagueFinishedPanel : GameUiPanel
 
 	private bool closed;
 
-	public FeedLeagueEnded League { get; private set; }
-
 	public static void AddToRootUI(FeedLeagueEnded league)
 	{
 		if (league == null)
@@ -33,7 +31,6 @@ public class LeagueFinishedPanel : GameUiPanel
 
 	private void Populate(FeedLeagueEnded league)
 	{
-		League = league;
 		Dictionary<string, string> values = new Dictionary<string, string>
 		{
 			{ "position", league.GetPosition().ToString() },

@@ -6,8 +6,8 @@ public static class LoginPrompt
 {
 	public static void ShowIfValid(string message)
 	{
-		GooglePlayLoginStrategy strategy = new GooglePlayLoginStrategy();
-		if (string.IsNullOrEmpty(message) || !strategy.isEnabled() || strategy.isLoggedIn())
+		GooglePlayLoginStrategy strategy = GameManager.instance.googlePlayLogin;
+		if (string.IsNullOrEmpty(message) || strategy == null || !strategy.isEnabled() || strategy.isLoggedIn())
 		{
 			Logger.DebugCh("UI", "Login prompt not shown");
 			return;

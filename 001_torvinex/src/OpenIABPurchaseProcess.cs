@@ -16,6 +16,7 @@ public class OpenIABPurchaseProcess : PurchaseProcess
 	private bool billingAnswered;
 	private bool billingSupported;
 	private Inventory inventory;
+	private bool heldPurchasesQueued;
 
 	private PurchaseProcessData currentPurchase;
 	private PurchaseProcessData currentConsume;
@@ -81,10 +82,15 @@ public class OpenIABPurchaseProcess : PurchaseProcess
 	{
 		inventory = inv;
 		Logger.DebugCh("IAP", "Inventory received: " + inv.GetAllAvailableSkus().Count + " products, " + inv.GetAllPurchases().Count + " owned");
-		// Bought but never consumed: the server has not validated them yet.
-		foreach (Purchase owned in inv.GetAllPurchases())
+		// At start, purchases bought but never consumed were not validated by the server yet.
+		// Later queries only refresh what is held (a new purchase is validated by its own flow).
+		if (!heldPurchasesQueued)
 		{
-			BuyPremiumCurrencyHelper.GetInstance().QueueValidatePreviousExistingReceipt(owned.Sku, owned.OrderId, owned.OriginalJson);
+			heldPurchasesQueued = true;
+			foreach (Purchase owned in inv.GetAllPurchases())
+			{
+				BuyPremiumCurrencyHelper.GetInstance().QueueValidatePreviousExistingReceipt(owned.Sku, owned.OrderId, owned.OriginalJson);
+			}
 		}
 		SkuDetailsReceived();
 	}

@@ -7,11 +7,8 @@ public class PlayerLevelSymbol : MonoBehaviour
 {
 	public UILabel LevelLabel;
 
-	public int Level { get; private set; }
-
 	public void SetXpLevel(int level)
 	{
-		Level = level;
 		if (LevelLabel != null)
 		{
 			LevelLabel.text = level.ToString();

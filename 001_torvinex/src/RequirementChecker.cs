@@ -57,26 +57,15 @@ public static class RequirementChecker
 	}
 
 	/// <summary>
-	/// A building needs its unlock token, a count below the cap for the command center's level,
-	/// the honour it asks for, a free carpenter unless it needs none, and its price.
+	/// A building needs its unlock token, the honour it asks for, a free carpenter unless it needs
+	/// none, and its price. (Count caps per command center level need GameConfigTo to carry the
+	/// BuildingCap list; it does not yet.)
 	/// </summary>
 	public static RequirementResult CanBuyBuilding(UserProfile profile, BuildingTemplate template)
 	{
 		if (!string.IsNullOrEmpty(template.unlockTokenRequired) && !profile.HasRewardToken(template.unlockTokenRequired))
 		{
 			return Result(new NoUnlockTokenReason(template.unlockTokenRequired));
-		}
-
-		int count = profile.FindEntitiesCountOfType(template.type);
-		BuildingCap cap = GameManager.instance.gameConfig.FindBuildingCap(template.type);
-		if (cap != null && count >= CapAtLevel(cap, profile.GetCommandCenterLevel()))
-		{
-			int requiredLevel = LowestLevelAllowing(cap, count + 1);
-			if (requiredLevel <= 0)
-			{
-				return Result(new AbsoluteMaxReason(template));
-			}
-			return Result(new MaxLimitOfBuildingTypeReachedReason(profile, template, count, requiredLevel));
 		}
 
 		if (template.honourRequiredToBuy > profile.honour)
@@ -90,41 +79,6 @@ public static class RequirementChecker
 		}
 
 		return CanPayCost(profile, template.purchaseCost);
-	}
-
-	/// <summary>
-	/// The cap for a command center level: the entry for the highest level not above it (0 below
-	/// every entry).
-	/// </summary>
-	private static int CapAtLevel(BuildingCap cap, int level)
-	{
-		int best = -1;
-		int value = 0;
-		foreach (BuildingLevelCap levelCap in cap.caps)
-		{
-			if (levelCap.level <= level && levelCap.level > best)
-			{
-				best = levelCap.level;
-				value = levelCap.cap;
-			}
-		}
-		return value;
-	}
-
-	/// <summary>
-	/// The lowest command center level allowing count buildings, or 0 when none does.
-	/// </summary>
-	private static int LowestLevelAllowing(BuildingCap cap, int count)
-	{
-		int lowest = 0;
-		foreach (BuildingLevelCap levelCap in cap.caps)
-		{
-			if (levelCap.cap >= count && (lowest == 0 || levelCap.level < lowest))
-			{
-				lowest = levelCap.level;
-			}
-		}
-		return lowest;
 	}
 
 	private static int CountBusyCarpenters(UserProfile profile)

@@ -29,11 +29,6 @@ public class RequirementNotMetDialog : GameUiPanel
 	private bool closed;
 	private float updateTimer;
 
-	public RequirementFailedReason Reason
-	{
-		get { return reason; }
-	}
-
 	public static void TryOperation(RequirementCheck check, Action onBreak, Action onCancel, Action onSuccess, Action onDialogShown)
 	{
 		RequirementResult result = check != null ? check() : null;

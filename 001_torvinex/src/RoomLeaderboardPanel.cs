@@ -19,8 +19,6 @@ public class RoomLeaderboardPanel : GameUiPanel
 	private RpcCommand command;
 	private bool closed;
 
-	public ActivePersonalContest Contest { get; private set; }
-
 	public static void Show(ActivePersonalContest contest)
 	{
 		if (contest == null)
@@ -37,7 +35,6 @@ public class RoomLeaderboardPanel : GameUiPanel
 
 	private void Load(ActivePersonalContest contest)
 	{
-		Contest = contest;
 		if (TitleLabel != null && contest.helper != null)
 		{
 			TitleLabel.text = contest.helper.GetContestName();

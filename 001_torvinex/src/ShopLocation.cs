@@ -10,11 +10,6 @@ public class ShopLocation
 		this.resource = resource;
 	}
 
-	public ResourceTypes Resource
-	{
-		get { return resource; }
-	}
-
 	public static ShopLocation CreateForResource(ResourceTypes resource)
 	{
 		return new ShopLocation(resource);

@@ -27,11 +27,8 @@ public class TileEntity : ITileEntityTarget
 	public float health;
 	public bool isDestroyed;
 	public int trapChargesAvailable;
-	// Resources held by the building when the village was stored, stealable in a battle.
-	public int storedResourceAmount;
 	public TileEntity replacementEntityOnDestroy;
 	public string heroId;
-	public SpendTroopType spendType = SpendTroopType.Regular;
 	public int timesTargeted;
 	public BuffStatusFlags statusFlags = BuffStatusFlags.none;
 
@@ -497,11 +494,6 @@ public class TileEntity : ITileEntityTarget
 		SetTilePosition(new TilePosition(to.x, to.y), false);
 		editModeStartPos = tilePos;
 		trapChargesAvailable = to.trapChargesRemaining;
-		storedResourceAmount = 0;
-		foreach (BuildingResourceTO res in to.resources)
-		{
-			storedResourceAmount += res.snapshotAmount;
-		}
 		foreach (TileEntityComponent c in components)
 		{
 			c.PopulateFromTransferObject(to);

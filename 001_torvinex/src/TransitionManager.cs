@@ -10,16 +10,6 @@ public class TransitionManager : MonoBehaviour
 	private bool covered;
 	private GameObject cover;
 
-	public bool IsCovered
-	{
-		get { return covered; }
-	}
-
-	public TransitionType CurrentTransition
-	{
-		get { return current; }
-	}
-
 	public void ToBamboo()
 	{
 		TransitionIn(TransitionType.Bamboo);

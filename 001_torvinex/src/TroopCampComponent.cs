@@ -9,11 +9,6 @@ public class TroopCampComponent : TileEntityComponent
 {
 	public DateTime cooldownFinishTime = DateTime.MinValue;
 
-	public bool IsCoolingDown()
-	{
-		return cooldownFinishTime > ServerTime.GetInstance().GetCurrentTime();
-	}
-
 	public void StartCooldown()
 	{
 		BuildingTemplate bt = parent.template as BuildingTemplate;

@@ -17,9 +17,8 @@ public class UpgradeBuildingPanel : GameUiPanel
 	public SimpleButtonSymbol CloseButton;
 
 	private TileEntity entity;
+	private BuildingTemplate NextLevel;
 	private bool closed;
-
-	public BuildingTemplate NextLevel { get; private set; }
 
 	public static void Create(TileEntity entity)
 	{

@@ -13,11 +13,6 @@ public class VillageSelectionPanel : MonoBehaviour
 
 	private readonly List<SimpleButtonSymbol> options = new List<SimpleButtonSymbol>();
 
-	public List<SimpleButtonSymbol> Options
-	{
-		get { return options; }
-	}
-
 	public SimpleButtonSymbol AddOption(string text, Action onChosen)
 	{
 		GameObject parent = OptionsGrid != null ? OptionsGrid.gameObject : gameObject;

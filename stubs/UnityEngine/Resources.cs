@@ -48,7 +48,8 @@ namespace UnityEngine
 
         // A file Resources/<path>.json|.txt|.bytes gives a TextAsset. Without a file, a GameObject
         // (prefab) or component asked for gives a placeholder, other art a blank object of its type,
-        // and a TextAsset null.
+        // and a TextAsset null. A name with a dot (e.g. "envconfig.local") names a data file, never
+        // a prefab, so without a file it is null too, as in Unity.
         public static Object Load(string path, Type systemTypeInstance)
         {
             if (path == null) return null;
@@ -71,7 +72,7 @@ namespace UnityEngine
                     string file = Path.Combine(Root, path + ext);
                     if (File.Exists(file)) return new TextAsset(name, File.ReadAllBytes(file));
                 }
-                if (type == typeof(TextAsset)) return null;
+                if (type == typeof(TextAsset) || name.Contains(".")) return null;
             }
             if (type.IsAssignableFrom(typeof(GameObject)))
                 return Placeholder(path, name);

@@ -1,5 +1,6 @@
 // Stand-in for the JBConsole plug-in: the console's log. Each call keeps one line, "LEVEL channel:
-// message" (the arguments joined by spaces), the last MaxLines of them.
+// message" (the arguments joined by spaces), the last MaxLines of them, and shows it on the
+// standard output, where this program's user reads it.
 using System.Collections.Generic;
 
 public static class JBLogger
@@ -34,5 +35,6 @@ public static class JBLogger
             lines.Add(line);
             if (lines.Count > MaxLines) lines.RemoveAt(0);
         }
+        System.Console.WriteLine(line);
     }
 }

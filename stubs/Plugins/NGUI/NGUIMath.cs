@@ -16,12 +16,6 @@ public static class NGUIMath
         return Calculate(trans, trans);
     }
 
-    // Widgets under child, in root's local space.
-    public static Bounds CalculateRelativeWidgetBounds(Transform root, Transform child)
-    {
-        return Calculate(child, root);
-    }
-
     static Bounds Calculate(Transform trans, Transform space)
     {
         UIWidget[] widgets = trans.GetComponentsInChildren<UIWidget>();

@@ -1,0 +1,40 @@
+using System.Collections.Generic;
+using com.torvinex.panda.proto;
+
+/// <summary>
+/// The player's clan entered an alliance contest: the clan's contest is set and a live start
+/// shows as a toast.
+/// </summary>
+public class FeedAllianceContestStartedItem : BaseFeedItem
+{
+	private ContestTO contest;
+
+	public static BaseFeedItem CreateFromNotification(NotificationTO to)
+	{
+		return new FeedAllianceContestStartedItem { contest = to.contestStarted };
+	}
+
+	public override bool Process(bool isHistoric)
+	{
+		base.Process(isHistoric);
+		Clan clan = GameManager.instance.profile.GetClan();
+		if (!isHistoric && clan != null && contest != null)
+		{
+			clan.ActiveContest = new ActiveAllianceContest(contest);
+			ContestHelper.TriggerStatusUpdated();
+		}
+		return true;
+	}
+
+	public override bool ShouldQueueForCanvasDialog(bool isHistoric)
+	{
+		return !isHistoric && contest != null;
+	}
+
+	public override void ShowCanvasDialog()
+	{
+		ContestHelper helper = GameManager.instance.gameConfig.GetContestHelper(contest.contestId);
+		string name = helper != null ? helper.GetContestName() : contest.contestId;
+		AlertToast.AddToRootUI(Lang.GetString("AllianceContestStarted", new Dictionary<string, string> { { "contest", name } }));
+	}
+}

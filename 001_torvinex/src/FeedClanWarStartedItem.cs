@@ -1,0 +1,47 @@
+using com.torvinex.panda.proto;
+using UnityEngine;
+
+/// <summary>
+/// The war of the player's clan started: the clan's war takes the server's war, and a live start
+/// shows as a toast.
+/// </summary>
+public class FeedClanWarStartedItem : BaseFeedItem
+{
+	private ClanWarTO war;
+
+	public static BaseFeedItem CreateFromNotification(NotificationTO to)
+	{
+		return new FeedClanWarStartedItem { war = to.warStarted };
+	}
+
+	public override bool Process(bool isHistoric)
+	{
+		base.Process(isHistoric);
+		if (war == null)
+		{
+			return false;
+		}
+		Clan clan = GameManager.instance.profile.GetClan();
+		if (!isHistoric && clan != null)
+		{
+			clan.ClanWar.UpdateFromTO(war);
+			ContestHelper.TriggerStatusUpdated();
+		}
+		return true;
+	}
+
+	public override bool ShouldQueueForCanvasDialog(bool isHistoric)
+	{
+		return !isHistoric;
+	}
+
+	public override void ShowCanvasDialog()
+	{
+		AlertToast.AddToRootUI(Lang.GetString("ClanWarStarted"));
+	}
+
+	public override GameObject CreateSideBarUi(GameObject parentUi)
+	{
+		return CreateFeedItemView(parentUi, "UI/sidebar/FeedItems/ClanWarFeedItemView");
+	}
+}

@@ -1,0 +1,35 @@
+using com.torvinex.panda.proto;
+using UnityEngine;
+
+/// <summary>
+/// A clan member shared a battle replay; muted ones are dropped.
+/// </summary>
+public class FeedShareReplayItem : BaseFeedItem
+{
+	public SharedBattleTO SharedBattle;
+
+	public static BaseFeedItem CreateFromNotification(NotificationTO to)
+	{
+		return new FeedShareReplayItem { SharedBattle = to.sharedBattle };
+	}
+
+	public override bool Process(bool isHistoric)
+	{
+		base.Process(isHistoric);
+		if (SharedBattle == null || SharedBattle.muted)
+		{
+			return false;
+		}
+		return !GameManager.instance.profile.MutedClides.Contains(SharedBattle.senderClide);
+	}
+
+	public override bool CountsTowardsRooster()
+	{
+		return GameManager.instance.clide != SharedBattle.senderClide;
+	}
+
+	public override GameObject CreateSideBarUi(GameObject parentUi)
+	{
+		return CreateFeedItemView(parentUi, "UI/sidebar/FeedItems/ShareReplayFeedItemView");
+	}
+}

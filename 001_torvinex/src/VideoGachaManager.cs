@@ -1,0 +1,27 @@
+using com.torvinex.panda.proto;
+
+/// <summary>
+/// The video gacha (a reward for watching a video, granted by the server as a REWARD_VIDEO
+/// notification). Init picks up the config's video gacha once its video service is registered.
+/// </summary>
+public class VideoGachaManager
+{
+	private VideoGachaTemplate template;
+
+	public bool IsInitialised
+	{
+		get { return template != null; }
+	}
+
+	public void Init()
+	{
+		template = GameManager.instance.gameConfig.videoGacha;
+		if (template == null || string.IsNullOrEmpty(template.gachaRewardGroupId))
+		{
+			template = null;
+			Logger.WarnCh("VideoGacha", "No video gacha in the game config");
+			return;
+		}
+		Logger.InfoCh("VideoGacha", "Video gacha ready, reward group " + template.gachaRewardGroupId);
+	}
+}

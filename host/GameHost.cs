@@ -1,0 +1,40 @@
+// The short example that plays the Unity player's part: it registers the game's two scenes,
+// loads Login and runs the frame loop, about 30 frames a second, until the game quits.
+// Usage: Host [persistent-data folder] [seconds to run]
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using UnityEngine;
+
+public static class GameHost
+{
+	public static void RegisterScenes()
+	{
+		SceneRegistry.Register("Login", () => new GameObject("LoginSequence").AddComponent<LoginSequence>());
+		SceneRegistry.Register("TileWorld", () =>
+		{
+			GameRunner runner = new GameObject("GameRunner").AddComponent<GameRunner>();
+			runner.worldView = new GameObject("WorldView").AddComponent<WorldView>();
+			runner.Background = new GameObject("Background").AddComponent<TileWorldBackground>();
+		});
+	}
+
+	public static int Main(string[] args)
+	{
+		string dataPath = Path.GetFullPath(args.Length > 0 ? args[0] : "playerdata");
+		double seconds = args.Length > 1 ? double.Parse(args[1]) : double.PositiveInfinity;
+		Directory.CreateDirectory(dataPath);
+		Application.persistentDataPath = dataPath;
+		RegisterScenes();
+		Application.LoadLevel("Login");
+		Stopwatch clock = Stopwatch.StartNew();
+		while (!EngineLoop.HasQuit && clock.Elapsed.TotalSeconds < seconds)
+		{
+			EngineLoop.Step(1f / 30f);
+			Thread.Sleep(33);
+		}
+		EngineLoop.Quit();
+		return 0;
+	}
+}
