@@ -512,12 +512,10 @@ public class GameServerState
 		return ok;
 	}
 
+	// Each login gets a new ticket; earlier ones stay valid while the server runs, so the same
+	// account can play from two devices.
 	private void NewTicket(ServerAccount account)
 	{
-		if (account.ticket != null)
-		{
-			byTicket.Remove(account.ticket);
-		}
 		account.ticket = Guid.NewGuid().ToString("N");
 		byTicket[account.ticket] = account;
 	}

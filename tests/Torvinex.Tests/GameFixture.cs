@@ -1,0 +1,72 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Starts the game as the host does (GameHost's scenes, Login first) against the server
+/// stand-in on a free port, and steps frames until the home world runs. The port reaches the
+/// game through the game's own local settings file, Resources/envconfig.local.
+/// </summary>
+public class GameFixture : IDisposable
+{
+	public readonly GameServer Server = new GameServer();
+	public readonly string DataPath = Path.Combine(Path.GetTempPath(), "torvinex-tests-" + Guid.NewGuid().ToString("N"));
+	readonly string localEnv = Path.Combine(AppContext.BaseDirectory, "Resources", "envconfig.local.json");
+
+	public GameFixture()
+	{
+		Server.Log = line => { };
+		Server.Start(0);
+		File.WriteAllText(localEnv, "{\"socket\":{\"host\":\"127.0.0.1\",\"port\":" + Server.Port + ",\"useSsl\":false}}");
+		Start();
+	}
+
+	public GameManager Game { get { return GameManager.instance; } }
+
+	void Start()
+	{
+		Directory.CreateDirectory(DataPath);
+		Application.persistentDataPath = DataPath;
+		GameHost.RegisterScenes();
+		Application.LoadLevel("Login");
+		Assert.True(RunUntil(() => Application.loadedLevelName == "TileWorld" && GameManager.HasInstance()
+			&& GameManager.instance.activeWorld != null && UnityEngine.Object.FindObjectOfType(typeof(GameRunner)) != null),
+			"the home world was not reached:\n" + string.Join("\n", JBLogger.Lines.Skip(JBLogger.Lines.Count - 40)));
+		RunFrames(5);
+	}
+
+	/// <summary>Steps frames (with a little real time for the server's replies) until cond holds.</summary>
+	public bool RunUntil(Func<bool> cond, int maxFrames = 900)
+	{
+		for (int i = 0; i < maxFrames; i++)
+		{
+			EngineLoop.Step(1f / 30f);
+			if (cond()) return true;
+			Thread.Sleep(2);
+		}
+		return false;
+	}
+
+	public void RunFrames(int frames)
+	{
+		RunUntil(() => false, frames);
+	}
+
+	public void Dispose()
+	{
+		EngineLoop.Quit();
+		EngineLoop.Reset();
+		GameManager.DestroyForTestsOnly();
+		Server.Stop();
+		File.Delete(localEnv);
+		try { Directory.Delete(DataPath, true); } catch (IOException) { }
+	}
+}
+
+[CollectionDefinition("Game")]
+public class GameCollection : ICollectionFixture<GameFixture> { }

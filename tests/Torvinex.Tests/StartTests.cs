@@ -1,0 +1,54 @@
+using System.Linq;
+using com.torvinex.panda.proto;
+using UnityEngine;
+using Xunit;
+
+[Collection("Game")]
+public class StartTests
+{
+	readonly GameFixture fixture;
+
+	public StartTests(GameFixture fixture)
+	{
+		this.fixture = fixture;
+	}
+
+	[Fact]
+	public void TheGameLogsInSyncsAndEntersTheHomeWorldAndComesBackToTheSameAccount()
+	{
+		GameManager game = fixture.Game;
+		ServerAccount account = fixture.Server.State.FindByClide(game.clide);
+		Assert.NotNull(account);
+		Assert.Contains(fixture.Server.State.Received, r => r.type == ReqRepType.LOGGED_IN_REQ_REP);
+		Assert.Contains(fixture.Server.State.Received, r => r.type == ReqRepType.RT_REQ_SYNC_PROFILE);
+
+		// The home world holds the player's village as the server sent it.
+		Assert.Equal(TileWorldMode.Normal, game.activeWorld.mode);
+		Assert.Equal(game.clide, game.profile.clide);
+		var placed = game.activeWorld.tilemap.GetAllEntities().Select(e => e.GetId()).ToList();
+		foreach (BuildingTO building in account.state.world.buildings)
+			Assert.Contains(building.id, placed);
+		Assert.NotNull(Object.FindObjectOfType(typeof(GameRunner)));
+
+		// The frame loop keeps ticking the world and the audit manager, which polls the server
+		// after 10 s without a send.
+		int received = fixture.Server.State.Received.Count;
+		var clock = System.Diagnostics.Stopwatch.StartNew();
+		Assert.True(fixture.RunUntil(() => fixture.Server.State.Received.Count > received || clock.Elapsed.TotalSeconds > 15, 100000)
+			&& fixture.Server.State.Received.Last().type == ReqRepType.REQ_AUDIT_CHANGE, "no audit poll reached the server");
+
+		// Run again as the host on the same folder, while the server still runs: the same account.
+		EngineLoop.SendApplicationPause(true);
+		EngineLoop.SendApplicationPause(false);
+		string ticket = account.ticket;
+		var host = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("dotnet")
+		{
+			ArgumentList = { System.IO.Path.Combine(System.AppContext.BaseDirectory, "Host.dll"), fixture.DataPath, "8" },
+			RedirectStandardOutput = true,
+		});
+		host.StandardOutput.ReadToEnd();
+		host.WaitForExit();
+		Assert.NotEqual(ticket, account.ticket);
+		Assert.Equal(ReqRepType.RT_REQ_SYNC_PROFILE, fixture.Server.State.Received.Last(r => r.type != ReqRepType.REQ_AUDIT_CHANGE).type);
+	}
+}
