@@ -1,4 +1,4 @@
-// The short example that plays the Unity player's part: it registers the game's two scenes,
+// The short example that plays the Unity player's part: it registers the game's scenes,
 // loads Login and runs the frame loop, about 30 frames a second, until the game quits.
 // Usage: Host [persistent-data folder] [seconds to run]
 using System;
@@ -18,6 +18,8 @@ public static class GameHost
 			runner.worldView = new GameObject("WorldView").AddComponent<WorldView>();
 			runner.Background = new GameObject("Background").AddComponent<TileWorldBackground>();
 		});
+		SceneRegistry.Register("Map", () => new GameObject("MapView").AddComponent<MapView>());
+		SceneRegistry.Register("TerritoryMap", () => new GameObject("TerritoryMap").AddComponent<TerritoryMap>());
 	}
 
 	public static int Main(string[] args)

@@ -15,7 +15,6 @@ public class BasicDialog : GameUiPanel
 
 	private Action<bool> onClosed;
 	private bool backButtonBlocked;
-	private bool closed;
 
 	public static void Show(string text)
 	{
@@ -95,13 +94,7 @@ public class BasicDialog : GameUiPanel
 
 	private void Close(bool clickedOk)
 	{
-		if (closed)
-		{
-			return;
-		}
-		closed = true;
-		Destroy(gameObject);
-		if (onClosed != null)
+		if (CloseOnce() && onClosed != null)
 		{
 			onClosed(clickedOk);
 		}

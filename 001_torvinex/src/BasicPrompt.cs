@@ -14,8 +14,6 @@ public class BasicPrompt : GameUiPanel
 
 	public event Action onClose;
 
-	private bool closed;
-
 	private void Start()
 	{
 		if (!doesntNeedTemplate && TextLabel != null && !string.IsNullOrEmpty(textKey))
@@ -35,13 +33,7 @@ public class BasicPrompt : GameUiPanel
 
 	public void Close()
 	{
-		if (closed)
-		{
-			return;
-		}
-		closed = true;
-		Destroy(gameObject);
-		if (onClose != null)
+		if (CloseOnce() && onClose != null)
 		{
 			onClose();
 		}

@@ -38,11 +38,25 @@ public class BattleManager
 	private bool finished;
 	private PlayerStateTO initialAttackState;
 	private PlayerStateTO initialDefenseState;
+	// The other player attacked in a live battle; its applied inputs go to the server.
+	private string defenderClide;
 
 	/// <summary>
-	/// A live battle against world, fought with profile's troops.
+	/// A live battle against world, fought with profile's troops. A battle against another
+	/// player is reported to the server as it starts (BattleStartCommand).
 	/// </summary>
 	public void initWithGameWorld(GameWorld world, UserProfile profile)
+	{
+		Init(world, profile);
+		if (world.battleNode == null && world.ownersProfile != null && !string.IsNullOrEmpty(world.ownersProfile.clide)
+			&& (profile == null || world.ownersProfile.clide != profile.clide))
+		{
+			defenderClide = world.ownersProfile.clide;
+			new BattleStartCommand(defenderClide).execute();
+		}
+	}
+
+	private void Init(GameWorld world, UserProfile profile)
 	{
 		this.world = world;
 		attackerProfile = profile;
@@ -65,7 +79,7 @@ public class BattleManager
 	/// </summary>
 	public void initWithGameWorld(GameWorld world, UserProfile profile, BattleOutcome replay)
 	{
-		initWithGameWorld(world, profile);
+		Init(world, profile);
 		isReplay = true;
 		outcome.replayId = replay.replayId;
 		outcome.battleNodeId = replay.battleNodeId;
@@ -102,8 +116,12 @@ public class BattleManager
 		return own + given;
 	}
 
-	private void SpendTroop(string troopId)
+	/// <summary>
+	/// Uses a lent troop first; an own troop also leaves the attacker's army.
+	/// </summary>
+	private void SpendTroop(TroopTemplate template)
 	{
+		string troopId = template.id;
 		int given;
 		if (givenTroops.TryGetValue(troopId, out given) && given > 0)
 		{
@@ -113,6 +131,10 @@ public class BattleManager
 		int own;
 		availableTroops.TryGetValue(troopId, out own);
 		availableTroops[troopId] = own - 1;
+		if (attackerProfile != null)
+		{
+			attackerProfile.RemoveTroop(template.type, 1, false);
+		}
 	}
 
 	public bool CanDeployTroopType(string troopId, SpendTroopType spendType)
@@ -245,7 +267,7 @@ public class BattleManager
 		anythingDeployed = true;
 		if (spendType == SpendTroopType.Regular && !isReplay && !isHero)
 		{
-			SpendTroop(template.id);
+			SpendTroop(template);
 		}
 		if (spendType == SpendTroopType.Donated)
 		{
@@ -305,6 +327,7 @@ public class BattleManager
 		}
 		List<BattleInput> inputs = new List<BattleInput>(queuedInputs);
 		queuedInputs.Clear();
+		List<BattleInput> appliedInputs = new List<BattleInput>();
 		foreach (BattleInput input in inputs)
 		{
 			bool applied = input.InputToBattle(this);
@@ -312,9 +335,14 @@ public class BattleManager
 			{
 				input.frameNumber = frame;
 				recordedInputs.Add(input);
+				appliedInputs.Add(input);
 				BattleRecoverer.GetInstance().SaveInProgress(new BattleInputReplay(recordedInputs, initialAttackState, initialDefenseState));
 			}
 			Logger.DebugCh("battle", (applied ? "Applied " : "Rejected ") + input + " on frame " + frame);
+		}
+		if (appliedInputs.Count > 0 && defenderClide != null)
+		{
+			new BattleUpdateCommand(appliedInputs, defenderClide).execute();
 		}
 
 		world.Update(timeDelta);

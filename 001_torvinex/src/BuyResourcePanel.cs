@@ -17,7 +17,6 @@ public class BuyResourcePanel : GameUiPanel
 	private Cost price;
 	private PurchaseAnalyticContext context;
 	private string item;
-	private bool closed;
 
 	public static void AddToRootUI(Cost resource, Cost price, PurchaseAnalyticContext context, string item)
 	{
@@ -63,7 +62,7 @@ public class BuyResourcePanel : GameUiPanel
 
 	public void BuyClicked()
 	{
-		if (closed)
+		if (IsClosed)
 		{
 			return;
 		}
@@ -82,10 +81,6 @@ public class BuyResourcePanel : GameUiPanel
 
 	public void Close()
 	{
-		if (!closed)
-		{
-			closed = true;
-			Destroy(gameObject);
-		}
+		CloseOnce();
 	}
 }

@@ -18,7 +18,6 @@ public class CarpenterPanel : GameUiPanel
 	private Action onSuccess;
 	private Action onCancel;
 	private StructureTileEntityComponent structure;
-	private bool closed;
 
 	public static void AddToRootUI(Action onBreak, Action onSuccess, Action onCancel)
 	{
@@ -81,7 +80,7 @@ public class CarpenterPanel : GameUiPanel
 
 	public void SkipClicked()
 	{
-		if (closed)
+		if (IsClosed)
 		{
 			return;
 		}
@@ -99,12 +98,7 @@ public class CarpenterPanel : GameUiPanel
 
 	public void CancelClicked()
 	{
-		if (closed)
-		{
-			return;
-		}
-		Close();
-		if (onCancel != null)
+		if (CloseOnce() && onCancel != null)
 		{
 			onCancel();
 		}
@@ -117,7 +111,6 @@ public class CarpenterPanel : GameUiPanel
 
 	private void Close()
 	{
-		closed = true;
-		Destroy(gameObject);
+		CloseOnce();
 	}
 }

@@ -48,7 +48,7 @@ public class ClaimConversionCommand : AuditChangeCommand
 			// is always sent.
 			if (cost != null)
 			{
-				analyticParams.Add("Currency", cost.resource);
+				analyticParams.Add("Currency", cost.resource.ToString().ToLower());
 				analyticParams.Add("Amount", cost.amount);
 				analyticParams.Add("ige_essence_balance", liquid);
 				analyticParams.Add("ige_jade_balance", solid);

@@ -18,8 +18,6 @@ public class ClanDetails : GameUiPanel
 
 	public Action onClosed;
 
-	private bool closed;
-
 	public static ClanDetails AddToRootUIWithClan(Clan clan, ClanJoinType joinType)
 	{
 		GameUiPanel panel = RootUI.AddPanelToTopOfRoot(PrefabPath);
@@ -76,13 +74,7 @@ public class ClanDetails : GameUiPanel
 
 	public void Close()
 	{
-		if (closed)
-		{
-			return;
-		}
-		closed = true;
-		Destroy(gameObject);
-		if (onClosed != null)
+		if (CloseOnce() && onClosed != null)
 		{
 			onClosed();
 		}

@@ -3,13 +3,15 @@ using com.torvinex.panda.proto;
 /// <summary>
 /// A clan has answered the player's request to join: the player's clan is refreshed and a live answer shows as a toast.
 /// </summary>
-public class ClanJoinRequestResultItem : BaseFeedItem
+public class ClanJoinRequestResultItem : ToastFeedItem
 {
-	private NotificationTO notification;
+	public ClanJoinRequestResultItem() : base("ClanJoinRequestProcessed", true)
+	{
+	}
 
 	public static BaseFeedItem CreateFromNotification(NotificationTO to)
 	{
-		return new ClanJoinRequestResultItem { notification = to };
+		return new ClanJoinRequestResultItem();
 	}
 
 	public override bool Process(bool isHistoric)
@@ -20,21 +22,5 @@ public class ClanJoinRequestResultItem : BaseFeedItem
 			GameManager.instance.profile.RefreshClan();
 		}
 		return true;
-	}
-
-	// Shown as a toast only; it has no sidebar view.
-	public override bool CountsTowardsRooster()
-	{
-		return false;
-	}
-
-	public override bool ShouldQueueForCanvasDialog(bool isHistoric)
-	{
-		return !isHistoric;
-	}
-
-	public override void ShowCanvasDialog()
-	{
-		AlertToast.AddToRootUI(Lang.GetString("ClanJoinRequestProcessed"));
 	}
 }

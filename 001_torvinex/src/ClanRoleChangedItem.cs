@@ -3,13 +3,15 @@ using com.torvinex.panda.proto;
 /// <summary>
 /// A member's clan role has changed: the player's clan is refreshed and a live change shows as a toast.
 /// </summary>
-public class ClanRoleChangedItem : BaseFeedItem
+public class ClanRoleChangedItem : ToastFeedItem
 {
-	private NotificationTO notification;
+	public ClanRoleChangedItem() : base("ClanRoleChanged", true)
+	{
+	}
 
 	public static BaseFeedItem CreateFromNotification(NotificationTO to)
 	{
-		return new ClanRoleChangedItem { notification = to };
+		return new ClanRoleChangedItem();
 	}
 
 	public override bool Process(bool isHistoric)
@@ -20,21 +22,5 @@ public class ClanRoleChangedItem : BaseFeedItem
 			GameManager.instance.profile.RefreshClan();
 		}
 		return true;
-	}
-
-	// Shown as a toast only; it has no sidebar view.
-	public override bool CountsTowardsRooster()
-	{
-		return false;
-	}
-
-	public override bool ShouldQueueForCanvasDialog(bool isHistoric)
-	{
-		return !isHistoric;
-	}
-
-	public override void ShowCanvasDialog()
-	{
-		AlertToast.AddToRootUI(Lang.GetString("ClanRoleChanged"));
 	}
 }

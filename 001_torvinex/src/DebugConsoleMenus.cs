@@ -255,9 +255,7 @@ public class DebugConsoleMenus
 			GameObject go = new GameObject();
 			FPSDisplay fpsDisplay = go.AddComponent<FPSDisplay>();
 			fpsDisplay.DontDestroy();
-			// This removes "FPS", while the entry was added as "dev/FPS", so the menu path and
-			// this name differ.
-			JBConsole.RemoveMenu("FPS");
+			JBConsole.RemoveMenu("dev/FPS");
 		});
 		
 		JBConsole.AddMenu("dev/OffFeatures", () => 

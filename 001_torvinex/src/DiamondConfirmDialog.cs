@@ -13,7 +13,6 @@ public class DiamondConfirmDialog : GameUiPanel
 	public SimpleButtonSymbol CancelButton;
 
 	private Action onConfirm;
-	private bool closed;
 
 	public static void ShowDiamondDialogForBuildingSkip(int cost, Action onConfirm, string text)
 	{
@@ -66,12 +65,6 @@ public class DiamondConfirmDialog : GameUiPanel
 
 	private bool Close()
 	{
-		if (closed)
-		{
-			return false;
-		}
-		closed = true;
-		Destroy(gameObject);
-		return true;
+		return CloseOnce();
 	}
 }

@@ -16,7 +16,6 @@ public class EntityUnlockedPopup : GameUiPanel
 	public SimpleButtonSymbol OkButton;
 
 	private Action onDismiss;
-	private bool closed;
 
 	public static EntityUnlockedPopup Show(BuildingTemplate template, Action onDismiss, bool showPortrait)
 	{
@@ -66,13 +65,7 @@ public class EntityUnlockedPopup : GameUiPanel
 
 	public void Dismiss()
 	{
-		if (closed)
-		{
-			return;
-		}
-		closed = true;
-		Destroy(gameObject);
-		if (onDismiss != null)
+		if (CloseOnce() && onDismiss != null)
 		{
 			onDismiss();
 		}

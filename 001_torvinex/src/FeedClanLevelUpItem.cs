@@ -3,9 +3,13 @@ using com.torvinex.panda.proto;
 /// <summary>
 /// The player's clan reached a new level: a live level-up reloads the clan and shows a toast.
 /// </summary>
-public class FeedClanLevelUpItem : BaseFeedItem
+public class FeedClanLevelUpItem : ToastFeedItem
 {
 	private ClanLevelUpTO levelUp;
+
+	public FeedClanLevelUpItem() : base("ClanLevelUp", false)
+	{
+	}
 
 	public static BaseFeedItem CreateFromNotification(NotificationTO to)
 	{
@@ -20,15 +24,5 @@ public class FeedClanLevelUpItem : BaseFeedItem
 			GameManager.instance.profile.RefreshClan();
 		}
 		return true;
-	}
-
-	public override bool ShouldQueueForCanvasDialog(bool isHistoric)
-	{
-		return !isHistoric;
-	}
-
-	public override void ShowCanvasDialog()
-	{
-		AlertToast.AddToRootUI(Lang.GetString("ClanLevelUp"));
 	}
 }

@@ -17,14 +17,18 @@ public class FeedClanWarFinishedItem : BaseFeedItem
 	public override bool Process(bool isHistoric)
 	{
 		base.Process(isHistoric);
-		if (finished == null)
-		{
-			return false;
-		}
+		return finished != null && FinishClanWar(isHistoric, finished.clanwar);
+	}
+
+	/// <summary>
+	/// Unless historic, ends the war of the player's clan (when in one) with the server's war.
+	/// </summary>
+	internal static bool FinishClanWar(bool isHistoric, ClanWarTO war)
+	{
 		Clan clan = GameManager.instance.profile.GetClan();
 		if (!isHistoric && clan != null)
 		{
-			clan.ClanWar.Finished(finished.clanwar);
+			clan.ClanWar.Finished(war);
 			ContestHelper.TriggerStatusUpdated();
 		}
 		return true;

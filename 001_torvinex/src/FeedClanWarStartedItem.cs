@@ -5,9 +5,13 @@ using UnityEngine;
 /// The war of the player's clan started: the clan's war takes the server's war, and a live start
 /// shows as a toast.
 /// </summary>
-public class FeedClanWarStartedItem : BaseFeedItem
+public class FeedClanWarStartedItem : ToastFeedItem
 {
 	private ClanWarTO war;
+
+	public FeedClanWarStartedItem() : base("ClanWarStarted", false)
+	{
+	}
 
 	public static BaseFeedItem CreateFromNotification(NotificationTO to)
 	{
@@ -28,16 +32,6 @@ public class FeedClanWarStartedItem : BaseFeedItem
 			ContestHelper.TriggerStatusUpdated();
 		}
 		return true;
-	}
-
-	public override bool ShouldQueueForCanvasDialog(bool isHistoric)
-	{
-		return !isHistoric;
-	}
-
-	public override void ShowCanvasDialog()
-	{
-		AlertToast.AddToRootUI(Lang.GetString("ClanWarStarted"));
 	}
 
 	public override GameObject CreateSideBarUi(GameObject parentUi)

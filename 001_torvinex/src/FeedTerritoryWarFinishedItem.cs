@@ -4,9 +4,13 @@ using com.torvinex.panda.proto;
 /// The territory war of the player's clan ended: the war is closed, and a live end shows as a
 /// toast.
 /// </summary>
-public class FeedTerritoryWarFinishedItem : BaseFeedItem
+public class FeedTerritoryWarFinishedItem : ToastFeedItem
 {
 	private TerritoryWarFinishedNotificationTO finished;
+
+	public FeedTerritoryWarFinishedItem() : base("TerritoryWarFinished", false)
+	{
+	}
 
 	public static BaseFeedItem CreateFromNotification(NotificationTO to)
 	{
@@ -16,26 +20,6 @@ public class FeedTerritoryWarFinishedItem : BaseFeedItem
 	public override bool Process(bool isHistoric)
 	{
 		base.Process(isHistoric);
-		if (finished == null)
-		{
-			return false;
-		}
-		Clan clan = GameManager.instance.profile.GetClan();
-		if (!isHistoric && clan != null)
-		{
-			clan.ClanWar.Finished(finished.clanWar);
-			ContestHelper.TriggerStatusUpdated();
-		}
-		return true;
-	}
-
-	public override bool ShouldQueueForCanvasDialog(bool isHistoric)
-	{
-		return !isHistoric;
-	}
-
-	public override void ShowCanvasDialog()
-	{
-		AlertToast.AddToRootUI(Lang.GetString("TerritoryWarFinished"));
+		return finished != null && FeedClanWarFinishedItem.FinishClanWar(isHistoric, finished.clanWar);
 	}
 }

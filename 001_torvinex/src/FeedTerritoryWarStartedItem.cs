@@ -4,9 +4,13 @@ using com.torvinex.panda.proto;
 /// The territory war of the player's clan started: the clan takes the war and its map, and a live
 /// start shows as a toast.
 /// </summary>
-public class FeedTerritoryWarStartedItem : BaseFeedItem
+public class FeedTerritoryWarStartedItem : ToastFeedItem
 {
 	private TerritoryWarStartNotificationTO started;
+
+	public FeedTerritoryWarStartedItem() : base("TerritoryWarStarted", false)
+	{
+	}
 
 	public static BaseFeedItem CreateFromNotification(NotificationTO to)
 	{
@@ -34,15 +38,5 @@ public class FeedTerritoryWarStartedItem : BaseFeedItem
 			ContestHelper.TriggerStatusUpdated();
 		}
 		return true;
-	}
-
-	public override bool ShouldQueueForCanvasDialog(bool isHistoric)
-	{
-		return !isHistoric;
-	}
-
-	public override void ShowCanvasDialog()
-	{
-		AlertToast.AddToRootUI(Lang.GetString("TerritoryWarStarted"));
 	}
 }

@@ -15,8 +15,6 @@ public class GachaPrizePanel : GameUiPanel
 	public UIImageWithPathSymbol Image;
 	public SimpleButtonSymbol OkButton;
 
-	private bool closed;
-
 	public static void AddToRootUI(VideoGachaTemplate gacha, GachaRewardTemplate reward)
 	{
 		if (reward == null)
@@ -64,10 +62,6 @@ public class GachaPrizePanel : GameUiPanel
 
 	public void Close()
 	{
-		if (!closed)
-		{
-			closed = true;
-			Destroy(gameObject);
-		}
+		CloseOnce();
 	}
 }

@@ -359,6 +359,14 @@ public class GameConfig
 		return contest != null ? ContestHelper.Create(contest) : null;
 	}
 
+	/// <summary>
+	/// The per command center level caps of a building type, or null when the type has no cap.
+	/// </summary>
+	public BuildingCap FindBuildingCap(string type)
+	{
+		return gameConfigTo.buildingCaps.Find(c => c.type == type);
+	}
+
 	public HomelandTemplate FindHomelandById(string id)
 	{
 		return homelands.Find(h => h.id == id);

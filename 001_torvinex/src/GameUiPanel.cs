@@ -15,6 +15,7 @@ public class GameUiPanel : MonoBehaviour
 	private float alpha;
 	private int fadeFrames;
 	private bool fullyShown;
+	private bool closed;
 
 	/// <summary>
 	/// Skips the fade: the panel is shown at once.
@@ -41,6 +42,28 @@ public class GameUiPanel : MonoBehaviour
 		{
 			MarkFullyShown();
 		}
+	}
+
+	/// <summary>
+	/// True once CloseOnce has run.
+	/// </summary>
+	protected bool IsClosed
+	{
+		get { return closed; }
+	}
+
+	/// <summary>
+	/// Destroys the panel the first time; later calls do nothing and return false.
+	/// </summary>
+	protected bool CloseOnce()
+	{
+		if (closed)
+		{
+			return false;
+		}
+		closed = true;
+		Destroy(gameObject);
+		return true;
 	}
 
 	private void MarkFullyShown()

@@ -1,4 +1,5 @@
 using com.torvinex.logging;
+using UnityEngine;
 
 /// <summary>
 /// Sends log entries to the in-game JBConsole log, so they can be read on the device.
@@ -17,11 +18,13 @@ public class JBConsoleLogger : Loggable
 			return;
 		}
 		consoleStarted = true;
-		// Reading the instance creates the console object when there is none.
-		if (JBConsole.instance != null)
+		if (JBConsole.instance == null)
 		{
-			DebugConsoleMenus.RegisterMenus();
+			GameObject console = new GameObject("JBConsole");
+			console.AddComponent<JBConsole>();
+			Object.DontDestroyOnLoad(console);
 		}
+		DebugConsoleMenus.RegisterMenus();
 		Logger.InfoCh("console", "In-game console started.");
 	}
 

@@ -1,7 +1,10 @@
+using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Reflection;
 using System.Text;
 using Newtonsoft.Json;
+using Newtonsoft.Json.Serialization;
 
 /// <summary>
 /// The game's JSON reader/writer; hands on to Newtonsoft.Json.
@@ -15,12 +18,43 @@ public class JsonWrapper
 	{
 		JsonSerializerSettings settings = new JsonSerializerSettings();
 		settings.MissingMemberHandling = ignoreUnknownFields ? MissingMemberHandling.Ignore : MissingMemberHandling.Error;
+		settings.ContractResolver = PrivateStateResolver.Instance;
 		return JsonConvert.DeserializeObject<T>(json, settings);
 	}
 
 	public static string Serialize(object value, JsonSerializerSettings settings = null, bool indented = false)
 	{
-		return JsonConvert.SerializeObject(value, indented ? Formatting.Indented : Formatting.None, settings ?? new JsonSerializerSettings());
+		settings = settings ?? new JsonSerializerSettings { ContractResolver = PrivateStateResolver.Instance };
+		return JsonConvert.SerializeObject(value, indented ? Formatting.Indented : Formatting.None, settings);
+	}
+
+	/// <summary>
+	/// A game class that keeps all its state in private fields (e.g. AchievementProgressList) is
+	/// written and read by those fields; other types by their public members as usual.
+	/// </summary>
+	class PrivateStateResolver : DefaultContractResolver
+	{
+		public static readonly PrivateStateResolver Instance = new PrivateStateResolver();
+
+		protected override List<MemberInfo> GetSerializableMembers(Type objectType)
+		{
+			List<MemberInfo> members = base.GetSerializableMembers(objectType);
+			if (members.Count == 0 && objectType.Assembly == typeof(JsonWrapper).Assembly)
+			{
+				members.AddRange(objectType.GetFields(BindingFlags.Instance | BindingFlags.NonPublic));
+			}
+			return members;
+		}
+
+		protected override JsonProperty CreateProperty(MemberInfo member, MemberSerialization memberSerialization)
+		{
+			JsonProperty property = base.CreateProperty(member, memberSerialization);
+			if (member is FieldInfo && !((FieldInfo)member).IsPublic)
+			{
+				property.Readable = property.Writable = true;
+			}
+			return property;
+		}
 	}
 
 	/// <summary>

@@ -25,15 +25,15 @@ public class LeaderboardClanItemContainer : MonoBehaviour
 	{
 		clanTO = clan;
 		this.onClose = onClose;
-		SetLabel(RankLabel, rank.ToString());
-		SetLabel(NameLabel, clan.name);
+		UIUtils.SetTextIfExists(RankLabel, rank.ToString());
+		UIUtils.SetTextIfExists(NameLabel, clan.name);
 		// Contest and conquest rows name what their score counts.
 		string score = StringUtils.AddCommasToNumber(clan.score);
 		if (contest != null || conquest)
 		{
 			score = Lang.GetString(contest != null ? "LeaderboardContestScore" : "LeaderboardConquestScore", new Dictionary<string, string> { { "score", score } });
 		}
-		SetLabel(ScoreLabel, score);
+		UIUtils.SetTextIfExists(ScoreLabel, score);
 		if (Flag != null && clan.clanSettings != null && clan.clanSettings.flagSetting != null)
 		{
 			Flag.SetFlag(clan.clanSettings.flagSetting.flag, clan.clanSettings.flagSetting.flagIcon);
@@ -57,14 +57,6 @@ public class LeaderboardClanItemContainer : MonoBehaviour
 		if (details != null)
 		{
 			details.onClosed = onClose;
-		}
-	}
-
-	private static void SetLabel(UILabel label, string text)
-	{
-		if (label != null)
-		{
-			label.text = text ?? string.Empty;
 		}
 	}
 }

@@ -13,8 +13,6 @@ public class LeagueFinishedPanel : GameUiPanel
 	public UILabel RewardLabel;
 	public SimpleButtonSymbol OkButton;
 
-	private bool closed;
-
 	public static void AddToRootUI(FeedLeagueEnded league)
 	{
 		if (league == null)
@@ -63,10 +61,6 @@ public class LeagueFinishedPanel : GameUiPanel
 
 	public void Close()
 	{
-		if (!closed)
-		{
-			closed = true;
-			Destroy(gameObject);
-		}
+		CloseOnce();
 	}
 }

@@ -3,13 +3,15 @@ using com.torvinex.panda.proto;
 /// <summary>
 /// A personal tournament has started: contest states are refreshed and a live start shows as a toast.
 /// </summary>
-public class PersonalTournamentRewardItem : BaseFeedItem
+public class PersonalTournamentRewardItem : ToastFeedItem
 {
-	private NotificationTO notification;
+	public PersonalTournamentRewardItem() : base("PersonalTournamentStarted", true)
+	{
+	}
 
 	public static BaseFeedItem CreateFromNotification(NotificationTO to)
 	{
-		return new PersonalTournamentRewardItem { notification = to };
+		return new PersonalTournamentRewardItem();
 	}
 
 	public override bool Process(bool isHistoric)
@@ -20,21 +22,5 @@ public class PersonalTournamentRewardItem : BaseFeedItem
 			ContestHelper.TriggerStatusUpdated();
 		}
 		return true;
-	}
-
-	// Shown as a toast only; it has no sidebar view.
-	public override bool CountsTowardsRooster()
-	{
-		return false;
-	}
-
-	public override bool ShouldQueueForCanvasDialog(bool isHistoric)
-	{
-		return !isHistoric;
-	}
-
-	public override void ShowCanvasDialog()
-	{
-		AlertToast.AddToRootUI(Lang.GetString("PersonalTournamentStarted"));
 	}
 }

@@ -57,12 +57,30 @@ public static class RequirementChecker
 	}
 
 	/// <summary>
-	/// A building needs its unlock token, the honour it asks for, a free carpenter unless it needs
-	/// none, and its price. (Count caps per command center level need GameConfigTo to carry the
-	/// BuildingCap list; it does not yet.)
+	/// A building needs room under its type's cap at the command center's level, its unlock token,
+	/// the honour it asks for, a free carpenter unless it needs none, and its price.
 	/// </summary>
 	public static RequirementResult CanBuyBuilding(UserProfile profile, BuildingTemplate template)
 	{
+		BuildingCap cap = GameManager.instance.gameConfig.FindBuildingCap(template.type);
+		if (cap != null)
+		{
+			int count = CountBuildingsOfType(profile, template.type);
+			if (count >= CapAtLevel(cap, profile.GetCommandCenterLevel()))
+			{
+				// The lowest command center level that allows one more, if any does.
+				int reqLevel = 0;
+				foreach (BuildingLevelCap levelCap in cap.caps)
+				{
+					if (levelCap.cap > count && (reqLevel == 0 || levelCap.level < reqLevel))
+					{
+						reqLevel = levelCap.level;
+					}
+				}
+				return Result(reqLevel > 0 ? (RequirementFailedReason)new MaxLimitOfBuildingTypeReachedReason(profile, template, count, reqLevel) : new AbsoluteMaxReason(template));
+			}
+		}
+
 		if (!string.IsNullOrEmpty(template.unlockTokenRequired) && !profile.HasRewardToken(template.unlockTokenRequired))
 		{
 			return Result(new NoUnlockTokenReason(template.unlockTokenRequired));
@@ -79,6 +97,39 @@ public static class RequirementChecker
 		}
 
 		return CanPayCost(profile, template.purchaseCost);
+	}
+
+	/// <summary>
+	/// The cap of the highest listed level not above the command center's; 0 below all of them.
+	/// </summary>
+	private static int CapAtLevel(BuildingCap cap, int commandCenterLevel)
+	{
+		int best = -1, value = 0;
+		foreach (BuildingLevelCap levelCap in cap.caps)
+		{
+			if (levelCap.level <= commandCenterLevel && levelCap.level > best)
+			{
+				best = levelCap.level;
+				value = levelCap.cap;
+			}
+		}
+		return value;
+	}
+
+	private static int CountBuildingsOfType(UserProfile profile, string type)
+	{
+		int count = 0;
+		if (profile.world != null && profile.world.tilemap != null)
+		{
+			foreach (TileEntity entity in profile.world.tilemap.getAllEntitiesByOwnerType(OwnerType.Owner_Defence))
+			{
+				if (!entity.IsPlaceholder() && !entity.isDestroyed && entity.template.type == type)
+				{
+					count++;
+				}
+			}
+		}
+		return count;
 	}
 
 	private static int CountBusyCarpenters(UserProfile profile)

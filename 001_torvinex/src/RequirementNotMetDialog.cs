@@ -26,7 +26,6 @@ public class RequirementNotMetDialog : GameUiPanel
 	private Action onBreak;
 	private Action onCancel;
 	private Action onSuccess;
-	private bool closed;
 	private float updateTimer;
 
 	public static void TryOperation(RequirementCheck check, Action onBreak, Action onCancel, Action onSuccess, Action onDialogShown)
@@ -153,7 +152,7 @@ public class RequirementNotMetDialog : GameUiPanel
 	/// </summary>
 	public void ButtonClicked(int index)
 	{
-		if (closed)
+		if (IsClosed)
 		{
 			return;
 		}
@@ -182,12 +181,7 @@ public class RequirementNotMetDialog : GameUiPanel
 
 	public void CancelClicked()
 	{
-		if (closed)
-		{
-			return;
-		}
-		Close();
-		if (onCancel != null)
+		if (CloseOnce() && onCancel != null)
 		{
 			onCancel();
 		}
@@ -204,7 +198,7 @@ public class RequirementNotMetDialog : GameUiPanel
 	/// </summary>
 	private void Update()
 	{
-		if (closed || reason == null || !reason.ShouldUpdateDialog())
+		if (IsClosed || reason == null || !reason.ShouldUpdateDialog())
 		{
 			return;
 		}
@@ -227,7 +221,6 @@ public class RequirementNotMetDialog : GameUiPanel
 
 	private void Close()
 	{
-		closed = true;
-		Destroy(gameObject);
+		CloseOnce();
 	}
 }

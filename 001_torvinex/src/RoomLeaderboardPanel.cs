@@ -17,7 +17,6 @@ public class RoomLeaderboardPanel : GameUiPanel
 	public SimpleButtonSymbol CloseButton;
 
 	private RpcCommand command;
-	private bool closed;
 
 	public static void Show(ActivePersonalContest contest)
 	{
@@ -105,15 +104,9 @@ public class RoomLeaderboardPanel : GameUiPanel
 
 	public void Close()
 	{
-		if (closed)
-		{
-			return;
-		}
-		closed = true;
-		if (command != null)
+		if (CloseOnce() && command != null)
 		{
 			command.Cancel();
 		}
-		Destroy(gameObject);
 	}
 }

@@ -52,10 +52,7 @@ public abstract class ShopItem : MonoBehaviour
 
 	protected void SetLabel(UILabel label, string text)
 	{
-		if (label != null)
-		{
-			label.text = text ?? string.Empty;
-		}
+		UIUtils.SetTextIfExists(label, text);
 	}
 
 	protected void SetCost(Cost cost)

@@ -25,20 +25,7 @@ public class SimpleButtonSymbol : MonoBehaviour
 	/// </summary>
 	public void SetText(string text, bool localize = true)
 	{
-		if (Label == null)
-		{
-			return;
-		}
-		string result = text;
-		if (localize && !string.IsNullOrEmpty(text))
-		{
-			string localized = Lang.GetString(text);
-			if (localized != null)
-			{
-				result = localized;
-			}
-		}
-		Label.text = result;
+		UIUtils.SetTextIfExists(Label, text, localize);
 	}
 
 	public void SetEnabled(bool enabled)

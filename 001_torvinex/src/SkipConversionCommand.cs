@@ -50,7 +50,7 @@ public class SkipConversionCommand : AuditChangeCommand
         if (costToSkip != null) 
         {
             analyticsParams.Add(Analytics.COST_PARAM, costToSkip.amount);
-            analyticsParams.Add(Analytics.CURRENCY_PARAM, costToSkip.resource);
+            analyticsParams.Add(Analytics.CURRENCY_PARAM, costToSkip.resource.ToString().ToLower());
         }
 
         analyticsParams.Add(Analytics.PURCHASE_CATEGORY_PARAM, Analytics.PAY_TO_SKIP_PRODUCTION_QUEUE_EVENT);
@@ -59,7 +59,7 @@ public class SkipConversionCommand : AuditChangeCommand
         if (claimAmount != null) 
         {
             analyticsParams.Add(Analytics.QUANTITY_PARAM, claimAmount.amount);
-            analyticsParams.Add(Analytics.ITEM_ID_PARAM, claimAmount.resource);
+            analyticsParams.Add(Analytics.ITEM_ID_PARAM, claimAmount.resource.ToString());
         }
 
         Analytics.TrackEvent(Analytics.PAY_TO_SKIP_PRODUCTION_QUEUE_EVENT, analyticsParams);

@@ -15,7 +15,23 @@ public class StreamingContentLoader
 	public const string LIST_PATH = "config/streamedContent";
 	public const string CACHE_FOLDER = "streamed";
 
-	public static StreamingContentLoader Instance { get; private set; }
+	private static StreamingContentLoader instance;
+
+	/// <summary>
+	/// Created on first use: the sound engine asks for streamed audio while assets preload at
+	/// login, before the profile sync calls Init; it then finds nothing loaded yet.
+	/// </summary>
+	public static StreamingContentLoader Instance
+	{
+		get
+		{
+			if (instance == null)
+			{
+				instance = new StreamingContentLoader();
+			}
+			return instance;
+		}
+	}
 
 	/// <summary>
 	/// Debug switch: content counts as not loaded, so the packaged assets alone are used.
@@ -27,14 +43,11 @@ public class StreamingContentLoader
 	private bool started = false;
 
 	/// <summary>
-	/// Makes sure the loader exists (entering a world without the login path).
+	/// Makes sure the loader is loading (entering a world without the login path).
 	/// </summary>
 	public static void Init()
 	{
-		if (Instance == null)
-		{
-			Init(null);
-		}
+		Init(null);
 	}
 
 	/// <summary>
@@ -42,10 +55,6 @@ public class StreamingContentLoader
 	/// </summary>
 	public static void Init(string clide)
 	{
-		if (Instance == null)
-		{
-			Instance = new StreamingContentLoader();
-		}
 		if (clide != null)
 		{
 			Instance.clide = clide;

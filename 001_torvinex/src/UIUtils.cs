@@ -25,6 +25,18 @@ public static class UIUtils
 		}
 	}
 
+	/// <summary>
+	/// Sets the text of a label that may be missing, null as empty; with localize the text is taken
+	/// as a Lang key, which gives the raw text when the key is missing.
+	/// </summary>
+	public static void SetTextIfExists(UILabel label, string text, bool localize = false)
+	{
+		if (label != null)
+		{
+			label.text = localize && !string.IsNullOrEmpty(text) ? Lang.GetString(text) : text ?? string.Empty;
+		}
+	}
+
 	public static void Destroy(GameObject go)
 	{
 		if (go != null)

@@ -18,7 +18,6 @@ public class UpgradeBuildingPanel : GameUiPanel
 
 	private TileEntity entity;
 	private BuildingTemplate NextLevel;
-	private bool closed;
 
 	public static void Create(TileEntity entity)
 	{
@@ -89,10 +88,6 @@ public class UpgradeBuildingPanel : GameUiPanel
 
 	public void Close()
 	{
-		if (!closed)
-		{
-			closed = true;
-			Destroy(gameObject);
-		}
+		CloseOnce();
 	}
 }

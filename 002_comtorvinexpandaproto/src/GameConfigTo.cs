@@ -252,6 +252,13 @@ namespace com.torvinex.panda.proto
 			get { return _conversions; }
 		}
 
+		private readonly global::System.Collections.Generic.List<BuildingCap> _buildingCaps = new global::System.Collections.Generic.List<BuildingCap>();
+		[global::ProtoBuf.ProtoMember(41, Name=@"buildingCaps", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public global::System.Collections.Generic.List<BuildingCap> buildingCaps
+		{
+			get { return _buildingCaps; }
+		}
+
 		private global::ProtoBuf.IExtension extensionObject;
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
 		{ return global::ProtoBuf.Extensible.GetExtensionObject(ref this.extensionObject, createIfMissing); }

@@ -11,7 +11,7 @@ using com.torvinex.panda.proto;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
-public class GameServerState
+public partial class GameServerState
 {
 	private const int MAX_CLAN_MEMBERS = 50;
 
@@ -22,6 +22,7 @@ public class GameServerState
 	private readonly Dictionary<string, ServerAccount> byTicket = new Dictionary<string, ServerAccount>();
 	private readonly Dictionary<string, ClanTO> clans = new Dictionary<string, ClanTO>();
 	private readonly string rawGameConfig;
+	private readonly GameConfigTo config;
 	private readonly string startingVillageJson;
 	private readonly List<VillageTO> nodeVillages;
 	private readonly string localeDirectory;
@@ -38,7 +39,7 @@ public class GameServerState
 		string configPath = Path.Combine(baseDirectory, "Resources", "config", "gameConfig.json");
 		if (File.Exists(configPath))
 		{
-			GameConfigTo config = JsonConvert.DeserializeObject<GameConfigTo>(File.ReadAllText(configPath));
+			config = JsonConvert.DeserializeObject<GameConfigTo>(File.ReadAllText(configPath));
 			MemoryStream stream = new MemoryStream();
 			ProtoBuf.Serializer.Serialize(stream, config);
 			rawGameConfig = Convert.ToBase64String(Compression.Compress(stream.ToArray()));
@@ -55,7 +56,7 @@ public class GameServerState
 
 	public static long Now()
 	{
-		return DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
+		return DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() + clockOffset;
 	}
 
 	public static BaseResp Error(string message)
@@ -116,6 +117,7 @@ public class GameServerState
 				resp = HandleSignedIn(account, req);
 			}
 			resp.type = req.type;
+			resp.featuresUnderMaintenance.AddRange(FeaturesUnderMaintenance);
 			if (resp.status == ReqRepStatus.OK && resp.notifications == null)
 			{
 				resp.notifications = new NotificationsTO();
@@ -141,7 +143,7 @@ public class GameServerState
 			RespSyncProfile sync = new RespSyncProfile();
 			sync.playerState = account.state;
 			sync.serverTime = Now();
-			sync.historicNotifications = new NotificationsTO();
+			sync.historicNotifications = LoginHistory(account);
 			if (rawGameConfig != null)
 			{
 				sync.gameContent = new GameContentTO { rawGameConfig = rawGameConfig };
@@ -167,6 +169,7 @@ public class GameServerState
 				ApplyAudit(account, change);
 			}
 			ok.respAuditChange = new RespAuditChange();
+			ok.notifications = TakeLiveNotifications(account);
 			return ok;
 		}
 		if (req.reqGetProfile != null)
@@ -181,7 +184,7 @@ public class GameServerState
 		}
 		if (req.reqGetNotifications != null)
 		{
-			ok.respGetNotifications = new RespGetNotifications { startTime = 0, historicNotifications = new NotificationsTO() };
+			ok.respGetNotifications = History(account, req.reqGetNotifications.endTime);
 			return ok;
 		}
 		if (req.reqSetLocaleConfig != null)
@@ -241,6 +244,11 @@ public class GameServerState
 		}
 		if (req.reqPlayersToAttack != null)
 		{
+			if (!string.IsNullOrEmpty(req.reqPlayersToAttack.territoryNodeId))
+			{
+				// No territory war runs on this server, so no clan defends a territory node.
+				return NotFound("no territory war holds node " + req.reqPlayersToAttack.territoryNodeId);
+			}
 			RespPlayersToAttack rivals = new RespPlayersToAttack();
 			foreach (ServerAccount other in Others(account).OrderBy(a => Math.Abs(a.Profile.trophy - account.Profile.trophy)).Take(3))
 			{
@@ -385,8 +393,27 @@ public class GameServerState
 			target.Profile.cloakedBy = req.reqDebugAddCloak != null ? req.reqDebugAddCloak.cloakByClide : null;
 			return ok;
 		}
-		// Contests, tournaments, leagues, clan wars, gacha and the debug clock do not run on this
-		// server.
+		BaseResp shop = HandleShop(account, req, ok);
+		if (shop != null)
+		{
+			return shop;
+		}
+		BaseResp clanEvent = HandleClanEvents(account, req, ok);
+		if (clanEvent != null)
+		{
+			return clanEvent;
+		}
+		BaseResp troopEvent = HandleTroopEvents(account, req, ok);
+		if (troopEvent != null)
+		{
+			return troopEvent;
+		}
+		BaseResp debug = HandleDebug(account, req, ok);
+		if (debug != null)
+		{
+			return debug;
+		}
+		// Clan wars do not run on this server.
 		return NotFound(req.type + " is not available on this server");
 	}
 
@@ -466,10 +493,18 @@ public class GameServerState
 			return "cinta";
 		case LookupKeyType.FACEBOOK:
 			return "facebook";
+		// Logins (LKP_*), lookups and attaches name the same ids with different types.
 		case LookupKeyType.GOOGLE_PLAY:
+		case LookupKeyType.LKP_GOOGLE_PLAY:
+		case LookupKeyType.GOOGLE_PLAY_PLAYER_ID:
 			return "googleplay";
 		case LookupKeyType.GAME_CENTER:
+		case LookupKeyType.LKP_GAMECENTER:
+		case LookupKeyType.GAMECENTER_PLAYER_ID:
 			return "gamecenter";
+		case LookupKeyType.USERNAME:
+		case LookupKeyType.LKP_EMAIL:
+			return "username";
 		default:
 			return type.ToString().ToLowerInvariant();
 		}
@@ -566,7 +601,8 @@ public class GameServerState
 
 	/// <summary>
 	/// Records the change on the player and applies what it carries: the after-snapshot of level,
-	/// XP and resources, the buildings it adds, moves, upgrades or removes, and clan joins.
+	/// XP and resources, the buildings it adds, moves, upgrades, skips, refills or removes, the
+	/// homeland, and clan joins.
 	/// </summary>
 	private void ApplyAudit(ServerAccount account, BaseAuditChange change)
 	{
@@ -619,10 +655,58 @@ public class GameServerState
 		{
 			world.buildings.RemoveAll(b => b.id == change.sellBuilding.buildingID);
 		}
+		if (change.payToSkipBuilding != null && change.payToSkipBuilding.buildingAfterPay != null)
+		{
+			BuildingTO after = change.payToSkipBuilding.buildingAfterPay;
+			world.buildings.RemoveAll(b => b.id == after.id);
+			world.buildings.Add(after);
+		}
+		if (change.claimCollectionReward != null && change.claimCollectionReward.buildingAdded != null)
+		{
+			BuildingTO added = change.claimCollectionReward.buildingAdded;
+			world.buildings.RemoveAll(b => b.id == added.id);
+			world.buildings.Add(added);
+			world.nextItemId = Math.Max(world.nextItemId, added.id + 1);
+		}
+		if (change.startRemovingObstacle != null)
+		{
+			BuildingTO obstacle = world.buildings.FirstOrDefault(b => b.id == change.startRemovingObstacle.buildingId);
+			if (obstacle != null)
+			{
+				obstacle.buildingDestroyTime = change.startRemovingObstacle.buildingDestroyTime;
+			}
+		}
+		if (change.removeObstacle != null)
+		{
+			world.buildings.RemoveAll(b => b.id == change.removeObstacle.buildingId);
+		}
+		if (change.refillTrap != null)
+		{
+			BuildingTO trap = world.buildings.FirstOrDefault(b => b.id == change.refillTrap.trapId);
+			if (trap != null)
+			{
+				trap.trapChargesRemaining = change.refillTrap.trapChargesRemainingAfter;
+			}
+		}
+		if (change.switchBuildingVariant != null)
+		{
+			BuildingTO switched = world.buildings.FirstOrDefault(b => b.id == change.switchBuildingVariant.buildingId);
+			if (switched != null)
+			{
+				switched.activeVariantId = change.switchBuildingVariant.variantId;
+			}
+		}
+		if (change.changeHomeland != null)
+		{
+			profile.homeland = change.changeHomeland.homeland;
+		}
 		if (change.requestJoinClan != null)
 		{
 			JoinClan(account, change.requestJoinClan.clanId);
 		}
+		ApplyClanAudit(account, change);
+		ApplyShopAudit(account, change);
+		ApplyTroopAudit(account, change);
 	}
 
 	// ---- clans ----

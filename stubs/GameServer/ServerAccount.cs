@@ -12,6 +12,10 @@ public class ServerAccount
 	// Every audit change the player's client sent, in arrival order.
 	public readonly List<BaseAuditChange> audits = new List<BaseAuditChange>();
 
+	// The notifications held for the player until processed, oldest first; those not yet sent.
+	public readonly List<NotificationTO> notifications = new List<NotificationTO>();
+	public readonly List<NotificationTO> pendingNotifications = new List<NotificationTO>();
+
 	public ProfileTO Profile
 	{
 		get { return state.profile; }

@@ -11,7 +11,7 @@ namespace UnityEngine
     {
         internal readonly List<Component> components = new List<Component>();
         internal bool activeSelfField = true;
-        internal bool isPlaceholder;      // stands for a prefab/art that has no file: components asked of it are added blank
+        internal bool isPlaceholder;      // stands for a prefab/art that has no file: components asked of it are added blank, fields filled (PrefabFill)
         internal bool isAsset;            // a template returned by Resources.Load: never in a scene, never active
         internal bool dontDestroyOnLoad;
         internal bool attached;           // in the live object list
@@ -94,6 +94,7 @@ namespace UnityEngine
             Component c = (Component)Activator.CreateInstance(type, true);
             c.gameObjectField = this;
             components.Add(c);
+            if (isPlaceholder) PrefabFill.Fill(c);
             if (c is Behaviour) EngineLoop.RefreshBehaviour((Behaviour)c);
             return c;
         }
@@ -107,9 +108,9 @@ namespace UnityEngine
         {
             foreach (Component c in components)
                 if (!c.destroyed && type.IsInstanceOfType(c)) return c;
-            if (isPlaceholder && typeof(Component).IsAssignableFrom(type) && !type.IsAbstract)
-                return AddComponent(type);
-            return null;
+            if (!isPlaceholder || !typeof(Component).IsAssignableFrom(type)) return null;
+            Type script = PrefabFill.ScriptFor(this, type);
+            return script == null ? null : AddComponent(script);
         }
 
         public T[] GetComponents<T>()

@@ -33,9 +33,20 @@ public class GameFixture : IDisposable
 		Directory.CreateDirectory(DataPath);
 		Application.persistentDataPath = DataPath;
 		GameHost.RegisterScenes();
+		// Nobody touches the screen here: the idle timeout (globalSettings.userInactivityReloadSecs)
+		// would send the game to the login mid-run. The debug menu's switch keeps it in; BootTests
+		// turns it on again to test the timeout (J05).
+		InactivityDetectionComponent.CanGoInactive = false;
 		Application.LoadLevel("Login");
+		WaitForHomeWorld();
+	}
+
+	/// <summary>Steps frames until the game runs its home world (after the start, or a test that left it).</summary>
+	public void WaitForHomeWorld()
+	{
 		Assert.True(RunUntil(() => Application.loadedLevelName == "TileWorld" && GameManager.HasInstance()
-			&& GameManager.instance.activeWorld != null && UnityEngine.Object.FindObjectOfType(typeof(GameRunner)) != null),
+			&& GameManager.instance.activeWorld != null && GameManager.instance.activeWorld.mode == TileWorldMode.Normal
+			&& UnityEngine.Object.FindObjectOfType(typeof(GameRunner)) != null),
 			"the home world was not reached:\n" + string.Join("\n", JBLogger.Lines.Skip(JBLogger.Lines.Count - 40)));
 		RunFrames(5);
 	}

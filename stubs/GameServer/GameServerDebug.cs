@@ -1,0 +1,33 @@
+// Stand-in for the game server: its debug requests (a notification added by hand, the debug game
+// clock) and the features it lists as under maintenance.
+using System.Collections.Generic;
+using com.torvinex.panda.proto;
+
+public partial class GameServerState
+{
+	// Names of Features under maintenance; every reply lists them.
+	public readonly List<string> FeaturesUnderMaintenance = new List<string>();
+
+	// How far the debug clock has been moved (ms); Now() adds it.
+	private static long clockOffset;
+
+	private BaseResp HandleDebug(ServerAccount account, BaseReq req, BaseResp ok)
+	{
+		if (req.reqDebugAddNotification != null)
+		{
+			if (req.reqDebugAddNotification.notification == null)
+			{
+				return Error("no notification to add");
+			}
+			NotificationTO added = Notify(account.clide, req.reqDebugAddNotification.notification);
+			ok.respDebugAddNotification = new RespDebugAddNotification { timestamp = added.sequencedTimestamp };
+			return ok;
+		}
+		if (req.reqDebugGameClock != null)
+		{
+			clockOffset += req.reqDebugGameClock.incrementalTime;
+			return ok;
+		}
+		return null;
+	}
+}

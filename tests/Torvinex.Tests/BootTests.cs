@@ -1,0 +1,498 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using com.torvinex.network.proto;
+using com.torvinex.panda.proto;
+using UnityEngine;
+using Xunit;
+
+/// <summary>
+/// Boot, config, session, login and identity (J01-J13), and the rules of the core services they
+/// rest on.
+/// </summary>
+[Collection("Game")]
+public class BootTests
+{
+	readonly GameFixture fixture;
+
+	public BootTests(GameFixture fixture)
+	{
+		this.fixture = fixture;
+	}
+
+	GameServerState Server { get { return fixture.Server.State; } }
+
+	BaseReq LastReceived(ReqRepType type)
+	{
+		return Server.Received.ToList().Last(r => r.type == type);
+	}
+
+	/// <summary>Executes the command in the running game and steps frames until it is answered.</summary>
+	BaseResp Run(RpcCommand command)
+	{
+		BaseResp answer = null;
+		command.onSuccess = r => answer = r;
+		command.onError = r => answer = r ?? new BaseResp { status = ReqRepStatus.ERROR };
+		command.execute();
+		Assert.True(fixture.RunUntil(() => answer != null), command.GetType().Name + " got no answer");
+		return answer;
+	}
+
+	BasicDialog WaitForDialog()
+	{
+		BasicDialog dialog = null;
+		Assert.True(fixture.RunUntil(() => (dialog = UnityEngine.Object.FindObjectOfType(typeof(BasicDialog)) as BasicDialog) != null), "no dialog was shown");
+		return dialog;
+	}
+
+	// J01
+	[Fact]
+	public void AppBootTracksTheOpenLocksLandscapeAndTheSettingsChooseTheFrameRate()
+	{
+		var swrve = (SwrveComponent)UnityEngine.Object.FindObjectOfType(typeof(SwrveComponent));
+		Assert.Contains(swrve.SentEvents.Concat(swrve.QueuedEvents), e => e.StartsWith("event Open "));
+		Assert.Contains(swrve.SentEvents.Concat(swrve.QueuedEvents), e => e.StartsWith("event user_device ") && e.Contains(SystemInfo.deviceModel));
+		Assert.False(Screen.autorotateToPortrait);
+		Assert.Equal(ScreenOrientation.AutoRotation, Screen.orientation);
+		Assert.True(PandaDevice.IsTablet); // 1024 px at 160 dpi is 6.4 in wide
+
+		fixture.Game.ApplySettings(new ProfileSettingsTO { energySaving = true });
+		Assert.Equal(30, Application.targetFrameRate);
+		fixture.Game.ApplySettings(fixture.Game.profile.Settings);
+		Assert.Equal(60, Application.targetFrameRate);
+	}
+
+	// J01: the device lists of the config match the model exactly.
+	[Fact]
+	public void DeviceListsOfTheConfigFlagOnlyAnExactModel()
+	{
+		GlobalSettings settings = fixture.Game.gameConfig.globalSettings;
+		string lowPerf = settings.lowPerformanceDevices, lowMem = settings.lowMemoryDevices;
+		try
+		{
+			settings.lowPerformanceDevices = "Other | " + SystemInfo.deviceModel;
+			settings.lowMemoryDevices = SystemInfo.deviceModel.ToUpperInvariant();
+			PandaDevice.UpdateSettingsUsingConfig(fixture.Game.gameConfig);
+			Assert.True(PandaDevice.IsLowPerformance);
+			Assert.False(PandaDevice.IsLowMemory);
+		}
+		finally
+		{
+			settings.lowPerformanceDevices = lowPerf;
+			settings.lowMemoryDevices = lowMem;
+			PandaDevice.UpdateSettingsUsingConfig(fixture.Game.gameConfig);
+		}
+		Assert.False(PandaDevice.IsLowPerformance);
+	}
+
+	// J01/J03/J06: a fresh install (its own data folder) starts as a new player, and nothing on the
+	// way logs an error (streamed audio was asked for before the loader existed).
+	[Fact]
+	public void AFreshInstallStartsWithoutErrorsAsANewPlayer()
+	{
+		string dataPath = fixture.DataPath + "-fresh";
+		var host = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("dotnet")
+		{
+			ArgumentList = { Path.Combine(AppContext.BaseDirectory, "Host.dll"), dataPath, "5" },
+			RedirectStandardOutput = true,
+		});
+		string output = host.StandardOutput.ReadToEnd();
+		host.WaitForExit();
+		try { Directory.Delete(dataPath, true); } catch (IOException) { }
+
+		Assert.Contains("Activated Normal world", output);
+		Assert.DoesNotContain("ERROR", output);
+		Assert.DoesNotContain("Exception", output);
+		ReqAllInOneLogin login = LastReceived(ReqRepType.LOGGED_IN_REQ_REP).reqAllInOneLogin;
+		Assert.NotEqual(UniqueDevice.Id, login.deviceId);
+		Assert.True(string.IsNullOrEmpty(login.cinta));
+		var loaded = System.Text.RegularExpressions.Regex.Match(output, "Profile loaded: (\\S+)");
+		Assert.True(loaded.Success);
+		Assert.NotEqual(fixture.Game.clide, loaded.Groups[1].Value);
+		Assert.NotNull(Server.FindByClide(loaded.Groups[1].Value));
+		Assert.Contains("Fixing auto-rotation.", output);
+	}
+
+	// J02
+	[Fact]
+	public void TheSyncedConfigIsCachedWithTheAppVersionAndGetsItsDerivedValues()
+	{
+		GameManager game = fixture.Game;
+		Assert.Equal(game.versionInfo.version, PlayerPrefs.GetString("pref.cachedGameConfigAppVersion"));
+		Assert.True(File.Exists(Path.Combine(fixture.DataPath, LiveLocalFilePath.STORED_CONFIG_FILE_PATH)));
+
+		GlobalSettings gs = game.gameConfig.globalSettings;
+		Assert.Equal((int)Math.Sqrt(2 * gs.emptyTileWalkCost * gs.emptyTileWalkCost), gs.emptyTileDiagonalWalkCost);
+		List<string> types = game.gameConfig.FindAllTroopTypes();
+		Assert.NotEmpty(types);
+		foreach (string type in types)
+		{
+			TroopTemplate max = game.gameConfig.FindMaxLevelTroop(type, false);
+			for (int level = 1; level <= max.level; level++)
+				Assert.Equal(max.isSpell != 1, game.gameConfig.buildingConfig.ContainsKey("gen_" + type + level));
+		}
+	}
+
+	// J02: a timed content diff comes into force with the server time; one tagged "restart" sends
+	// the player through the login; a replay may rewind content for a while.
+	[Fact]
+	public void ContentDiffsFollowTheContentTimeAndATaggedOneRestartsTheSession()
+	{
+		GameManager game = fixture.Game;
+		GlobalSettings gs = game.gameConfig.globalSettings;
+		string before = gs.lowMemoryDevices;
+		long now = ServerTime.GetInstance().GetCurrentTimeLong();
+		var diff = new ContentDiff { id = "boot-diff", group = "globalSettings", key = "lowMemoryDevices", value = "DiffPhone", tags = "ui, restart", startTime = now - 1000, endTime = now + 600000 };
+		game.gameConfig.gameConfigTo.diffs.Add(diff);
+		try
+		{
+			game.debugContentTime = -1; // refreshes switched off from the debug menu
+			Assert.False(game.RefreshGameConfigDiff());
+			Assert.Equal(before, gs.lowMemoryDevices);
+			game.debugContentTime = 0;
+
+			Assert.True(game.RefreshGameConfigDiff(false)); // would need a restart; not handled here
+			Assert.Equal("DiffPhone", gs.lowMemoryDevices);
+			Assert.Null(GameManager.lastErrorCode);
+			game.TemporarySetGameConfigDiff(now - 5000);
+			Assert.Equal(before, gs.lowMemoryDevices);
+			game.RestoreFromTemporaryGameConfigDiff();
+			Assert.Equal("DiffPhone", gs.lowMemoryDevices);
+		}
+		finally
+		{
+			game.debugContentTime = 0;
+			game.gameConfig.gameConfigTo.diffs.Remove(diff);
+			game.RefreshGameConfigDiff(false);
+		}
+		Assert.Equal(before, gs.lowMemoryDevices);
+
+		// Coming into force during the session, it restarts through the login (whose sync brings
+		// the server's config again).
+		game.gameConfig.gameConfigTo.diffs.Add(diff);
+		Assert.True(game.RefreshGameConfigDiff());
+		Assert.Equal((int)ErrorCode.CONTENT_TIME_RELOAD, GameManager.lastErrorCode.code);
+		WaitForDialog().OkClicked();
+		fixture.WaitForHomeWorld();
+		Assert.Equal(before, game.gameConfig.globalSettings.lowMemoryDevices);
+	}
+
+	// J03
+	[Fact]
+	public void TheLoadingSequenceMarkIsClearedOnceTheLoginIsDone()
+	{
+		Assert.Equal(0, PlayerPrefs.GetInt("LoadingSequence", -1));
+	}
+
+	// J04: a soft upgrade may be declined and the profile loads; a forced one sends the player back
+	// to the login, which offers only the upgrade.
+	[Fact]
+	public void SoftUpgradeCanBeDeclinedAndForcedUpgradeBlocksTheLogin()
+	{
+		GameManager game = fixture.Game;
+		int syncs = Server.Received.Count(r => r.type == ReqRepType.RT_REQ_SYNC_PROFILE);
+		game.remoteVersionInfo = new VersionInfoTO { forcedUpgrade = false, androidUpgradeUrl = "http://127.0.0.1/upgrade" };
+		try
+		{
+			game.GotoLogin();
+			WaitForDialog().CancelClicked();
+			fixture.WaitForHomeWorld();
+			Assert.Equal(syncs + 1, Server.Received.Count(r => r.type == ReqRepType.RT_REQ_SYNC_PROFILE));
+
+			game.remoteVersionInfo.forcedUpgrade = true;
+			Assert.True(fixture.RunUntil(() => Application.loadedLevelName == "Login"), "the forced upgrade did not leave the session");
+			BasicDialog forced = WaitForDialog();
+			string forcedText = "Dialog: " + Lang.GetString("ForcedUpgradeText");
+			Assert.Contains(JBLogger.Lines, l => l.Contains(forcedText));
+			forced.AndroidBackClicked(); // blocked: the forced dialog stays
+			fixture.RunFrames(3);
+			Assert.NotNull(UnityEngine.Object.FindObjectOfType(typeof(BasicDialog)));
+			Assert.Equal(syncs + 1, Server.Received.Count(r => r.type == ReqRepType.RT_REQ_SYNC_PROFILE));
+		}
+		finally
+		{
+			game.remoteVersionInfo = null;
+		}
+		UnityEngine.Object.Destroy(((Component)UnityEngine.Object.FindObjectOfType(typeof(BasicDialog))).gameObject);
+		Application.LoadLevel("Login");
+		fixture.WaitForHomeWorld();
+	}
+
+	// J05: no input for the configured time sends the player to the login with the inactivity error.
+	[Fact]
+	public void InactivityLeavesTheSessionWithTheInactivityError()
+	{
+		GlobalSettings gs = fixture.Game.gameConfig.globalSettings;
+		int reloadSecs = gs.userInactivityReloadSecs;
+		bool canGoInactive = InactivityDetectionComponent.CanGoInactive;
+		gs.userInactivityReloadSecs = 1;
+		var go = new GameObject("InactivityUnderTest");
+		go.AddComponent<InactivityDetectionComponent>();
+		fixture.RunFrames(2);
+		gs.userInactivityReloadSecs = reloadSecs;
+		InactivityDetectionComponent.CanGoInactive = true;
+		try
+		{
+			// The game's own detector (started with the config's time) may fire too: same outcome.
+			Assert.True(fixture.RunUntil(() => GameManager.lastErrorCode != null, 3000), "no inactivity was detected");
+		}
+		finally
+		{
+			InactivityDetectionComponent.CanGoInactive = canGoInactive;
+		}
+		Assert.Equal((int)ErrorCode.INACTIVITY, GameManager.lastErrorCode.code);
+		Assert.False(GameManager.lastErrorMajor);
+		Assert.Contains(JBLogger.Lines, l => l.Contains("User inactive for at least"));
+		WaitForDialog().OkClicked();
+		UnityEngine.Object.Destroy(go);
+		fixture.WaitForHomeWorld();
+	}
+
+	// J06
+	[Fact]
+	public void AllInOneLoginSendsTheDeviceAndKeepsTheServersIdentity()
+	{
+		GameManager game = fixture.Game;
+		ServerAccount account = Server.FindByClide(game.clide);
+		ReqAllInOneLogin login = LastReceived(ReqRepType.LOGGED_IN_REQ_REP).reqAllInOneLogin;
+		Assert.Equal(LoginBy.FIRST_BACK, login.loginBy);
+		Assert.Equal(UniqueDevice.Id, login.deviceId);
+		Assert.Equal(SystemInfo.deviceModel, login.deviceModel);
+		Assert.Equal(SystemInfo.operatingSystem, login.os);
+
+		Assert.Equal(account.cinta, UniqueDevice.GetCinta());
+		Assert.Equal(UniqueDevice.Id, PlayerPrefs.GetString("pref.deviceid"));
+		Assert.Equal(account.cinta, PlayerPrefs.GetString("pref.deviceidnew"));
+		Assert.False(LoginSequence.IsFreshDevice());
+		Assert.Equal(game.clide, PlayerPrefs.GetString(Constants.PREF_CACHED_CLIDE));
+	}
+
+	// J08: the username login reaches the same account through the device's cinta.
+	[Fact]
+	public void UsernameLoginSendsTheNameAndKeepsTheHost()
+	{
+		string clide = fixture.Game.clide;
+		int requests = Server.Received.Count;
+		new LoginProcessUserName("127.0.0.1", false).Login("boot-tester");
+		fixture.RunUntil(() => Server.Received.Count > requests && Server.Received.Skip(requests).Any(r => r.type == ReqRepType.RT_REQ_SYNC_PROFILE));
+		fixture.WaitForHomeWorld();
+
+		ReqLogin login = LastReceived(ReqRepType.RECV_REPT_TYPE_USERSVC_LGN).reqLogin;
+		Assert.Equal("boot-tester", login.key);
+		Assert.Equal(LookupKeyType.LKP_EMAIL, login.type);
+		Assert.Equal(UniqueDevice.GetCinta(), login.cinta);
+		Assert.True(login.createIfNotExist);
+		Assert.Equal(clide, fixture.Game.clide);
+		Assert.Equal(clide, Run(new GetIdByUsernameCommand("boot-tester")).respGetIdentity.uid.clide);
+		Assert.Equal("127.0.0.1", fixture.Game.envConfig.socket.host);
+		Assert.False(fixture.Game.envConfig.socket.useSsl);
+	}
+
+	// J09: nobody can sign in to Google Play here; its command still reaches the server.
+	[Fact]
+	public void GooglePlaySignInFailsHereAndItsLoginCommandSendsTheGooglePlayKey()
+	{
+		var strategy = new GooglePlayLoginStrategy();
+		Assert.False(strategy.isEnabled()); // envconfig googlePlayEnabled false
+		bool? signedIn = null;
+		strategy.StartPromptedLogin(() => signedIn = true, () => signedIn = false);
+		Assert.False(signedIn);
+		Assert.False(strategy.isLoggedIn());
+
+		BaseResp answer = Run(new GooglePlayLoginCommand("gp-boot", UniqueDevice.GetCinta(), false, "model", "device", "os", "GP Name"));
+		ReqLogin login = LastReceived(ReqRepType.RECV_REPT_TYPE_USERSVC_LGN).reqLogin;
+		Assert.Equal(LookupKeyType.LKP_GOOGLE_PLAY, login.type);
+		Assert.Equal("GP Name", login.name);
+		Assert.False(login.createIfNotExist);
+		Assert.Equal(fixture.Game.clide, answer.respLogin.clide);
+	}
+
+	// J10: Game Center is never enabled; its command sends the Game Center key and name.
+	[Fact]
+	public void GameCenterIsDisabledAndItsLoginCommandSendsTheGameCenterKey()
+	{
+		Assert.False(new GameCenterLoginStrategy().isEnabled());
+		BaseResp answer = Run(new GameCenterLoginCommand("gc-boot", UniqueDevice.GetCinta(), "model", "device", "os", "GC Name"));
+		ReqLogin login = LastReceived(ReqRepType.RECV_REPT_TYPE_USERSVC_LGN).reqLogin;
+		Assert.Equal(LookupKeyType.LKP_GAMECENTER, login.type);
+		Assert.Equal("gc-boot", login.key);
+		Assert.Equal("GC Name", login.name);
+		Assert.Equal(fixture.Game.clide, answer.respLogin.clide);
+	}
+
+	// J11
+	[Fact]
+	public void ProfileSyncSendsTheLocaleAndBuildsTheProfileOfTheServer()
+	{
+		ServerAccount account = Server.FindByClide(fixture.Game.clide);
+		ReqSyncProfile sync = LastReceived(ReqRepType.RT_REQ_SYNC_PROFILE).reqSyncProfile;
+		Assert.Equal(Lang.GetSelectedLocaleKey(), sync.localeKey);
+		Assert.Equal(account.Profile.localeKey, sync.localeKey);
+		Assert.Equal(account.Profile.username, fixture.Game.profile.username);
+		Assert.Same(fixture.Game.profile.world, fixture.Game.activeWorld);
+		Assert.True(fixture.Game.LoggedIntoGame());
+	}
+
+	// J11: a base under attack is not loaded; the wait is shown and OK tries again.
+	[Fact]
+	public void AnUnderAttackSyncShowsTheWaitAndOkLogsInAgain()
+	{
+		Constants.CommsTestUnderAttack = true;
+		try
+		{
+			fixture.Game.GotoLogin();
+			WaitForDialog().OkClicked();
+		}
+		finally
+		{
+			Constants.CommsTestUnderAttack = false;
+		}
+		Assert.Contains(JBLogger.Lines, l => l.Contains("Under attack: Your village is under attack! Try again in"));
+		Assert.Null(GameManager.lastErrorCode);
+		fixture.WaitForHomeWorld();
+	}
+
+	// J12
+	[Fact]
+	public void AttachedIdentitiesAreFoundAgainAndAnotherPlayersIdIsRefused()
+	{
+		string clide = fixture.Game.clide;
+		Assert.Equal(ReqRepStatus.OK, Run(new AttachGooglePlayCommand("gp-attach-boot", null, UniqueDevice.GetCinta(), "GP Name")).status);
+		Assert.Equal("gp-attach-boot", LastReceived(ReqRepType.ATTACH_GOOGLEPLAY_REQ_REP).reqAttachGooglePlay.googlePlayUserId);
+		Assert.Equal(clide, Run(new GetIdByGooglePlayCommand("gp-attach-boot")).respGetIdentity.uid.clide);
+
+		Assert.Equal(ReqRepStatus.OK, Run(new AttachFacebookCommand("fb-boot", "token", "a@b.c")).status);
+		ReqAttachFacebook facebook = LastReceived(ReqRepType.ATTACH_FACEBOOK_REQ_REP).reqAttachFacebook;
+		Assert.Equal("a@b.c", facebook.email);
+		Assert.Equal(clide, Run(new GetIdByFacebookCommand("fb-boot")).respGetIdentity.uid.clide);
+
+		Assert.Equal(ReqRepStatus.OK, Run(new AttachGameCenterCommand("gc-attach-boot", null, UniqueDevice.GetCinta(), "GC Name")).status);
+		Assert.Equal(clide, Run(new GetIdByGameCenterCommand("gc-attach-boot")).respGetIdentity.uid.clide);
+
+		var cinta = new AttachDeviceCintaTokenCommand(UniqueDevice.GetCinta(), null, null, "push-token") { deviceModel = "m" };
+		Assert.Equal(ReqRepStatus.OK, Run(cinta).status);
+		Assert.Equal("push-token", LastReceived(ReqRepType.ATTACH_DEVICE_CINTA_REQ_REP).reqAttachDeviceCintaToken.deviceToken);
+		Assert.Equal(clide, Run(new GetIdByDeviceTokenCommand(UniqueDevice.Id, UniqueDevice.GetCinta())).respGetIdentity.uid.clide);
+		Assert.Equal(clide, Run(new DeviceTokenLoginCommand(UniqueDevice.GetCinta(), null, false, "m", "n", "os")).respLogin.clide);
+
+		// A Google Play id of another player cannot be attached; an unknown id is not found.
+		string other = Run(new GooglePlayLoginCommand("gp-other-boot", null, true, "m", "n", "os", "Other")).respLogin.clide;
+		Assert.NotEqual(clide, other);
+		Assert.NotEqual(ReqRepStatus.OK, Run(new AttachGooglePlayCommand("gp-other-boot", null, null, null)).status);
+		Assert.Equal(other, Run(new GetIdByGooglePlayCommand("gp-other-boot")).respGetIdentity.uid.clide);
+		Assert.NotEqual(ReqRepStatus.OK, Run(new GetIdByUsernameCommand("nobody-boot")).status);
+	}
+
+	// J13
+	[Fact]
+	public void LeavingTheSessionClosesTheConnectionAndTheLoginComesBack()
+	{
+		GameManager game = fixture.Game;
+		game.GotoLogin();
+		Assert.False(game.LoggedIntoGame());
+		Assert.Null(game.AuditChangeManager);
+		fixture.WaitForHomeWorld();
+		Assert.True(game.LoggedIntoGame());
+
+		game.RestartDueToError("boot test", true, ErrorCodeDetails.CreateDetails(ErrorCode.DISCONNECT));
+		Assert.True(GameManager.lastErrorMajor);
+		Assert.Equal((int)ErrorCode.DISCONNECT, GameManager.lastErrorCode.code);
+		WaitForDialog().OkClicked();
+		fixture.WaitForHomeWorld();
+		Assert.Null(GameManager.lastErrorCode);
+	}
+
+	// Core services
+
+	[Fact]
+	public void LangGivesTextsByKeyWithReplacementsAndSwitchesLanguage()
+	{
+		var timeleft = new Dictionary<string, string> { { "timeleft", "5m" } };
+		Assert.Equal("Your village is under attack! Try again in 5m.", Lang.GetString("UnderAttack", timeleft));
+		Assert.Equal("NoSuchKeyBoot", Lang.GetString("NoSuchKeyBoot"));
+		Assert.Equal("fallback", Lang.GetString("NoSuchKeyBoot", "fallback"));
+		try
+		{
+			Lang.SetLanguageUsingLocale(new LocaleTO { localeKey = "xb", version = "7", lang = { new LangText { key = "UnderAttack", text = "Angriff {timeleft}" } } });
+			Assert.Equal("Angriff 5m", Lang.GetString("UnderAttack", timeleft));
+			Assert.Equal("xb", PlayerPrefs.GetString(Lang.PREF_LOCALE_KEY));
+			Assert.Equal("7", SetLanguageCommand.LoadLocaleByKey("xb").version); // kept for the next start
+
+			Lang.SoftSetLanguageKey("zz"); // no texts here: the next sync must fetch them
+			Assert.Equal("zz", Lang.GetSelectedLocaleKey());
+			Assert.Equal(string.Empty, Lang.GetSelectedLocaleVersion());
+		}
+		finally
+		{
+			Lang.SoftSetLanguageKey(Lang.DEFAULT_LOCALE_KEY);
+		}
+		Assert.Equal("Your village is under attack! Try again in 5m.", Lang.GetString("UnderAttack", timeleft));
+		Assert.NotEqual(string.Empty, Lang.GetSelectedLocaleVersion());
+	}
+
+	[Fact]
+	public void StringAndJsonHelpersRoundTripAndSplit()
+	{
+		string text = "Jade & Onyx: \u00e9t\u00e9";
+		Assert.Equal(text, StringUtils.FromBase64(StringUtils.ToBase64(text)));
+		Assert.Equal("SmFkZQ==", StringUtils.ToBase64("Jade"));
+		Assert.Equal(string.Empty, StringUtils.FromBase64(null));
+		Assert.Equal(new[] { "a", "b c", "" }, StringUtils.SplitByPipe(" a |b c| "));
+		Assert.Empty(StringUtils.SplitByComma(null));
+
+		Assert.Equal(new List<int> { 1, 2, 30 }, JsonWrapper.CsvToIntList(" 1, 2,,30 "));
+		Assert.Empty(JsonWrapper.CsvToIntList(null));
+		Assert.Equal("1,2,30", JsonWrapper.IntListToCsv(new List<int> { 1, 2, 30 }));
+		Assert.Equal(string.Empty, JsonWrapper.IntListToCsv(null));
+		Assert.Throws<Newtonsoft.Json.JsonSerializationException>(() => JsonWrapper.Deserialize<LangText>("{\"key\":\"a\",\"other\":1}", false));
+		Assert.Equal("a", JsonWrapper.Deserialize<LangText>("{\"key\":\"a\",\"other\":1}", true).key);
+	}
+
+	[Fact]
+	public void ServerTimeRunsOnFromTheLastSyncAndTheDeviceIdentityPersists()
+	{
+		ServerTime time = ServerTime.GetInstance();
+		long now = time.GetCurrentTimeLong();
+		Assert.InRange(now - GameServerState.Now(), -2000, 2000); // set at sync
+		time.SetCurrentTime(now);
+		System.Threading.Thread.Sleep(60);
+		Assert.InRange(time.GetCurrentTimeLong() - now, 60, 2000);
+		Assert.Equal(DateUtils.UnixTimeStampToDateTime(now).Date, time.GetCurrentTime().Date);
+
+		string id = UniqueDevice.Id;
+		Assert.Equal(id, UniqueDevice.Id);
+		Assert.Equal(id, PlayerPrefs.GetString(UniqueDevice.PREF_DEVICE_ID));
+		Assert.Equal(UniqueDevice.GetCinta(), PlayerPrefs.GetString(UniqueDevice.PREF_CINTA_PREFIX + fixture.Game.envConfig.deviceType));
+		Assert.NotEqual(id, UniqueDevice.GetAdvertisingId());
+		Assert.Equal(UniqueDevice.GetAdvertisingId(), UniqueDevice.GetAdvertisingId());
+	}
+
+	[Fact]
+	public void TriggersRunOneAtATimeInOrderAndWaitForTheirContext()
+	{
+		var navigation = new Navigation();
+		var triggers = new TriggersManager();
+		triggers.Init(navigation);
+		var ran = new List<string>();
+		int steps = 0;
+		triggers.AddTrigger("first", () => { ran.Add("first"); return ++steps >= 2; });
+		triggers.AddTrigger("onMap", () => { ran.Add("onMap"); return true; }, StateContext.Map);
+		triggers.AddTrigger("second", () => { ran.Add("second"); return true; });
+		triggers.AddTrigger("tutorial", () => { ran.Add("tutorial"); return true; }, null, true);
+		Assert.True(triggers.HasActiveOrQueuedTrigger());
+		triggers.SkipTutorial();
+		triggers.AddTrigger("tutorial2", () => { ran.Add("tutorial2"); return true; }, null, true);
+		for (int i = 0; i < 5; i++) triggers.Update();
+		Assert.Equal(new[] { "first", "first", "second" }, ran);
+		Assert.False(triggers.HasActiveOrQueuedTrigger());
+
+		navigation.SetContext(StateContext.Map);
+		Assert.True(triggers.HasActiveOrQueuedTrigger());
+		triggers.Update();
+		Assert.Equal("onMap", ran.Last());
+		triggers.AddTrigger("dropped", () => true);
+		triggers.Reset();
+		Assert.False(triggers.HasActiveOrQueuedTrigger());
+	}
+}

@@ -1,0 +1,430 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using com.torvinex.panda.proto;
+using UnityEngine;
+using Xunit;
+
+/// <summary>
+/// Village building management (J14-J24) in the running game: each command's local effect and the
+/// audit the server stand-in receives; then the requirement and cost rules they rest on.
+/// </summary>
+[Collection("Game")]
+public class VillageTests
+{
+	readonly GameFixture fixture;
+	static int spot;
+
+	public VillageTests(GameFixture fixture)
+	{
+		this.fixture = fixture;
+		fixture.WaitForHomeWorld();
+	}
+
+	UserProfile Profile { get { return fixture.Game.profile; } }
+	ServerAccount Account { get { return fixture.Server.State.FindByClide(fixture.Game.clide); } }
+
+	/// <summary>Steps frames until the server holds a new audit of the type; returns the last one.</summary>
+	BaseAuditChange AuditAfter(int before, AuditChangeType type)
+	{
+		Assert.True(fixture.RunUntil(() => Account.audits.Skip(before).Any(a => a.type == type), 3000), "no " + type + " audit reached the server");
+		return Account.audits.Skip(before).Last(a => a.type == type);
+	}
+
+	/// <summary>Buys a building as the shop's placeholder does, on a free tile; returns the new entity.</summary>
+	TileEntity Buy(string id)
+	{
+		BuildingTemplate template = fixture.Game.gameConfig.getBuildingTemplate(id, true);
+		Profile.AddResource(template.purchaseCost);
+		TileEntity placeholder = template.createEntity(OwnerType.Owner_Defence, null, true);
+		spot += 5;
+		placeholder.SetTilePosition(Profile.world.tilemap.FindFreeTileNear(new TilePosition(spot % 40, 2 + 5 * (spot / 40))), false);
+		BuyBuildingCommand buy = new BuyBuildingCommand(Profile, template, placeholder, true);
+		buy.execute();
+		return buy.BoughtEntity;
+	}
+
+	static int Amount(List<ResourceTO> resources, ResourceTypeTO type)
+	{
+		return resources.Single(r => r.resourceType == type).amount;
+	}
+
+	T Panel<T>() where T : UnityEngine.Object
+	{
+		return (T)UnityEngine.Object.FindObjectOfType(typeof(T));
+	}
+
+	[Fact]
+	public void J14_BuyingABuildingSpendsItsPriceStartsItAndTheServerRecordsBuildingAndResources()
+	{
+		int audits = Account.audits.Count;
+		int solid = Profile.GetResource(ResourceTypes.Solid) + 250, liquid = Profile.GetResource(ResourceTypes.Liquid);
+		TileEntity tower = Buy("tower1");
+
+		Assert.Contains(tower, Profile.world.tilemap.GetAllEntities());
+		Assert.Equal(TileEntityStateType.TileEntityState_Underconstruction, tower.State);
+		Assert.True(tower.StructureComponent.isBeingConstructed);
+		Assert.Equal(solid - 250, Profile.GetResource(ResourceTypes.Solid));
+
+		// Solid, Liquid and Premium travel as CURRENCY1..3 and come back the same on the server.
+		BaseAuditChange audit = AuditAfter(audits, AuditChangeType.BUY_BUILDING);
+		Assert.Equal("tower1", audit.buyBuilding.building.refID);
+		Assert.Equal(tower.GetId(), audit.buyBuilding.building.id);
+		Assert.Equal(solid, Amount(audit.resourcesBefore, ResourceTypeTO.CURRENCY1));
+		Assert.Equal(solid - 250, Amount(audit.resourcesAfter, ResourceTypeTO.CURRENCY1));
+		Assert.Equal(liquid, Amount(audit.resourcesAfter, ResourceTypeTO.CURRENCY2));
+		Assert.Equal(Profile.GetResource(ResourceTypes.Premium), Amount(audit.resourcesAfter, ResourceTypeTO.CURRENCY3));
+		foreach (ResourceTypes type in new[] { ResourceTypes.Solid, ResourceTypes.Liquid, ResourceTypes.Premium, ResourceTypes.Gas })
+			Assert.Equal(type, ResourceTypesUtil.FromTransferObject(ResourceTypesUtil.ToTransferObject(type)));
+		Assert.Equal(solid - 250, Amount(Account.Profile.resources, ResourceTypeTO.CURRENCY1));
+		Assert.Contains(Account.state.world.buildings, b => b.id == tower.GetId() && b.refID == "tower1");
+	}
+
+	[Fact]
+	public void J15_MovingABuildingSetsItsTileAndTheServerMovesIt()
+	{
+		int audits = Account.audits.Count;
+		TileEntity wall = Buy("wall1");
+		TilePosition target = Profile.world.tilemap.FindFreeTileNear(new TilePosition(1, 38));
+		new MoveBuildingCommand(wall, target).execute();
+
+		Assert.Equal(target.x, wall.GetTilePos().x);
+		Assert.Equal(target.y, wall.GetTilePos().y);
+		BaseAuditChange audit = AuditAfter(audits, AuditChangeType.AUDIT_CHANGE_MOVE_BUILDING);
+		Assert.Equal(wall.GetId(), audit.moveBuilding.buildingId);
+		BuildingTO onServer = Account.state.world.buildings.Single(b => b.id == wall.GetId());
+		Assert.Equal(new[] { target.x, target.y }, new[] { onServer.x, onServer.y });
+	}
+
+	[Fact]
+	public void J16_BuildAndUpgradeFinishOnTheirTimerWithXpAndTheUpgradedBuilding()
+	{
+		TileEntity mine = Buy("solidmine1");
+		int xp = Profile.Level.XP, audits = Account.audits.Count;
+		mine.StructureComponent.buildFinishTime = ServerTime.GetInstance().GetCurrentTime().AddSeconds(-1);
+		BaseAuditChange built = AuditAfter(audits, AuditChangeType.FINISH_UPGRADING_BUILDING);
+		Assert.Equal(TileEntityStateType.TileEntityState_Idle, mine.State);
+		Assert.True(built.finishUpgradeBuilding.buildingBefore.isBeingBuilt);
+		Assert.False(built.finishUpgradeBuilding.buildingAfter.isBeingBuilt);
+		Assert.Equal(xp + 7, Profile.Level.XP); // sqrt of 60 s
+
+		// An upgrade (as a loaded village carries it) swaps in the next level's entity, same id.
+		audits = Account.audits.Count;
+		mine.StructureComponent.SetUpgradeFields(UpgradeType.UpgradeType_Level, "solidmine2", 0, UpgradeType.UpgradeType_Level);
+		BaseAuditChange upgraded = AuditAfter(audits, AuditChangeType.FINISH_UPGRADING_BUILDING);
+		Assert.Equal("solidmine1", upgraded.finishUpgradeBuilding.buildingBefore.refID);
+		Assert.Equal("solidmine2", upgraded.finishUpgradeBuilding.buildingAfter.refID);
+		TileEntity now = Profile.world.tilemap.GetAllEntities().Single(e => e.GetId() == mine.GetId() && !e.isDestroyed);
+		Assert.Equal("solidmine2", now.template.id);
+		Assert.Equal(xp + 7 + 17, Profile.Level.XP); // sqrt of 300 s
+		Assert.Equal("solidmine2", Account.state.world.buildings.Single(b => b.id == mine.GetId()).refID);
+	}
+
+	[Fact]
+	public void J17_PayingToSkipAsksForConfirmationThenFinishesTheBuildingForPremium()
+	{
+		TileEntity barracks = Buy("barracks1");
+		StructureTileEntityComponent structure = barracks.StructureComponent;
+		int cost = structure.GetCostToSkipUpgrade(), premium = Profile.GetResource(ResourceTypes.Premium), audits = Account.audits.Count;
+		Assert.True(cost > 0);
+		bool done = false;
+		PayToSkipBuildingCommand.PayToSkipWithChecks(Profile, structure, () => done = true);
+		Assert.Equal(TileEntityStateType.TileEntityState_Underconstruction, barracks.State);
+
+		Panel<DiamondConfirmDialog>().ConfirmClicked();
+		Assert.True(done);
+		Assert.Equal(TileEntityStateType.TileEntityState_Idle, barracks.State);
+		Assert.Equal(premium - cost, Profile.GetResource(ResourceTypes.Premium));
+		BaseAuditChange audit = AuditAfter(audits, AuditChangeType.AUDIT_CHANGE_PAY_TO_SKIP);
+		Assert.Equal(cost, audit.payToSkipBuilding.premiumSpend);
+		Assert.False(audit.payToSkipBuilding.buildingAfterPay.isBeingBuilt);
+		Assert.False(Account.state.world.buildings.Single(b => b.id == barracks.GetId()).isBeingBuilt);
+	}
+
+	[Fact]
+	public void J18_AnObstacleIsClearedForItsRewardAndAnExpiredBuildingIsDestroyed()
+	{
+		TileEntity tree = Profile.world.tilemap.GetAllEntities().First(e => e.entityType == EntityType.EntityType_Obstacle && !e.isDestroyed);
+		int audits = Account.audits.Count;
+		new StartRemovingObstacleCommand(tree).execute();
+		BaseAuditChange start = AuditAfter(audits, AuditChangeType.AC_START_REMOVING_OBSTACLE);
+		Assert.Equal(tree.GetId(), start.startRemovingObstacle.buildingId);
+		Assert.True(tree.StructureComponent.IsRemovingObstacle);
+
+		// When the removal time has passed the frame loop removes it and pays its reward.
+		Cost reward = tree.StructureComponent.obstacleReward;
+		Assert.NotNull(reward);
+		int held = Profile.GetResource(reward.resource);
+		audits = Account.audits.Count;
+		tree.StructureComponent.buildingDestroyTime = ServerTime.GetInstance().GetCurrentTime().AddSeconds(-1);
+		Assert.Equal(tree.GetId(), AuditAfter(audits, AuditChangeType.AUDIT_CHANGE_REMOVE_OBSTACLE).removeObstacle.buildingId);
+		Assert.Equal(held + reward.amount, Profile.GetResource(reward.resource));
+		Assert.DoesNotContain(Profile.world.tilemap.GetAllEntities(), e => e.GetId() == tree.GetId() && !e.isDestroyed);
+		Assert.DoesNotContain(Account.state.world.buildings, b => b.id == tree.GetId());
+
+		TileEntity wall = Buy("wall1");
+		audits = Account.audits.Count;
+		wall.StructureComponent.SetExpireTimeInMillisFromNow(-1000);
+		Assert.Equal(wall.GetId(), AuditAfter(audits, AuditChangeType.DESTROY_BUILDING).destroyBuilding.buildingToDestroy.id);
+		Assert.DoesNotContain(Account.state.world.buildings, b => b.id == wall.GetId());
+	}
+
+	[Fact]
+	public void J19_BoostingABuildingChargesItsBoostCostAndRunsForTheBoostTime()
+	{
+		TileEntity mine = Profile.world.tilemap.GetAllEntities().First(e => e.template.id == "solidmine1" && !e.isDestroyed && !e.StructureComponent.HasActiveCanvasBoost());
+		Cost cost = mine.GetCostToBoostBuilding();
+		Assert.Equal(ResourceTypes.Premium, cost.resource);
+		Profile.AddResource(cost);
+		int premium = Profile.GetResource(ResourceTypes.Premium), audits = Account.audits.Count;
+		new BuildingBoostCommand(Profile, mine).execute();
+
+		Assert.Equal(premium - cost.amount, Profile.GetResource(ResourceTypes.Premium));
+		Assert.True(mine.StructureComponent.HasActiveCanvasBoost());
+		Assert.InRange(mine.StructureComponent.GetActiveBoostRemaining().TotalSeconds, 3590, 3600);
+		Assert.Equal(mine.GetId(), AuditAfter(audits, AuditChangeType.BOOST_BUILDING).boostBuilding.buildingId);
+	}
+
+	[Fact]
+	public void J20_SwitchingToAnOwnedVariantIsRecordedWhileAnUnownedOneIsOnlyAPreview()
+	{
+		TileEntity barracks = Buy("barracks1");
+		EntityVariationTemplateWrapper owned = fixture.Game.gameConfig.GetBuildingVariation("redbanner1");
+		EntityVariationTemplateWrapper other = fixture.Game.gameConfig.GetBuildingVariation("firearrow1");
+		barracks.StructureComponent.Variations.Add(owned);
+		int audits = Account.audits.Count;
+		barracks.StructureComponent.SwitchToVariant(owned);
+		Assert.Same(owned, barracks.Variation);
+		BaseAuditChange audit = AuditAfter(audits, AuditChangeType.AC_SWITCH_PRODUCTION_BUILDING_VARIANT);
+		Assert.Equal(new object[] { barracks.GetId(), "redbanner1" }, new object[] { audit.switchBuildingVariant.buildingId, audit.switchBuildingVariant.variantId });
+		Assert.Equal("redbanner1", Account.state.world.buildings.Single(b => b.id == barracks.GetId()).activeVariantId);
+
+		audits = Account.audits.Count;
+		barracks.StructureComponent.SwitchToVariant(other);
+		Assert.Same(other, barracks.Variation);
+		fixture.RunFrames(700);
+		Assert.DoesNotContain(Account.audits.Skip(audits), a => a.type == AuditChangeType.AC_SWITCH_PRODUCTION_BUILDING_VARIANT);
+	}
+
+	[Fact]
+	public void J21_AConversionStartsForItsInputIsSkippedForPremiumAndClaimedForItsOutput()
+	{
+		TileEntity refinery = Buy("gasrefinery1");
+		refinery.StructureComponent.buildFinishTime = ServerTime.GetInstance().GetCurrentTime().AddSeconds(-1);
+		Assert.True(fixture.RunUntil(() => refinery.State != TileEntityStateType.TileEntityState_Underconstruction));
+		ConversionBuildingComponent conversion = refinery.FindComponentType<ConversionBuildingComponent>();
+		Profile.AddResource(ResourceTypes.Liquid, 1000);
+		Profile.AddResource(ResourceTypes.Premium, 50);
+		int liquid = Profile.GetResource(ResourceTypes.Liquid), premium = Profile.GetResource(ResourceTypes.Premium);
+		int gas = Profile.GetResource(ResourceTypes.Gas), audits = Account.audits.Count;
+		SwrveComponent swrve = Panel<SwrveComponent>();
+		int events = swrve.SentEvents.Count + swrve.QueuedEvents.Count;
+
+		conversion.StartConversion();
+		Assert.Equal(ConversionState.conversionInProgress, conversion.GetConverstionState());
+		Assert.InRange(conversion.GetSecondsRemaining(), 3590, 3600);
+		Assert.Equal(liquid - 1000, Profile.GetResource(ResourceTypes.Liquid));
+		Assert.Equal(refinery.GetId(), AuditAfter(audits, AuditChangeType.AC_START_CONVERSION).StartConversion.buildingId);
+
+		int cost = conversion.GetCostToSkip().amount;
+		conversion.SkipConversion();
+		Assert.Equal(premium - cost, Profile.GetResource(ResourceTypes.Premium));
+		ResourceTO paid = AuditAfter(audits, AuditChangeType.AC_SKIP_CONVERSIONS).SkipConversion.costToSkip;
+		Assert.Equal(new object[] { ResourceTypeTO.CURRENCY3, cost }, new object[] { paid.resourceType, paid.amount });
+
+		Assert.True(fixture.RunUntil(() => conversion.CanGather()));
+		conversion.ClaimConversion();
+		Assert.Equal(ConversionState.notConverting, conversion.GetConverstionState());
+		Assert.Equal(gas + 10, Profile.GetResource(ResourceTypes.Gas));
+		Assert.Equal(refinery.GetId(), AuditAfter(audits, AuditChangeType.AUDIT_CLAIM_CONVERSION).ClaimConversion.buildingId);
+		// The skip is logged as a premium purchase and the claim as gas given.
+		// Analytics reach their loggers one event a frame.
+		Assert.True(fixture.RunUntil(() => swrve.SentEvents.Concat(swrve.QueuedEvents).Skip(events).Any(e => e.StartsWith("currency_given gas")), 3000),
+			string.Join("\n", swrve.SentEvents.Concat(swrve.QueuedEvents).Skip(events)));
+		Assert.Contains(swrve.SentEvents.Concat(swrve.QueuedEvents).Skip(events), e => e.StartsWith("purchase Gas {\"currency\":\"premium\",\"cost\":" + cost));
+	}
+
+	[Fact]
+	public void J22_RefillingATrapFromThePanelPaysItsPriceAndRestoresItsCharges()
+	{
+		TileEntity trap = Buy("trap1");
+		trap.trapChargesAvailable = 0;
+		Cost cost = trap.GetCostToRefillTrap();
+		Profile.AddResource(cost);
+		int held = Profile.GetResource(cost.resource), audits = Account.audits.Count;
+		bool closed = false;
+		RefillTrapsPanel.Show(new List<TileEntity> { trap }, trap, () => closed = true);
+		Panel<RefillTrapsPanel>().ConfirmOneClicked();
+
+		Assert.True(closed);
+		Assert.Equal(1, trap.trapChargesAvailable);
+		Assert.Equal(held - cost.amount, Profile.GetResource(cost.resource));
+		RefillTrapAuditChange refill = AuditAfter(audits, AuditChangeType.AUDIT_CHANGE_REFILL_TRAP).refillTrap;
+		Assert.Equal(new object[] { trap.GetId(), "trap1", 0, 1 }, new object[] { refill.trapId, refill.trapRefId, refill.trapChargesRemainingBefore, refill.trapChargesRemainingAfter });
+		Assert.Equal(1, Account.state.world.buildings.Single(b => b.id == trap.GetId()).trapChargesRemaining);
+	}
+
+	[Fact]
+	public void J23_SkippingACampCooldownFromThePanelPaysTheTimeLeftInPremium()
+	{
+		TileEntity camp = Buy("mercenarycamp1");
+		TroopCampComponent cooldown = camp.FindComponentType<TroopCampComponent>();
+		cooldown.StartCooldown();
+		Cost cost = cooldown.GetCostForTimeSkipCooldown();
+		Assert.Equal(20, cost.amount); // an hour
+		Profile.AddResource(cost);
+		int premium = Profile.GetResource(ResourceTypes.Premium), audits = Account.audits.Count;
+		RechargeCampsPanel.Show(new List<TileEntity> { camp }, camp, null);
+		Panel<RechargeCampsPanel>().ConfirmOneClicked();
+
+		Assert.Equal(DateTime.MinValue, cooldown.cooldownFinishTime);
+		Assert.Equal(premium - 20, Profile.GetResource(ResourceTypes.Premium));
+		SkipCampCooldownAuditChange skip = AuditAfter(audits, AuditChangeType.AC_SKIP_CAMP_COOLDOWN).skipCampCooldown;
+		Assert.Equal(new object[] { camp.GetId(), ResourceTypeTO.CURRENCY3, 20 }, new object[] { skip.buildingId, skip.costToSkip.resourceType, skip.costToSkip.amount });
+	}
+
+	[Fact]
+	public void J24_ClaimingACollectionHomelandAndLevelUpAreRecorded()
+	{
+		// A found gem's group is claimed for a building placed as its reward.
+		Profile.Collectables.GetCollectableIds().Add("gem_red");
+		BuildingTemplate reward = fixture.Game.gameConfig.getBuildingTemplate("wall1", true);
+		TileEntity placed = reward.createEntity(OwnerType.Owner_Defence, null, false);
+		placed.SetId(Profile.NextItemId());
+		placed.SetTilePosition(Profile.world.tilemap.FindFreeTileNear(new TilePosition(38, 38)), false);
+		Profile.world.AddEntity(placed);
+		int audits = Account.audits.Count;
+		new ClaimCollectableGroupRewardCommand(Profile, new CollectableGroup { id = "gems" }, placed).execute();
+		Assert.DoesNotContain("gem_red", Profile.Collectables.GetCollectableIds());
+		ClaimCollectionRewardAuditChange claim = AuditAfter(audits, AuditChangeType.CLAIM_COLLECTABLE_REWARD).claimCollectionReward;
+		Assert.Equal(new object[] { "gems", placed.GetId() }, new object[] { claim.collectionId, claim.buildingAdded.id });
+		Assert.Contains(Account.state.world.buildings, b => b.id == placed.GetId());
+
+		new ChangeHomelandCommand("forest").execute();
+		Assert.Equal("forest", AuditAfter(audits, AuditChangeType.AUDIT_CHANGE_HOMELAND).changeHomeland.homeland);
+		Assert.Equal("forest", Account.Profile.homeland);
+
+		// Levelling up spends the next level's XP requirement; the rest is sent as initialXP.
+		int level = Profile.Level.Level, xp = Profile.Level.XP;
+		Profile.Level.AddXP(fixture.Game.gameConfig.FindXPLevel(level + 1).xpRequired);
+		new LevelUpCommand(Profile).execute();
+		BaseAuditChange up = AuditAfter(audits, AuditChangeType.LEVEL_UP);
+		Assert.Equal(new[] { level + 1, xp, xp }, new[] { Profile.Level.Level, Profile.Level.XP, up.levelUp.initialXP });
+		Assert.Equal(level + 1, Account.Profile.level);
+	}
+
+	static string ReasonName(RequirementResult result)
+	{
+		return result.reason != null ? result.reason.GetType().Name : null;
+	}
+
+	int CountOfType(string type)
+	{
+		return Profile.world.tilemap.GetAllEntities().Count(e => e.template.type == type && !e.isDestroyed && !e.IsPlaceholder());
+	}
+
+	[Fact]
+	public void Rules_BuildingCountsAreCappedByTheCommandCenterLevel()
+	{
+		GameConfig config = fixture.Game.gameConfig;
+		Assert.Equal(1, Profile.GetCommandCenterLevel());
+		// No smith at level 1: the first one comes with level 2.
+		RequirementResult smith = RequirementChecker.CanBuyBuilding(Profile, config.getBuildingTemplate("blacksmith1", true));
+		Assert.Equal("MaxLimitOfBuildingTypeReachedReason", ReasonName(smith));
+		Assert.Equal("2", smith.reason.GetReplacements()["requiredLevel"]);
+		// One castle at every level: nothing unlocks a second.
+		Assert.Equal("AbsoluteMaxReason", ReasonName(RequirementChecker.CanBuyBuilding(Profile, config.getBuildingTemplate("castle1", true))));
+		RequirementChecker.ToggleDebugDisable(true);
+		Assert.Null(RequirementChecker.CanBuyBuilding(Profile, config.getBuildingTemplate("castle1", true)).reason);
+		RequirementChecker.ToggleDebugDisable(false);
+
+		// Four towers at level 1, six at level 2: bought towers count up to the cap.
+		BuildingTemplate tower = config.getBuildingTemplate("tower1", true);
+		while (CountOfType("tower") < 4)
+		{
+			Assert.NotEqual("MaxLimitOfBuildingTypeReachedReason", ReasonName(RequirementChecker.CanBuyBuilding(Profile, tower)));
+			Buy("tower1");
+		}
+		RequirementResult full = RequirementChecker.CanBuyBuilding(Profile, tower);
+		Assert.Equal("MaxLimitOfBuildingTypeReachedReason", ReasonName(full));
+		Assert.Equal(new[] { "4", "2" }, new[] { full.reason.GetReplacements()["count"], full.reason.GetReplacements()["requiredLevel"] });
+	}
+
+	[Fact]
+	public void Rules_ABusyCarpenterOrAMissingResourceBlocksTheOperation()
+	{
+		GameConfig config = fixture.Game.gameConfig;
+		TileEntity storage = Buy("liquidstorage1");
+		Assert.Equal(1, Profile.GetNumCarpenterSlots());
+		Assert.Equal("NoFreeCarpenterReason", ReasonName(RequirementChecker.CanBuyBuilding(Profile, config.getBuildingTemplate("solidstorage1", true))));
+
+		int solid = Profile.GetResource(ResourceTypes.Solid), premium = Profile.GetResource(ResourceTypes.Premium);
+		Profile.SpendResource(ResourceTypes.Solid, solid, false);
+		Profile.SpendResource(ResourceTypes.Premium, premium, false);
+		try
+		{
+			// A wall needs no carpenter, only its price.
+			Assert.Equal("CantAffordCostReason", ReasonName(RequirementChecker.CanBuyBuilding(Profile, config.getBuildingTemplate("wall1", true))));
+			Assert.Equal("CantAffordPremiumCostReason", ReasonName(RequirementChecker.CanPayCost(Profile, new Cost(1, ResourceTypes.Premium))));
+			Assert.Equal("CantAffordPurchaseableGasCostReason", ReasonName(RequirementChecker.CanPayCost(Profile, new Cost(Profile.GetResource(ResourceTypes.Gas) + 1, ResourceTypes.Gas))));
+			Assert.Null(RequirementChecker.CanPayCost(Profile, new Cost(0, ResourceTypes.Premium)).reason);
+
+			// Skipping without premium asks for none and leaves the building under construction.
+			PayToSkipBuildingCommand.PayToSkipWithChecks(Profile, storage.StructureComponent, () => Assert.Fail("skipped without premium"));
+			Assert.Null(Panel<DiamondConfirmDialog>());
+			Assert.Equal(TileEntityStateType.TileEntityState_Underconstruction, storage.State);
+		}
+		finally
+		{
+			Profile.AddResource(ResourceTypes.Solid, solid);
+			Profile.AddResource(ResourceTypes.Premium, premium);
+		}
+	}
+
+	[Fact]
+	public void Rules_SkipAndPurchasePricesFollowTheGlobalSettings()
+	{
+		// A minute costs 1, an hour 20, a day 260, a week 1000; straight lines in between and on past a week.
+		int[] seconds = { -5, 0, 30, 60, 1830, 3600, 86400, 604800, 2 * 604800 };
+		int[] costs = { 0, 0, 1, 1, 11, 20, 260, 1000, 1864 };
+		Assert.Equal(costs, seconds.Select(TimeCostAlgorithm.GetCostForTime).ToArray());
+		Assert.Equal(20, ConversionBuildingAlgorithm.GetCostForTimeToSkip(3600).amount);
+		Assert.Equal(ResourceTypes.Premium, ConversionBuildingAlgorithm.GetCostForTimeToSkip(3600).resource);
+
+		// Resources cost amount ^ (1 / 1.2) / 6 in premium, at least 1; premium costs itself.
+		Assert.Equal(53, BuyResourceAlgorithm.GetCostToBuyResource(ResourceTypes.Solid, 1000));
+		Assert.Equal(1, BuyResourceAlgorithm.GetCostToBuyResource(ResourceTypes.Liquid, 1));
+		Assert.Equal(0, BuyResourceAlgorithm.GetCostToBuyResource(ResourceTypes.Liquid, 0));
+		Assert.Equal(40, BuyResourceAlgorithm.GetCostToBuyResource(ResourceTypes.Premium, 40));
+	}
+
+	[Fact]
+	public void Rules_StorageBuildingsCapGainsThatAreCappedButNeverTakeAway()
+	{
+		int solid = Profile.GetResource(ResourceTypes.Solid);
+		int cap = Profile.GetResourceCap(ResourceTypes.Solid);
+		int storages = CountOfType("solidstorage");
+		Assert.Equal(1000 + 5000 * storages, cap); // the castle's store plus each storage's
+		Assert.Equal(0, Profile.GetResourceCap(ResourceTypes.Premium));
+		try
+		{
+			Profile.SpendResource(ResourceTypes.Solid, solid, false);
+			Profile.AddResource(ResourceTypes.Solid, cap + 500, true);
+			Assert.Equal(cap, Profile.GetResource(ResourceTypes.Solid));
+			Assert.Equal(0, Profile.GetAmountOfResourceRequiredToFillStorage(ResourceTypes.Solid));
+			Profile.AddResource(ResourceTypes.Solid, 10);
+			Profile.AddResource(ResourceTypes.Solid, 10, true);
+			Assert.Equal(cap + 10, Profile.GetResource(ResourceTypes.Solid));
+
+			int premium = Profile.GetResource(ResourceTypes.Premium);
+			Profile.AddResource(ResourceTypes.Premium, 7, true);
+			Assert.Equal(premium + 7, Profile.GetResource(ResourceTypes.Premium));
+			Profile.SpendResource(ResourceTypes.Premium, 7, false);
+		}
+		finally
+		{
+			Profile.SpendResource(ResourceTypes.Solid, Profile.GetResource(ResourceTypes.Solid), false);
+			Profile.AddResource(ResourceTypes.Solid, solid);
+		}
+	}
+}
