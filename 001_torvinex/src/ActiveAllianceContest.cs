@@ -14,11 +14,6 @@ public class ActiveAllianceContest : ActiveContest
 		helper = GameManager.instance.gameConfig.GetContestHelper(contest.contestId);
 	}
 
-	public int Score
-	{
-		get { return contest.score; }
-	}
-
 	/// <summary>
 	/// The clan plays until the server's end time, else its entry end.
 	/// </summary>

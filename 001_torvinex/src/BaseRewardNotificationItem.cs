@@ -84,9 +84,4 @@ public abstract class BaseRewardNotificationItem : InGameNotification
 			Profile.unclaimedRewards.Remove(sequencedTimestamp);
 		}
 	}
-
-	public override void processLocally(ProcessQueuedNotificationAuditChange audit)
-	{
-		Logger.DebugCh("Notifications", "Claimed reward " + GetRewardName());
-	}
 }

@@ -448,7 +448,6 @@ public class BattleManager
 			damage.healthRemaining = (int)hero.health;
 			outcome.heroDamage.Add(damage);
 		}
-		outcome.attackTime = DateUtils.DateTimeToUnixMSTimestamp(ServerTime.GetInstance().GetCurrentTime());
 		outcome.outcomeKnown = true;
 		Logger.InfoCh("battle", "Battle over: " + outcome.damagePercent + "% destroyed, " + outcome.stars + " stars, stolen "
 			+ outcome.solidStolen + " solid / " + outcome.liquidStolen + " liquid");

@@ -7,10 +7,6 @@ using com.torvinex.panda.proto;
 /// </summary>
 public class BattleOutcome
 {
-	public string attackerClide;
-	public string attackerName;
-	public string defenderClide;
-	public long attackTime;
 	public int damagePercent;
 	public int stars;
 	public bool castleDestroyed;
@@ -31,10 +27,6 @@ public class BattleOutcome
 
 	public void PopulateFromTransferObject(BattleResultTO to)
 	{
-		attackerClide = to.attackerClide;
-		attackerName = to.attackerName;
-		defenderClide = to.defenderClide;
-		attackTime = to.attackTime;
 		damagePercent = to.damagePercent;
 		castleDestroyed = to.castleDestroyed;
 		stars = StarsForDamage(damagePercent);

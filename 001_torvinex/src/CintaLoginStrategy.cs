@@ -6,10 +6,6 @@ using com.torvinex.panda.proto;
 /// </summary>
 public class CintaLoginStrategy : LoginStrategy
 {
-	public CintaLoginStrategy()
-	{
-	}
-
 	public override bool isEnabled()
 	{
 		return true;

@@ -157,7 +157,7 @@ public class Clan
 	}
 
 	/// <summary>
-	/// Picks a random flag, emblem and colours from the settings panel's choices.
+	/// Picks a random flag, emblem and colours.
 	/// </summary>
 	public void RandomizeClanFlag()
 	{

@@ -163,28 +163,6 @@ public class ClanHandler
 	}
 
 	/// <summary>
-	/// Clans whose name matches; an empty list when the search fails or is unavailable.
-	/// </summary>
-	public void SearchClans(string clanName, Action<List<Clan>> callback)
-	{
-		ClanSearchCommand command = new ClanSearchCommand(clanName);
-		command.onSuccess = (BaseResp resp) =>
-		{
-			List<Clan> result = new List<Clan>();
-			if (resp.respSearchClan != null)
-			{
-				foreach (ClanTO to in resp.respSearchClan.clans)
-				{
-					result.Add(FindOrCreateClan(to));
-				}
-			}
-			callback(result);
-		};
-		command.onError = (BaseResp resp) => callback(new List<Clan>());
-		command.execute();
-	}
-
-	/// <summary>
 	/// Asks the server to leave the clan; once it agrees the profile leaves it and the clan's feed
 	/// items are dropped.
 	/// </summary>

@@ -13,7 +13,7 @@ public static class ClanReporter
 		CSV
 	}
 
-	public static string Build(Clan clan, Format format)
+	public static string Build(Clan clan)
 	{
 		StringBuilder sb = new StringBuilder();
 		sb.AppendLine("clanId,clanName,level,xp,trophies");
@@ -32,7 +32,7 @@ public static class ClanReporter
 	/// </summary>
 	public static void CopyClipboard(Clan clan, Format format)
 	{
-		string report = Build(clan, format);
+		string report = Build(clan);
 		string path = Path.Combine(Application.persistentDataPath, "clan_report.csv");
 		File.WriteAllText(path, report);
 		Logger.InfoCh("clans", "Clan report written to " + path + "\n" + report);
@@ -41,7 +41,7 @@ public static class ClanReporter
 	public static void Email(Clan clan, Format format)
 	{
 		string subject = "Clan report " + clan.clanName;
-		Application.OpenURL("mailto:?subject=" + System.Uri.EscapeDataString(subject) + "&body=" + System.Uri.EscapeDataString(Build(clan, format)));
+		Application.OpenURL("mailto:?subject=" + System.Uri.EscapeDataString(subject) + "&body=" + System.Uri.EscapeDataString(Build(clan)));
 	}
 
 	private static string Csv(string value)

@@ -1,15 +1,12 @@
 using UnityEngine;
 
 /// <summary>
-/// The flag tab of the clan settings: the player steps through flags, emblems and their colours,
-/// seen in Preview. SaveState writes the choice into the working settings.
+/// The flag tab of the clan settings: the clan's flag and emblem, seen in Preview. SaveState
+/// writes them into the working settings.
 /// </summary>
 public class ClanSettingsFlag : MonoBehaviour
 {
 	public ClanFlagSymbol Preview;
-	public string[] Flags = { "FlagBasic01" };
-	public string[] Icons = { "EmblemSword" };
-	public string[] Colors = { "red", "blue" };
 
 	private AllianceSettings settings;
 	private string flag;
@@ -28,28 +25,6 @@ public class ClanSettingsFlag : MonoBehaviour
 			iconColor = settings.flagIconColor;
 		}
 		UpdatePreview();
-	}
-
-	public void NextFlag()
-	{
-		flag = Next(Flags, flag);
-		UpdatePreview();
-	}
-
-	public void NextIcon()
-	{
-		icon = Next(Icons, icon);
-		UpdatePreview();
-	}
-
-	public void NextFlagColor()
-	{
-		flagColor = Next(Colors, flagColor);
-	}
-
-	public void NextIconColor()
-	{
-		iconColor = Next(Colors, iconColor);
 	}
 
 	/// <summary>
@@ -74,16 +49,6 @@ public class ClanSettingsFlag : MonoBehaviour
 		settings.flagIcon = icon;
 		settings.flagColor = flagColor;
 		settings.flagIconColor = iconColor;
-	}
-
-	private static string Next(string[] options, string current)
-	{
-		if (options == null || options.Length == 0)
-		{
-			return current;
-		}
-		int index = System.Array.IndexOf(options, current);
-		return options[(index + 1) % options.Length];
 	}
 
 	private void UpdatePreview()

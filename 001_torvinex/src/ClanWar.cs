@@ -16,7 +16,6 @@ public class ClanWar
 	public long endtime;
 	public bool isTerritoryWar;
 	public string territoryWarTemplateId;
-	public bool rewarded;
 
 	public bool declared;
 	public DeclareTypeTO declareType;
@@ -34,7 +33,6 @@ public class ClanWar
 		endtime = war.endtime;
 		isTerritoryWar = war.isTerritoryWar;
 		territoryWarTemplateId = war.territoryWarTemplateId;
-		rewarded = war.rewarded;
 		// The server started the war, so the local declaration is done.
 		declared = false;
 	}

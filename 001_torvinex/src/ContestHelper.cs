@@ -36,7 +36,7 @@ public class ContestHelper
 	public static ContestHelper Create(ContestTemplate template)
 	{
 		string type = template.contestType != null ? template.contestType.ToLowerInvariant() : string.Empty;
-		if (type == PERSONAL_TOURNAMENT_TYPE || type == "tournament")
+		if (type == PERSONAL_TOURNAMENT_TYPE)
 		{
 			return new PersonalTournamentContestHelper(template);
 		}

@@ -1,5 +1,4 @@
 using com.torvinex.panda.proto;
-using UnityEngine;
 
 /// <summary>
 /// A clan chat line. Muted lines and lines from muted players are dropped.
@@ -12,11 +11,6 @@ public class FeedChatMessageItem : BaseFeedItem
 	public static BaseFeedItem CreateFromNotification(NotificationTO to)
 	{
 		return new FeedChatMessageItem { chat = to.chat };
-	}
-
-	public string SenderClide
-	{
-		get { return chat.senderClide; }
 	}
 
 	public string SenderName
@@ -47,16 +41,6 @@ public class FeedChatMessageItem : BaseFeedItem
 			return false;
 		}
 		return !GameManager.instance.profile.MutedClides.Contains(chat.senderClide);
-	}
-
-	public override bool CountsTowardsRooster()
-	{
-		return GameManager.instance.clide != chat.senderClide;
-	}
-
-	public override GameObject CreateSideBarUi(GameObject parentUi)
-	{
-		return CreateFeedItemView(parentUi, "UI/sidebar/FeedItems/ChatMessageFeedItemView");
 	}
 
 	public override string ToString()

@@ -5,15 +5,13 @@ using com.torvinex.panda.proto;
 /// </summary>
 public class FeedClanLevelUpItem : ToastFeedItem
 {
-	private ClanLevelUpTO levelUp;
-
 	public FeedClanLevelUpItem() : base("ClanLevelUp", false)
 	{
 	}
 
 	public static BaseFeedItem CreateFromNotification(NotificationTO to)
 	{
-		return new FeedClanLevelUpItem { levelUp = to.clanLevelUp };
+		return new FeedClanLevelUpItem();
 	}
 
 	public override bool Process(bool isHistoric)

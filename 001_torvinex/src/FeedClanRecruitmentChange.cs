@@ -5,11 +5,9 @@ using com.torvinex.panda.proto;
 /// </summary>
 public class FeedClanRecruitmentChange : BaseFeedItem
 {
-	private ClanRecruitmenChangeNotificationTO recruitment;
-
 	public static BaseFeedItem CreateFromNotification(NotificationTO to)
 	{
-		return new FeedClanRecruitmentChange { recruitment = to.recruitment };
+		return new FeedClanRecruitmentChange();
 	}
 
 	public override bool Process(bool isHistoric)

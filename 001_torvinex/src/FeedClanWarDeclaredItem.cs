@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using com.torvinex.panda.proto;
-using UnityEngine;
 
 /// <summary>
 /// A member declared war for the player's clan: the clan's war is marked declared (the player's
@@ -35,11 +34,6 @@ public class FeedClanWarDeclaredItem : BaseFeedItem
 		return true;
 	}
 
-	public override bool CountsTowardsRooster()
-	{
-		return !IsOwn;
-	}
-
 	public override bool ShouldQueueForCanvasDialog(bool isHistoric)
 	{
 		return !isHistoric && !IsOwn;
@@ -48,10 +42,5 @@ public class FeedClanWarDeclaredItem : BaseFeedItem
 	public override void ShowCanvasDialog()
 	{
 		AlertToast.AddToRootUI(Lang.GetString("ClanWarDeclared", new Dictionary<string, string> { { "name", declared.initiatorName ?? string.Empty } }));
-	}
-
-	public override GameObject CreateSideBarUi(GameObject parentUi)
-	{
-		return CreateFeedItemView(parentUi, "UI/sidebar/FeedItems/ClanWarFeedItemView");
 	}
 }

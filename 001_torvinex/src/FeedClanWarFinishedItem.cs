@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using com.torvinex.panda.proto;
-using UnityEngine;
 
 /// <summary>
 /// The war of the player's clan ended: the war is closed, and a live end shows the reward.
@@ -47,10 +46,5 @@ public class FeedClanWarFinishedItem : BaseFeedItem
 			reward = ResourceTypesUtil.GetLocalizedResourceAmount(ResourceTypesUtil.FromTransferObject(finished.resourceReward.resourceType), finished.resourceReward.amount);
 		}
 		BasicDialog.Show(Lang.GetString("ClanWarFinished", new Dictionary<string, string> { { "reward", reward } }));
-	}
-
-	public override GameObject CreateSideBarUi(GameObject parentUi)
-	{
-		return CreateFeedItemView(parentUi, "UI/sidebar/FeedItems/ClanWarFeedItemView");
 	}
 }

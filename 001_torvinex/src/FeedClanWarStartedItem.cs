@@ -1,5 +1,4 @@
 using com.torvinex.panda.proto;
-using UnityEngine;
 
 /// <summary>
 /// The war of the player's clan started: the clan's war takes the server's war, and a live start
@@ -32,10 +31,5 @@ public class FeedClanWarStartedItem : ToastFeedItem
 			ContestHelper.TriggerStatusUpdated();
 		}
 		return true;
-	}
-
-	public override GameObject CreateSideBarUi(GameObject parentUi)
-	{
-		return CreateFeedItemView(parentUi, "UI/sidebar/FeedItems/ClanWarFeedItemView");
 	}
 }

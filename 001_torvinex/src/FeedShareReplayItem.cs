@@ -1,5 +1,4 @@
 using com.torvinex.panda.proto;
-using UnityEngine;
 
 /// <summary>
 /// A clan member shared a battle replay; muted ones are dropped.
@@ -21,15 +20,5 @@ public class FeedShareReplayItem : BaseFeedItem
 			return false;
 		}
 		return !GameManager.instance.profile.MutedClides.Contains(SharedBattle.senderClide);
-	}
-
-	public override bool CountsTowardsRooster()
-	{
-		return GameManager.instance.clide != SharedBattle.senderClide;
-	}
-
-	public override GameObject CreateSideBarUi(GameObject parentUi)
-	{
-		return CreateFeedItemView(parentUi, "UI/sidebar/FeedItems/ShareReplayFeedItemView");
 	}
 }

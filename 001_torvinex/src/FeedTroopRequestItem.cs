@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using com.torvinex.panda.proto;
-using UnityEngine;
 
 /// <summary>
 /// A clan member's request for troops and the donations it has had. A newer request from the same
@@ -11,8 +10,6 @@ using UnityEngine;
 public class FeedTroopRequestItem : BaseFeedItem
 {
 	public string RequesterClide;
-	public string RequesterName;
-	public string Message;
 	public int Cap;
 	public List<TroopDonation> Donations = new List<TroopDonation>();
 
@@ -26,8 +23,6 @@ public class FeedTroopRequestItem : BaseFeedItem
 		FeedTroopRequestItem item = new FeedTroopRequestItem
 		{
 			RequesterClide = request.requesterClide,
-			RequesterName = request.requesterName,
-			Message = request.message,
 			Cap = request.cap
 		};
 		if (request.timestamp > 0)
@@ -54,11 +49,6 @@ public class FeedTroopRequestItem : BaseFeedItem
 	public void SetDonations(List<TroopDonationTO> donations)
 	{
 		Donations = donations.ConvertAll(new Converter<TroopDonationTO, TroopDonation>(FromTO));
-	}
-
-	public bool IsFull()
-	{
-		return Cap > 0 && Donations.Count >= Cap;
 	}
 
 	public void ReceiveDonation(TroopDonation donation)
@@ -103,15 +93,5 @@ public class FeedTroopRequestItem : BaseFeedItem
 			}
 		}
 		return null;
-	}
-
-	public override bool CountsTowardsRooster()
-	{
-		return GameManager.instance.clide != RequesterClide && !IsFull();
-	}
-
-	public override GameObject CreateSideBarUi(GameObject parentUi)
-	{
-		return CreateFeedItemView(parentUi, "UI/sidebar/FeedItems/TroopRequestFeedItemView");
 	}
 }

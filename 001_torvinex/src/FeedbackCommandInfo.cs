@@ -5,7 +5,6 @@ public class FeedbackCommandInfo
 {
 	public enum EProblemReportType
 	{
-		General = 0,
 		Ingame = 1,
 		Login = 2
 	}

@@ -7,8 +7,6 @@ public class FyberGameService : IGameService
 {
 	public string AppId { get; private set; }
 
-	public bool IsVideoAvailable { get; private set; }
-
 	public void Initialize()
 	{
 		EnvConfig env = GameManager.safeEnvConfig;
@@ -17,7 +15,6 @@ public class FyberGameService : IGameService
 
 	public void PostInitialize()
 	{
-		IsVideoAvailable = false;
 		Logger.InfoCh("GameServices", "Fyber SDK not present in this build; app " + (AppId ?? "none") + " has no videos");
 	}
 }

@@ -20,7 +20,6 @@ public class GameWorld
 	public UserProfile ownersProfile;
 	public UserProfile attackerProfile;
 	public BattleNode battleNode;
-	public bool isActive;
 	public bool paused;
 	public bool haveHealedAllBuildings = true;
 
@@ -52,14 +51,12 @@ public class GameWorld
 
 	public void Activate()
 	{
-		isActive = true;
 		paused = false;
 		Logger.InfoCh("world", "Activated " + mode + " world of " + (ownersProfile != null ? ownersProfile.username : "nobody"));
 	}
 
 	public void Deactivate()
 	{
-		isActive = false;
 		tilemap.editMode = false;
 		Logger.InfoCh("world", "Deactivated " + mode + " world");
 	}

@@ -3,7 +3,7 @@ using System;
 /// <summary>
 /// Tests profile conditions written as macros, one a line, all of which must hold. A line is a
 /// name with an optional ":argument", negated by a leading "!": "nameNotSet",
-/// "carpenterLevelBelow:3", "!levelBelow:10". An unknown macro is false.
+/// "carpenterLevelBelow:3", "!carpenterLevelBelow:3". An unknown macro is false.
 /// </summary>
 public class MacroCondition
 {
@@ -49,9 +49,6 @@ public class MacroCondition
 				break;
 			case "carpenterLevelBelow":
 				result = profile.GetNumCarpenterSlots() < ParseInt(argument);
-				break;
-			case "levelBelow":
-				result = profile.Level.Level < ParseInt(argument);
 				break;
 			default:
 				Logger.WarnCh("macro", "Unknown macro '" + name + "'");

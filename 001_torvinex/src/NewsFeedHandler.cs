@@ -1,14 +1,10 @@
-using com.torvinex.panda.proto;
-
 /// <summary>
-/// Keeps the news feed the player last saw (its version and stories); Invalidate drops it so the
-/// next look asks the server again (GetNewsFeedCommand with version 0).
+/// The news feed the player last saw. Nothing in the game keeps a feed yet (GetNewsFeedCommand only
+/// asks whether a newer one exists), so Invalidate, at a return to login, has only the log to tell.
 /// </summary>
 public class NewsFeedHandler
 {
 	private static NewsFeedHandler instance;
-
-	private NewsFeedTO cachedNewsFeed;
 
 	public static NewsFeedHandler GetInstance()
 	{
@@ -21,7 +17,6 @@ public class NewsFeedHandler
 
 	public void Invalidate()
 	{
-		Logger.DebugCh("NewsFeed", "Invalidating news feed" + (cachedNewsFeed != null ? " version " + cachedNewsFeed.version : string.Empty));
-		cachedNewsFeed = null;
+		Logger.DebugCh("NewsFeed", "Invalidating news feed");
 	}
 }

@@ -75,9 +75,4 @@ public class NodeProgression
 		}
 		return copy;
 	}
-
-	public IEnumerable<NodeProgress> GetAll()
-	{
-		return progressByNode.Values;
-	}
 }

@@ -7,7 +7,7 @@ using com.torvinex.panda.proto;
 /// waiting behind it. In the owner's own village finished items are reported with
 /// OnItemFinished and the next one starts.
 /// </summary>
-public class ProductionComponent : TileEntityComponent
+public abstract class ProductionComponent : TileEntityComponent
 {
 	public List<ProductionItemTO> prodQueue = new List<ProductionItemTO>();
 	public bool productionBlocked;
@@ -87,13 +87,7 @@ public class ProductionComponent : TileEntityComponent
 			&& parent.parentTileMap.ownerWorld.mode == TileWorldMode.Canvas;
 	}
 
-	protected virtual int GetProductionSeconds(string itemId)
-	{
-		return 0;
-	}
+	protected abstract int GetProductionSeconds(string itemId);
 
-	protected virtual void OnItemFinished(string itemId)
-	{
-		Logger.InfoCh("world", "Production of " + itemId + " finished in " + parent);
-	}
+	protected abstract void OnItemFinished(string itemId);
 }

@@ -6,5 +6,4 @@ using UnityEngine;
 public class SelectableComponent : MonoBehaviour
 {
 	public bool IsMovable;
-	public bool selected;
 }

@@ -2,16 +2,10 @@ using UnityEngine;
 
 /// <summary>
 /// A building in the shop. Buying checks the requirements (showing the reason when one fails);
-/// on success the shop closes and the building is handed to the world for placement through
-/// ChosenForPlacement.
+/// on success the shop closes.
 /// </summary>
 public class ShopItemBuilding : ShopItem
 {
-	/// <summary>
-	/// The building last bought from the shop, waiting to be placed on the map.
-	/// </summary>
-	public static BuildingTemplate ChosenForPlacement;
-
 	protected BuildingTemplate template;
 
 	public BuildingTemplate GetBuildingTemplate()
@@ -53,7 +47,6 @@ public class ShopItemBuilding : ShopItem
 		BuildingTemplate chosen = template;
 		RequirementNotMetDialog.TryOperation(() => RequirementChecker.CanBuyBuilding(GameManager.instance.profile, chosen), null, null, () =>
 		{
-			ChosenForPlacement = chosen;
 			Logger.InfoCh("Shop", "Building chosen for placement: " + chosen.id);
 			CloseShop();
 		}, null);

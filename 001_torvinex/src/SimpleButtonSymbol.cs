@@ -56,17 +56,6 @@ public class SimpleButtonSymbol : MonoBehaviour
 		}
 	}
 
-	/// <summary>
-	/// Runs the click handlers, unless the button is disabled.
-	/// </summary>
-	public void Click()
-	{
-		if (enabledState && OnClick != null)
-		{
-			OnClick();
-		}
-	}
-
 	public void AddShine()
 	{
 		if (shine != null)

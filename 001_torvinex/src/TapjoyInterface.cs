@@ -7,11 +7,8 @@ public class TapjoyInterface
 {
 	public bool IsConnected { get; private set; }
 
-	public string AppId { get; private set; }
-
 	public void Connect(string appId)
 	{
-		AppId = appId;
 		IsConnected = false;
 		Logger.InfoCh("Tapjoy", string.IsNullOrEmpty(appId)
 			? "No Tapjoy app id configured; not connected"

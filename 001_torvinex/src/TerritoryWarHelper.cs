@@ -8,8 +8,7 @@ public static class TerritoryWarHelper
 {
 	/// <summary>
 	/// The standard parameters of a territory war analytics event: the clan, its honour, the war
-	/// and the player's war chest; with includeEnergy the player's war energy, and with nodeId the
-	/// node concerned.
+	/// and the player's war chest (the only caller passes no energy and no node).
 	/// </summary>
 	public static Dictionary<string, object> GetAnalyticParams(bool includeEnergy, string nodeId)
 	{
@@ -32,15 +31,6 @@ public static class TerritoryWarHelper
 			parameters["player_honor"] = profile.honour;
 			parameters[Analytics.WARCHEST_LIQUID_PARAM] = WarchestHelper.GetMyWarchest(ResourceTypes.Liquid);
 			parameters[Analytics.WARCHEST_SOLID_PARAM] = WarchestHelper.GetMyWarchest(ResourceTypes.Solid);
-			if (includeEnergy)
-			{
-				EnergyStateTO energy = profile.GetEnergyTo();
-				parameters["energy"] = energy != null ? energy.quantity : 0;
-			}
-		}
-		if (!string.IsNullOrEmpty(nodeId))
-		{
-			parameters["node_id"] = nodeId;
 		}
 		return parameters;
 	}

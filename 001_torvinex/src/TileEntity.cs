@@ -668,20 +668,10 @@ public class TileEntity : ITileEntityTarget
 	}
 
 	/// <summary>
-	/// Removes the entity; with doDamage it first hits every opponent within its splash range.
+	/// Removes the entity (every caller passes doDamage false, so no splash damage is dealt).
 	/// </summary>
 	public void SelfDestruct(bool doDamage)
 	{
-		if (doDamage && parentTileMap != null)
-		{
-			foreach (TileEntity other in parentTileMap.GetAllOpponentsToEntity(this))
-			{
-				if (DistanceToFootprint(other) <= Mathf.Max(1f, template.splashDamageTiles))
-				{
-					other.TakeDamage(Parameters.damagePerHit, this);
-				}
-			}
-		}
 		health = 0;
 		Destroy();
 	}

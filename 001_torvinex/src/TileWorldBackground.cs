@@ -8,14 +8,12 @@ using com.torvinex.panda.proto;
 /// </summary>
 public class TileWorldBackground : MonoBehaviour
 {
-	public HomelandTemplate homeland;
 	public string floorName;
 	public string borderName;
 	public string borderEffectName;
 
 	public void Setup(HomelandTemplate template)
 	{
-		homeland = template;
 		if (template == null)
 		{
 			Logger.WarnCh("world", "No homeland template for the background; keeping the default art");

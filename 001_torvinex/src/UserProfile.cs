@@ -406,14 +406,11 @@ public class UserProfile : GameProfile
 	}
 
 	/// <summary>
-	/// The player's entry in a tournament room; to is filled when given, otherwise a new one is.
+	/// The player's entry in a tournament room, as a new TO (every caller passes null).
 	/// </summary>
 	public PlayerTournamentTO PopulateToPlayerTournamentTO(PlayerTournamentTO to)
 	{
-		if (to == null)
-		{
-			to = new PlayerTournamentTO();
-		}
+		to = new PlayerTournamentTO();
 		to.clide = clide;
 		to.username = username;
 		to.level = Level.Level;
@@ -800,15 +797,15 @@ public class UserProfile : GameProfile
 	}
 
 	/// <summary>
-	/// The templates, at the player's levels, of the troop types held; with includeUnowned (or
-	/// troop requirements switched off for debugging), of every troop type.
+	/// The templates, at the player's levels, of the troop types held (every caller passes
+	/// includeUnowned false); with troop requirements switched off for debugging, of every type.
 	/// </summary>
 	public List<TroopTemplate> GetAvailableTroopTemplates(bool includeUnowned)
 	{
 		List<TroopTemplate> templates = new List<TroopTemplate>();
 		foreach (string type in Config.FindAllTroopTypes())
 		{
-			if (!includeUnowned && !RequirementChecker.DebugTroopRequirementsDisabled && GetTroopTypeCount(type) <= 0)
+			if (!RequirementChecker.DebugTroopRequirementsDisabled && GetTroopTypeCount(type) <= 0)
 			{
 				continue;
 			}
@@ -835,14 +832,6 @@ public class UserProfile : GameProfile
 				battle.SetAvailableTroops(template.id, troop.Value);
 			}
 		}
-	}
-
-	/// <summary>
-	/// The troop type is upgraded by one level.
-	/// </summary>
-	public void UpgradeTroop(string type)
-	{
-		troopLevels[type] = GetTroopTypeUpgradeLevel(type) + 1;
 	}
 
 	#endregion
@@ -890,15 +879,6 @@ public class UserProfile : GameProfile
 		{
 			activeVariations[troopType] = variationId;
 		}
-	}
-
-	#endregion
-
-	#region Heroes
-
-	public List<OwnedHero> GetHeroes()
-	{
-		return heroes;
 	}
 
 	#endregion

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
@@ -10,8 +9,6 @@ public class VillageSelectionPanel : MonoBehaviour
 	private const string OptionPrefab = "UI/VillageSelectionOption";
 
 	public UIGrid OptionsGrid;
-
-	private readonly List<SimpleButtonSymbol> options = new List<SimpleButtonSymbol>();
 
 	public SimpleButtonSymbol AddOption(string text, Action onChosen)
 	{
@@ -24,7 +21,6 @@ public class VillageSelectionPanel : MonoBehaviour
 		}
 		button.SetText(text, false);
 		button.OnClick += onChosen;
-		options.Add(button);
 		if (OptionsGrid != null)
 		{
 			OptionsGrid.Reposition();

@@ -9,11 +9,8 @@ public class ViralsGameService : IGameService
 {
 	public const string VIRAL_ACTION_EVENT = "viral_action";
 
-	public bool IsInitialized { get; private set; }
-
 	public void Initialize()
 	{
-		IsInitialized = true;
 		Logger.DebugCh("GameServices", "Virals service initialised");
 	}
 

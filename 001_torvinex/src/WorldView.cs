@@ -100,23 +100,7 @@ public class WorldView : MonoBehaviour
 
 	public void setSelection(TileEntity entity)
 	{
-		if (selectedEntity != null && selectedEntity.gameObject != null)
-		{
-			SelectableComponent old = selectedEntity.gameObject.GetComponent<SelectableComponent>();
-			if (old != null)
-			{
-				old.selected = false;
-			}
-		}
 		selectedEntity = entity;
-		if (entity != null && entity.gameObject != null)
-		{
-			SelectableComponent selectable = entity.gameObject.GetComponent<SelectableComponent>();
-			if (selectable != null)
-			{
-				selectable.selected = true;
-			}
-		}
 	}
 
 	/// <summary>

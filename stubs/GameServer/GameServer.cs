@@ -25,13 +25,9 @@ public class GameServer
 	/// </summary>
 	public Action<string> Log = Console.WriteLine;
 
-	public GameServer() : this(new GameServerState(AppContext.BaseDirectory))
+	public GameServer()
 	{
-	}
-
-	public GameServer(GameServerState state)
-	{
-		State = state;
+		State = new GameServerState(AppContext.BaseDirectory);
 	}
 
 	public int Port { get; private set; }

@@ -175,7 +175,6 @@ public partial class GameServerState
 		{
 			clan.contest = new ContestTO { contestId = contestId, enrollTime = now, endTime = contest.registrationStart + contest.durationMinutes * 60000L };
 		}
-		ok.respEnrollContest = new RespEnrollContest();
 		return ok;
 	}
 

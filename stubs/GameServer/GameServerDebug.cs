@@ -19,8 +19,7 @@ public partial class GameServerState
 			{
 				return Error("no notification to add");
 			}
-			NotificationTO added = Notify(account.clide, req.reqDebugAddNotification.notification);
-			ok.respDebugAddNotification = new RespDebugAddNotification { timestamp = added.sequencedTimestamp };
+			Notify(account.clide, req.reqDebugAddNotification.notification);
 			return ok;
 		}
 		if (req.reqDebugGameClock != null)

@@ -168,7 +168,6 @@ public partial class GameServerState
 			{
 				ApplyAudit(account, change);
 			}
-			ok.respAuditChange = new RespAuditChange();
 			ok.notifications = TakeLiveNotifications(account);
 			return ok;
 		}
@@ -264,15 +263,9 @@ public partial class GameServerState
 			{
 				return NotFound("no player to attack");
 			}
-			bool canBeAttacked = target.Profile.shieldExpiry <= Now();
-			PlayerRivalTO rival = new PlayerRivalTO { playerState = target.state };
-			if (req.reqAttackPlayer != null)
+			if (req.reqDebugAttackPlayer != null)
 			{
-				ok.respAttackPlayer = new RespAttackPlayer { canBeAttacked = canBeAttacked, playerRival = rival, sheildExpiry = target.Profile.shieldExpiry };
-			}
-			else
-			{
-				ok.respDebugAttackPlayer = new RespDebugAttackPlayer { canBeAttacked = true, playerRival = rival };
+				ok.respDebugAttackPlayer = new RespDebugAttackPlayer { playerRival = new PlayerRivalTO { playerState = target.state } };
 			}
 			return ok;
 		}
@@ -338,7 +331,6 @@ public partial class GameServerState
 				return NotFound("not in clan " + req.reqLeaveClan.clanId);
 			}
 			LeaveClan(account);
-			ok.respLeaveClan = new RespLeaveClan();
 			return ok;
 		}
 		if (req.reqClearPersonalPerks != null)
@@ -352,9 +344,6 @@ public partial class GameServerState
 		}
 		if (req.reqGetNodeProgress != null)
 		{
-			RespGetNodeProgress progress = new RespGetNodeProgress();
-			progress.nodeProgress.AddRange(account.state.nodeProgress);
-			ok.respGetNodeProgress = progress;
 			return ok;
 		}
 		if (req.reqGetNodeWorld != null)
@@ -650,10 +639,6 @@ public partial class GameServerState
 		if (change.destroyBuilding != null && change.destroyBuilding.buildingToDestroy != null)
 		{
 			world.buildings.RemoveAll(b => b.id == change.destroyBuilding.buildingToDestroy.id);
-		}
-		if (change.sellBuilding != null)
-		{
-			world.buildings.RemoveAll(b => b.id == change.sellBuilding.buildingID);
 		}
 		if (change.payToSkipBuilding != null && change.payToSkipBuilding.buildingAfterPay != null)
 		{

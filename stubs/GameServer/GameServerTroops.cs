@@ -28,7 +28,6 @@ public partial class GameServerState
 			variationRefId = req.reqDonateTroop.variationRefId,
 			timestamp = Now()
 		});
-		ok.respDonateTroop = new RespDonateTroop();
 		return ok;
 	}
 

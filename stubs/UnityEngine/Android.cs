@@ -11,11 +11,8 @@ namespace UnityEngine
 
     public class AndroidJavaObject : IDisposable
     {
-        protected readonly string className;
-
         public AndroidJavaObject(string className, params object[] args)
         {
-            this.className = className;
         }
 
         public void Call(string methodName, params object[] args) { }

@@ -119,8 +119,6 @@ namespace UnityEngine
             set { SetParent(value, true); }
         }
 
-        public void SetParent(Transform newParent) { SetParent(newParent, true); }
-
         public void SetParent(Transform newParent, bool worldPositionStays)
         {
             if (newParent == parentField) return;
@@ -163,17 +161,6 @@ namespace UnityEngine
                     next = child.transform;
                 }
                 t = next;
-            }
-            return t;
-        }
-
-        internal Transform FindExisting(string path)
-        {
-            Transform t = this;
-            foreach (string part in path.Split('/'))
-            {
-                t = t.FindDirect(part);
-                if (t == null) return null;
             }
             return t;
         }

@@ -6,9 +6,9 @@
 //   Application.LoadLevel("Login");
 //   while (!EngineLoop.HasQuit) EngineLoop.Step(1f / 30f);
 // EngineLoop.Step(dt) runs one frame: pending level load, Start, FixedUpdate (in steps of
-// Time.fixedDeltaTime), Update, coroutines, Invoke, LateUpdate, end-of-frame coroutines, the
+// Time.fixedDeltaTime), Update, coroutines, LateUpdate, end-of-frame coroutines, the
 // destroys of the frame and a level load asked for during it.
-// EngineLoop.SendApplicationPause/SendApplicationFocus/Quit send the application messages;
+// EngineLoop.SendApplicationPause/Quit send the application messages;
 // EngineLoop.Reset() (for tests) destroys every object and clears scenes, time and cached state.
 using System;
 using System.Collections;
@@ -21,7 +21,6 @@ namespace UnityEngine
     {
         internal static readonly List<GameObject> live = new List<GameObject>();
         internal static readonly List<Coroutine> coroutines = new List<Coroutine>();
-        internal static readonly List<InvokeEntry> invokes = new List<InvokeEntry>();
         static readonly List<MonoBehaviour> pendingStart = new List<MonoBehaviour>();
         static readonly List<Object> destroyQueue = new List<Object>();
         static bool building;
@@ -52,7 +51,6 @@ namespace UnityEngine
             SendToAll("Update", null, true);
             foreach (Coroutine c in coroutines.ToArray())
                 if (c.Ready(0) && c.owner) c.Advance();
-            RunInvokes();
             SendToAll("LateUpdate", null, true);
             foreach (Coroutine c in coroutines.ToArray())
                 if (c.Ready(1) && c.owner) c.Advance();
@@ -65,11 +63,6 @@ namespace UnityEngine
         public static void SendApplicationPause(bool paused)
         {
             SendToAll("OnApplicationPause", paused, false);
-        }
-
-        public static void SendApplicationFocus(bool focus)
-        {
-            SendToAll("OnApplicationFocus", focus, false);
         }
 
         // OnApplicationQuit to every live behaviour, saves PlayerPrefs, then destroys everything.
@@ -91,7 +84,6 @@ namespace UnityEngine
                 if (!go.destroyed && go.transform.parentField == null) go.DestroyNow();
             live.Clear();
             coroutines.Clear();
-            invokes.Clear();
             pendingStart.Clear();
             destroyQueue.Clear();
             pendingLevel = null;
@@ -134,20 +126,6 @@ namespace UnityEngine
                 next.started = true;
                 IEnumerator routine = Messages.Send(next, "Start", null) as IEnumerator;
                 if (routine != null && next.isActiveAndEnabled) next.StartCoroutineNamed(routine, "Start");
-            }
-        }
-
-        static void RunInvokes()
-        {
-            foreach (InvokeEntry i in invokes.ToArray())
-            {
-                if (!invokes.Contains(i) || Time.time < i.at) continue;
-                if (!i.owner) { invokes.Remove(i); continue; }
-                if (i.repeat > 0f) i.at += i.repeat;
-                else invokes.Remove(i);
-                System.Reflection.MethodInfo m = Messages.Find(i.owner.GetType(), i.method, false);
-                if (m == null) Debug.LogError("Trying to Invoke method: " + i.owner.GetType().Name + "." + i.method + " couldn't be called.");
-                else Messages.Call(i.owner, m, null);
             }
         }
 
@@ -229,7 +207,6 @@ namespace UnityEngine
         {
             if (mb.awoken) Messages.Send(mb, "OnDestroy", null);
             mb.StopAllCoroutines();
-            mb.CancelInvoke();
             pendingStart.Remove(mb);
         }
 

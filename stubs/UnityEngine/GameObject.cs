@@ -89,8 +89,7 @@ namespace UnityEngine
         public Component AddComponent(Type type)
         {
             foreach (RequireComponent req in type.GetCustomAttributes(typeof(RequireComponent), true))
-                foreach (Type needed in new[] { req.m_Type0, req.m_Type1, req.m_Type2 })
-                    if (needed != null && GetComponent(needed) == null) AddComponent(needed);
+                if (req.m_Type0 != null && GetComponent(req.m_Type0) == null) AddComponent(req.m_Type0);
             Component c = (Component)Activator.CreateInstance(type, true);
             c.gameObjectField = this;
             components.Add(c);
@@ -187,19 +186,17 @@ namespace UnityEngine
             return received;
         }
 
-        // Finds an active object by name, or by path ("/Root/Child" from a root, "A/B" below any A).
+        // Finds an active object by name ("/Name": a root object only).
         public static GameObject Find(string name)
         {
             if (string.IsNullOrEmpty(name)) return null;
             bool rooted = name.StartsWith("/");
-            string[] parts = name.Trim('/').Split(new[] { '/' }, 2);
+            string wanted = name.Trim('/');
             foreach (GameObject go in LiveObjects())
             {
-                if (go.name != parts[0] || !go.activeInHierarchy) continue;
+                if (go.name != wanted || !go.activeInHierarchy) continue;
                 if (rooted && go._transform.parentField != null) continue;
-                if (parts.Length == 1) return go;
-                Transform t = go._transform.FindExisting(parts[1]);
-                if (t != null && t.gameObjectField.activeInHierarchy) return t.gameObjectField;
+                return go;
             }
             return null;
         }

@@ -112,7 +112,7 @@ namespace UnityEngine
         public static void Label(Rect position, string text) { }
     }
 
-    public enum KeyCode { None = 0, Escape = 27 }
+    public enum KeyCode { Escape = 27 }
 
     // No keyboard, mouse or touch in the stand-in.
     public static class Input
@@ -122,7 +122,7 @@ namespace UnityEngine
         public static bool GetMouseButton(int button) { return false; }
     }
 
-    public enum ScreenOrientation { Unknown = 0, Portrait = 1, PortraitUpsideDown = 2, LandscapeLeft = 3, LandscapeRight = 4, AutoRotation = 5 }
+    public enum ScreenOrientation { LandscapeLeft = 3, AutoRotation = 5 }
 
     public static class Screen
     {

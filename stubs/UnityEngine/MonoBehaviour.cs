@@ -1,4 +1,4 @@
-// Part of the stand-in for the Unity engine: MonoBehaviour (coroutines, Invoke) and the lookup of
+// Part of the stand-in for the Unity engine: MonoBehaviour (coroutines) and the lookup of
 // message methods (Awake, Start, Update, OnApplicationPause, ...) by name, public or private.
 using System;
 using System.Collections;
@@ -52,45 +52,6 @@ namespace UnityEngine
             foreach (Coroutine c in EngineLoop.coroutines.ToArray())
                 if (c.owner == this) c.Stop();
         }
-
-        // Calls the named parameterless method after time seconds (game time).
-        public void Invoke(string methodName, float time)
-        {
-            EngineLoop.invokes.Add(new InvokeEntry { owner = this, method = methodName, at = Time.time + time, repeat = -1f });
-        }
-
-        public void InvokeRepeating(string methodName, float time, float repeatRate)
-        {
-            EngineLoop.invokes.Add(new InvokeEntry { owner = this, method = methodName, at = Time.time + time, repeat = repeatRate });
-        }
-
-        public void CancelInvoke()
-        {
-            EngineLoop.invokes.RemoveAll(i => i.owner == this);
-        }
-
-        public void CancelInvoke(string methodName)
-        {
-            EngineLoop.invokes.RemoveAll(i => i.owner == this && i.method == methodName);
-        }
-
-        public bool IsInvoking()
-        {
-            return EngineLoop.invokes.Exists(i => i.owner == this);
-        }
-
-        public bool IsInvoking(string methodName)
-        {
-            return EngineLoop.invokes.Exists(i => i.owner == this && i.method == methodName);
-        }
-    }
-
-    class InvokeEntry
-    {
-        public MonoBehaviour owner;
-        public string method;
-        public float at;
-        public float repeat;
     }
 
     // Finds and calls the message methods of behaviours: the most derived declaration wins,

@@ -10,7 +10,7 @@ namespace UnityEngine
 {
     public static class PlayerPrefs
     {
-        // One entry per key: its kind ("int", "float", "string") and its value as text.
+        // One entry per key: its kind ("int", "string") and its value as text.
         sealed class Entry
         {
             public string kind { get; set; }
@@ -63,7 +63,6 @@ namespace UnityEngine
         }
 
         public static void SetInt(string key, int value) { Set(key, "int", value.ToString(CultureInfo.InvariantCulture)); }
-        public static void SetFloat(string key, float value) { Set(key, "float", value.ToString("R", CultureInfo.InvariantCulture)); }
         public static void SetString(string key, string value) { Set(key, "string", value ?? ""); }
 
         public static int GetInt(string key) { return GetInt(key, 0); }
@@ -73,27 +72,10 @@ namespace UnityEngine
             return v == null ? defaultValue : int.Parse(v, CultureInfo.InvariantCulture);
         }
 
-        public static float GetFloat(string key) { return GetFloat(key, 0f); }
-        public static float GetFloat(string key, float defaultValue)
-        {
-            string v = Get(key, "float");
-            return v == null ? defaultValue : float.Parse(v, CultureInfo.InvariantCulture);
-        }
-
         public static string GetString(string key) { return GetString(key, ""); }
         public static string GetString(string key, string defaultValue)
         {
             return Get(key, "string") ?? defaultValue;
-        }
-
-        public static bool HasKey(string key)
-        {
-            lock (gate) return Prefs.ContainsKey(key);
-        }
-
-        public static void DeleteKey(string key)
-        {
-            lock (gate) Prefs.Remove(key);
         }
 
         public static void DeleteAll()

@@ -119,6 +119,5 @@ namespace UnityEngine
         public Object mainAsset { get { return null; } }
         public T LoadAsset<T>(string name) where T : Object { return null; }
         public Object[] LoadAllAssets() { return new Object[0]; }
-        public void Unload(bool unloadAllLoadedObjects) { }
     }
 }

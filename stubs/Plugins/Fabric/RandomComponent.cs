@@ -1,18 +1,11 @@
 // Stand-in for the Fabric audio plug-in: plays one of its sound components at random. Plays
-// nothing; keeps the components added to it.
-using System.Collections.Generic;
-
+// nothing, so it keeps nothing of the components added to it.
 namespace Fabric
 {
     public class RandomComponent : Component
     {
-        readonly List<Component> components = new List<Component>();
-
-        public List<Component> Components { get { return components; } }
-
         public void AddComponent(AudioComponent component)
         {
-            components.Add(component);
         }
     }
 }

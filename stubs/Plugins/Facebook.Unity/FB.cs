@@ -10,14 +10,12 @@ namespace Facebook.Unity
     {
         public const string NotSignedIn = "not signed in";
 
-        public static bool IsInitialized { get; private set; }
         public static bool IsLoggedIn { get; private set; }
         // The Facebook app id of the game (from its settings; none set here).
         public static string AppId { get; set; }
 
         public static void Init(Action onInitComplete)
         {
-            IsInitialized = true;
             if (onInitComplete != null) onInitComplete();
         }
 

@@ -29,9 +29,4 @@ public static class NGUITools
         if (go != null) go.transform.parent = null;
         Object.Destroy(obj);
     }
-
-    public static void SetActive(GameObject go, bool state)
-    {
-        if (go != null) go.SetActive(state);
-    }
 }

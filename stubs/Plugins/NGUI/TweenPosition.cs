@@ -10,15 +10,4 @@ public class TweenPosition : UITweener
     {
         transform.localPosition = from * (1f - factor) + to * factor;
     }
-
-    // Starts tweening the object from where it is to pos over duration seconds (at once if 0).
-    public static TweenPosition Begin(GameObject go, float duration, Vector3 pos)
-    {
-        TweenPosition tw = go.GetComponent<TweenPosition>();
-        if (tw == null) tw = go.AddComponent<TweenPosition>();
-        tw.from = go.transform.localPosition;
-        tw.to = pos;
-        tw.BeginFromStart(duration);
-        return tw;
-    }
 }

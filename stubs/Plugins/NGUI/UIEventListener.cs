@@ -1,19 +1,12 @@
-// Stand-in for the NGUI plug-in: attached to a UI object, it hands the touches the object
-// receives (the OnClick / OnPress messages) to the callbacks set on it.
+// Stand-in for the NGUI plug-in: attached to a UI object, it hands the presses the object
+// receives (the OnPress message) to the callback set on it.
 using UnityEngine;
 
 public class UIEventListener : MonoBehaviour
 {
-    public delegate void VoidDelegate(GameObject go);
     public delegate void BoolDelegate(GameObject go, bool state);
 
-    public VoidDelegate onClick;
     public BoolDelegate onPress;
-
-    public void OnClick()
-    {
-        if (onClick != null) onClick(gameObject);
-    }
 
     public void OnPress(bool isPressed)
     {

@@ -6,12 +6,4 @@ public class UIPanel : MonoBehaviour
 {
     public bool widgetsAreStatic = false;
     public Vector4 clipRange { get; set; }
-
-    float mAlpha = 1f;
-
-    public float alpha
-    {
-        get { return mAlpha; }
-        set { mAlpha = value < 0f ? 0f : (value > 1f ? 1f : value); }
-    }
 }

@@ -27,23 +27,6 @@ public abstract class UITweener : IgnoreTimeScale
         if (finished) enabled = false;
     }
 
-    internal void BeginFromStart(float seconds)
-    {
-        duration = seconds;
-        mDirection = 1f;
-        mFactor = 0f;
-        if (seconds <= 0f)
-        {
-            mFactor = 1f;
-            Sample(1f);
-            enabled = false;
-        }
-        else
-        {
-            enabled = true;
-        }
-    }
-
     // Applies the tween at the given factor (0 = from, 1 = to).
     protected abstract void Sample(float factor);
 }

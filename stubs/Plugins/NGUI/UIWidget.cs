@@ -11,10 +11,4 @@ public class UIWidget : MonoBehaviour
         get { return mColor; }
         set { mColor = value; }
     }
-
-    public float alpha
-    {
-        get { return mColor.a; }
-        set { Color c = mColor; c.a = value; mColor = c; }
-    }
 }

@@ -13,18 +13,13 @@ namespace OnePF
         public const int RESULT_ITEM_ALREADY_OWNED = 7;
 
         static bool initialised;
-        static Options options;
         static readonly List<SkuDetails> catalogue = new List<SkuDetails>();
         static readonly Dictionary<string, Purchase> owned = new Dictionary<string, Purchase>();
         static readonly List<string> approved = new List<string>();
         static int orderCounter;
 
-        public static bool IsInitialised { get { return initialised; } }
-        public static Options CurrentOptions { get { return options; } }
-
         public static void init(Options initOptions)
         {
-            options = initOptions;
             initialised = true;
             OpenIABEventManager.RaiseBillingSupported();
         }
@@ -71,9 +66,6 @@ namespace OnePF
                 Sku = sku,
                 OrderId = "test-order-" + orderCounter,
                 Token = "test-token-" + orderCounter,
-                DeveloperPayload = developerPayload,
-                Signature = string.Empty,
-                AppstoreName = "test",
             };
             p.OriginalJson = Newtonsoft.Json.JsonConvert.SerializeObject(new Dictionary<string, string>
             {
@@ -116,17 +108,6 @@ namespace OnePF
         {
             catalogue.RemoveAll(d => d.Sku == details.Sku);
             catalogue.Add(details);
-        }
-
-        // Back to the state at start: not initialised, no products, nothing owned or approved.
-        public static void TestReset()
-        {
-            initialised = false;
-            options = null;
-            catalogue.Clear();
-            owned.Clear();
-            approved.Clear();
-            orderCounter = 0;
         }
     }
 }

@@ -19,7 +19,6 @@ namespace OnePF
         public static event Action<string> restoreFailedEvent;
 
         internal static void RaiseBillingSupported() { if (billingSupportedEvent != null) billingSupportedEvent(); }
-        internal static void RaiseBillingNotSupported(string error) { if (billingNotSupportedEvent != null) billingNotSupportedEvent(error); }
         internal static void RaiseQueryInventorySucceeded(Inventory inv) { if (queryInventorySucceededEvent != null) queryInventorySucceededEvent(inv); }
         internal static void RaiseQueryInventoryFailed(string error) { if (queryInventoryFailedEvent != null) queryInventoryFailedEvent(error); }
         internal static void RaisePurchaseSucceeded(Purchase p) { if (purchaseSucceededEvent != null) purchaseSucceededEvent(p); }

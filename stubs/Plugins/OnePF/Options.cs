@@ -1,11 +1,8 @@
-// Stand-in for the OpenIAB (OnePF) store plug-in: the settings given to OpenIAB.init.
-using System.Collections.Generic;
-
+// Stand-in for the OpenIAB (OnePF) store plug-in: the settings given to OpenIAB.init (the game
+// sets none).
 namespace OnePF
 {
     public class Options
     {
-        // Store name -> public key used to check the store's signatures.
-        public Dictionary<string, string> storeKeys = new Dictionary<string, string>();
     }
 }

@@ -1,34 +1,26 @@
 // Stand-in for the Prime31 Etcetera plug-in (Android): native alerts and local notifications.
-// Nothing is shown: alerts and scheduled notifications are kept, and the player never answers
-// an alert on their own.
+// Nothing is shown: scheduled notifications are kept, and the player never answers an alert.
 using System.Collections.Generic;
 
 namespace Prime31
 {
     public static class EtceteraAndroid
     {
-        public class Alert
-        {
-            public string title, message, positiveButton, negativeButton;
-        }
-
         public class Notification
         {
             public int id;
             public int secondsFromNow;
-            public string title, subtitle, text, extraData;
+            public string title, text, extraData;
         }
 
         static int lastNotificationId;
 
-        public static readonly List<Alert> Alerts = new List<Alert>();
         public static readonly Dictionary<int, Notification> ScheduledNotifications = new Dictionary<int, Notification>();
 
-        // The answer (the text of the button pressed) comes through
-        // EtceteraAndroidManager.alertButtonClickedEvent.
+        // The answer (the text of the button pressed) would come through
+        // EtceteraAndroidManager.alertButtonClickedEvent; none comes here.
         public static void showAlert(string title, string message, string positiveButton, string negativeButton)
         {
-            Alerts.Add(new Alert { title = title, message = message, positiveButton = positiveButton, negativeButton = negativeButton });
         }
 
         // Returns the id with which the notification can be cancelled.
@@ -37,7 +29,7 @@ namespace Prime31
             int id = ++lastNotificationId;
             ScheduledNotifications[id] = new Notification
             {
-                id = id, secondsFromNow = secondsFromNow, title = title, subtitle = subtitle, text = text, extraData = extraData
+                id = id, secondsFromNow = secondsFromNow, title = title, text = text, extraData = extraData
             };
             return id;
         }

@@ -1,6 +1,6 @@
 // Stand-in for the Swrve analytics SDK: the component the game reports analytics to. Nothing is
 // sent anywhere: events are queued as text lines ("type name {json}"); sending moves the queue to
-// SentEvents, flushing to disk copies it to FlushedEvents.
+// SentEvents.
 using System.Collections.Generic;
 using Newtonsoft.Json;
 using UnityEngine;
@@ -12,34 +12,24 @@ public class SwrveComponent : MonoBehaviour
     public string AppVersion;
 
     public int GameId { get; private set; }
-    public string ApiKey { get; private set; }
     public string UserId { get; set; }
-    public Swrve.SwrveAppStore AppStore { get; private set; }
-    public bool Initialised { get; private set; }
-    public bool SessionActive { get; private set; }
 
     public readonly List<string> QueuedEvents = new List<string>();
     public readonly List<string> SentEvents = new List<string>();
-    public readonly List<string> FlushedEvents = new List<string>();
 
     public void Init(int gameId, string apiKey, string userId, Swrve.SwrveAppStore appStore)
     {
         GameId = gameId;
-        ApiKey = apiKey;
         UserId = userId;
-        AppStore = appStore;
-        Initialised = true;
     }
 
     public void SessionStart()
     {
-        SessionActive = true;
         Queue("session_start", null, null);
     }
 
     public void SessionEnd()
     {
-        SessionActive = false;
         Queue("session_end", null, null);
     }
 
@@ -74,12 +64,9 @@ public class SwrveComponent : MonoBehaviour
         QueuedEvents.Clear();
     }
 
-    // Keeps a copy of the queue (in FlushedEvents) that would survive the app closing; the flag
-    // (whether to write at once or when convenient) makes no difference here.
+    // Would save the queue to survive the app closing; the stand-in's queue lives in memory only.
     public void FlushToDisk(bool saveNow)
     {
-        FlushedEvents.Clear();
-        FlushedEvents.AddRange(QueuedEvents);
     }
 
     void Queue(string type, string name, object payload)

@@ -8,11 +8,8 @@ public class tk2dAnimatedSprite : tk2dSprite
     // Called when a clip that does not loop has played to its end.
     public AnimationCompleteDelegate animationCompleteDelegate;
 
-    public bool Playing { get; private set; }
-
-    // Plays the current clip from its start.
+    // Plays the current clip from its start (there are no frames to show).
     public void Play()
     {
-        Playing = true;
     }
 }

@@ -127,7 +127,7 @@ namespace com.torvinex.audits
 				req.contentVersion = onContentVersion();
 			}
 			req.reqAuditChange = reqAuditChange;
-			inFlight = new AuditBatch(this, new List<BaseAuditChange>(queue));
+			inFlight = new AuditBatch(this);
 			queue.Clear();
 			lastSentAt = Now;
 			if (requestManager.send(req, inFlight) == null)
@@ -162,13 +162,11 @@ namespace com.torvinex.audits
 		/// </summary>
 		private class AuditBatch : ServerCommand
 		{
-			public readonly List<BaseAuditChange> changes;
 			private readonly AuditChangeManager manager;
 
-			public AuditBatch(AuditChangeManager manager, List<BaseAuditChange> changes)
+			public AuditBatch(AuditChangeManager manager)
 			{
 				this.manager = manager;
-				this.changes = changes;
 			}
 
 			public override void execute()

@@ -2,7 +2,6 @@ namespace com.torvinex.network
 {
 	public enum NetworkErrorType
 	{
-		none,
 		connection_failed,
 		disconnected,
 		timeout,

@@ -13,7 +13,7 @@ namespace com.torvinex.network
 	/// with retries, and reads frames; Update, on the main thread, writes queued requests, hands
 	/// replies to their listeners and checks time-outs and keep-alive.
 	/// </summary>
-	public class OldNetworkConnection : INetwork, ConnectionInfo
+	public class OldNetworkConnection : INetwork
 	{
 		private readonly NetworkConfiguration config = new NetworkConfiguration();
 		private readonly NetworkCallList calls;
@@ -27,7 +27,6 @@ namespace com.torvinex.network
 		private TcpClient client;
 		private Stream stream;
 		private DateTime lastSendTime = DateTime.MinValue;
-		private DateTime lastReceiveTime = DateTime.MinValue;
 
 		public NetworkFatalError OnFatalError { get; set; }
 		public Action<byte[]> OnSend { get; set; }
@@ -37,10 +36,6 @@ namespace com.torvinex.network
 			socketConfig.CopyTo(config);
 			calls = new NetworkCallList(null);
 		}
-
-		public DateTime LastSendTime { get { return lastSendTime; } }
-		public DateTime LastReceiveTime { get { return lastReceiveTime; } }
-		public NetworkState State { get { return state; } }
 
 		public void Connect()
 		{
@@ -165,7 +160,6 @@ namespace com.torvinex.network
 					NetworkFrame frame;
 					while ((frame = NetworkFrame.Read(connected)) != null)
 					{
-						lastReceiveTime = DateTime.Now;
 						if (!frame.IsKeepAlive)
 						{
 							incoming.Enqueue(frame);

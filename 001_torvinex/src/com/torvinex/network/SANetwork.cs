@@ -12,7 +12,7 @@ namespace com.torvinex.network
 	/// main loop, advances the connect, writes queued requests, takes in what has arrived, hands
 	/// replies to their listeners and checks time-outs and keep-alive.
 	/// </summary>
-	public class SANetwork : INetwork, ConnectionInfo
+	public class SANetwork : INetwork
 	{
 		private readonly NetworkConfiguration config;
 		private readonly NetworkCallList calls;
@@ -28,7 +28,6 @@ namespace com.torvinex.network
 		private DateTime nextAttemptAt = DateTime.MinValue;
 		private Task<int> readTask;
 		private DateTime lastSendTime = DateTime.MinValue;
-		private DateTime lastReceiveTime = DateTime.MinValue;
 
 		public NetworkFatalError OnFatalError { get; set; }
 		public Action<byte[]> OnSend { get; set; }
@@ -44,8 +43,6 @@ namespace com.torvinex.network
 			return new SANetwork(config);
 		}
 
-		public DateTime LastSendTime { get { return lastSendTime; } }
-		public DateTime LastReceiveTime { get { return lastReceiveTime; } }
 		public NetworkState State { get { return state; } }
 
 		/// <summary>
@@ -162,7 +159,6 @@ namespace com.torvinex.network
 			connectTask = null;
 			failedAttempts = 0;
 			state = NetworkState.connected;
-			lastReceiveTime = DateTime.Now;
 			lastSendTime = DateTime.Now;
 			Log("Connected to " + config.host + ":" + config.port);
 			WriteQueued();
@@ -266,7 +262,6 @@ namespace com.torvinex.network
 					ConnectionLost(done.IsFaulted ? "read failed: " + done.Exception.GetBaseException().Message : "closed by the server");
 					return;
 				}
-				lastReceiveTime = DateTime.Now;
 				reader.Append(readBuffer, done.Result);
 				try
 				{
