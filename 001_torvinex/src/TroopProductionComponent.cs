@@ -12,6 +12,6 @@ public class TroopProductionComponent : ProductionComponent
 
 	protected override void OnItemFinished(string troopType)
 	{
-		new FinishTrainingTroopCommand(parent.GetId(), troopType, null).execute();
+		new FinishTrainingTroopCommand(parent.GetId(), troopType, () => GameManager.instance.profile.AddTroop(troopType, 1)).execute();
 	}
 }

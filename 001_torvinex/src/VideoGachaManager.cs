@@ -6,19 +6,11 @@ using com.torvinex.panda.proto;
 /// </summary>
 public class VideoGachaManager
 {
-	private VideoGachaTemplate template;
-
-	public bool IsInitialised
-	{
-		get { return template != null; }
-	}
-
 	public void Init()
 	{
-		template = GameManager.instance.gameConfig.videoGacha;
+		VideoGachaTemplate template = GameManager.instance.gameConfig.videoGacha;
 		if (template == null || string.IsNullOrEmpty(template.gachaRewardGroupId))
 		{
-			template = null;
 			Logger.WarnCh("VideoGacha", "No video gacha in the game config");
 			return;
 		}

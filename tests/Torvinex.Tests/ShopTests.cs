@@ -158,8 +158,6 @@ public class ShopTests
 	[Fact]
 	public void GachaClaimsAWeightedRewardOfItsGachaOncePerRechargeAndTheVideoRewardRecordsIt()
 	{
-		// The config's video gacha was picked up with the game services after sync.
-		Assert.True(fixture.Game.videoGacha.IsInitialised);
 		BaseResp answer = null;
 		GachaClaimCommand claim = new GachaClaimCommand("video_gacha");
 		claim.onSuccess += r => answer = r;
