@@ -225,6 +225,13 @@ public class ContestHelper
 		BasicDialog.Show(Lang.GetString(key, replacements));
 	}
 
+	// The name of the config's contest with that id, or the id when the config has none.
+	public static string GetNameOfContest(string contestId)
+	{
+		ContestHelper helper = GameManager.instance.gameConfig.GetContestHelper(contestId);
+		return helper != null ? helper.GetContestName() : contestId;
+	}
+
 	public string GetContestName()
 	{
 		return Lang.GetString(string.IsNullOrEmpty(template.name) ? template.id : template.name);

@@ -33,8 +33,7 @@ public class FeedAllianceContestStartedItem : BaseFeedItem
 
 	public override void ShowCanvasDialog()
 	{
-		ContestHelper helper = GameManager.instance.gameConfig.GetContestHelper(contest.contestId);
-		string name = helper != null ? helper.GetContestName() : contest.contestId;
+		string name = ContestHelper.GetNameOfContest(contest.contestId);
 		AlertToast.AddToRootUI(Lang.GetString("AllianceContestStarted", new Dictionary<string, string> { { "contest", name } }));
 	}
 }

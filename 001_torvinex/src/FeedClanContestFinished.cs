@@ -33,8 +33,7 @@ public class FeedClanContestFinished : BaseFeedItem
 
 	public override void ShowCanvasDialog()
 	{
-		ContestHelper helper = GameManager.instance.gameConfig.GetContestHelper(contest.contestId);
-		string name = helper != null ? helper.GetContestName() : contest.contestId;
+		string name = ContestHelper.GetNameOfContest(contest.contestId);
 		AlertToast.AddToRootUI(Lang.GetString("AllianceContestFinished", new Dictionary<string, string>
 		{
 			{ "contest", name }, { "score", StringUtils.AddCommasToNumber(contest.score) }

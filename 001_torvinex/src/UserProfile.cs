@@ -182,15 +182,7 @@ public class UserProfile : GameProfile
 		troopDonations.Clear();
 		foreach (TroopDonationTO donation in to.donatedTroops)
 		{
-			ReceiveTroopDonation(new TroopDonation
-			{
-				troopID = donation.troopRefID,
-				variationID = donation.variationRefId,
-				DonatorName = donation.donatorName,
-				DonatorClide = donation.donatorClide,
-				used = donation.used,
-				time = DateUtils.UnixTimeStampToDateTime(donation.timestamp)
-			});
+			ReceiveTroopDonation(FeedTroopRequestItem.FromTO(donation));
 		}
 
 		NodeProgression.PopulateFromTransferObject(to.nodeProgress);

@@ -28,11 +28,23 @@ namespace com.torvinex.network
 		}
 
 		/// <summary>
-		/// Calls still waiting to be written, oldest first.
+		/// Writes the calls still waiting, oldest first, handing each payload to onSend before; a
+		/// written call counts as sent, and the first failed write stops the rest.
 		/// </summary>
-		public List<NetworkCall> Queued()
+		public void WriteQueued(Action<byte[]> onSend, bool compress, Func<byte[], bool> write)
 		{
-			return calls.FindAll(c => c.Status == NetworkCallStatus.queued);
+			foreach (NetworkCall call in calls.FindAll(c => c.Status == NetworkCallStatus.queued))
+			{
+				if (onSend != null)
+				{
+					onSend(call.socketCall.payload);
+				}
+				if (!write(NetworkFrame.Encode(call.socketCall.header, call.socketCall.payload, compress)))
+				{
+					return;
+				}
+				call.Status = NetworkCallStatus.sent;
+			}
 		}
 
 		/// <summary>

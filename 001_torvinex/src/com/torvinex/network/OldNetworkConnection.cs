@@ -221,18 +221,7 @@ namespace com.torvinex.network
 
 		private void WriteQueued()
 		{
-			foreach (NetworkCall call in calls.Queued())
-			{
-				if (OnSend != null)
-				{
-					OnSend(call.socketCall.payload);
-				}
-				if (!Write(NetworkFrame.Encode(call.socketCall.header, call.socketCall.payload, config.useCompression)))
-				{
-					return;
-				}
-				call.Status = NetworkCallStatus.sent;
-			}
+			calls.WriteQueued(OnSend, config.useCompression, Write);
 		}
 
 		/// <summary>
