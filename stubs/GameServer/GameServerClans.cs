@@ -89,12 +89,7 @@ public partial class GameServerState
 		{
 			return DonateWarChest(account, req.reqDonateWarChest.resourceToDonate, ok);
 		}
-		if (req.reqPlaceWarWeapon != null)
-		{
-			// No territory war runs on this server, so there is no node to place a weapon on.
-			return NotFound("no territory war " + req.reqPlaceWarWeapon.territoryWarId);
-		}
-		return null;
+		return HandleTerritoryWar(account, req, ok);
 	}
 
 	private ContestTemplate FindContest(string contestId)

@@ -1,5 +1,5 @@
 // Stand-in for the game server: what it holds (accounts by login key, clans, the bundled game config,
-// the starting village and PvE node villages of serverData.json) and the answer to each request type
+// the starting village, PvE node villages and territory nodes of serverData.json) and the answer to each request type
 // the client sends.
 using System;
 using System.Collections.Generic;
@@ -52,6 +52,7 @@ public partial class GameServerState
 		JObject data = JObject.Parse(File.ReadAllText(Path.Combine(baseDirectory, "serverData.json")));
 		startingVillageJson = data["startingVillage"].ToString();
 		nodeVillages = data["nodeVillages"].ToObject<List<VillageTO>>();
+		territoryNodes = data["territoryNodes"].ToObject<List<TerritoryNodeTemplate>>();
 	}
 
 	public static long Now()
@@ -138,6 +139,7 @@ public partial class GameServerState
 	private BaseResp HandleSignedIn(ServerAccount account, BaseReq req)
 	{
 		BaseResp ok = new BaseResp { status = ReqRepStatus.OK };
+		FinishTerritoryWars();
 		if (req.reqSyncProfile != null)
 		{
 			RespSyncProfile sync = new RespSyncProfile();
@@ -245,8 +247,7 @@ public partial class GameServerState
 		{
 			if (!string.IsNullOrEmpty(req.reqPlayersToAttack.territoryNodeId))
 			{
-				// No territory war runs on this server, so no clan defends a territory node.
-				return NotFound("no territory war holds node " + req.reqPlayersToAttack.territoryNodeId);
+				return NodeDefenders(account, req.reqPlayersToAttack.territoryNodeId, ok);
 			}
 			RespPlayersToAttack rivals = new RespPlayersToAttack();
 			foreach (ServerAccount other in Others(account).OrderBy(a => Math.Abs(a.Profile.trophy - account.Profile.trophy)).Take(3))
@@ -290,7 +291,7 @@ public partial class GameServerState
 			{
 				return NotFound("no clan " + req.reqGetClan.clanId);
 			}
-			ok.respGetClan = new RespGetClan { clan = clan };
+			ok.respGetClan = ClanWithWar(clan);
 			return ok;
 		}
 		if (req.reqCreateClan != null)
@@ -402,7 +403,7 @@ public partial class GameServerState
 		{
 			return debug;
 		}
-		// Clan wars do not run on this server.
+		// Other clan wars do not run on this server.
 		return NotFound(req.type + " is not available on this server");
 	}
 
@@ -692,6 +693,7 @@ public partial class GameServerState
 		ApplyClanAudit(account, change);
 		ApplyShopAudit(account, change);
 		ApplyTroopAudit(account, change);
+		ApplyTerritoryWarAudit(account, change);
 	}
 
 	// ---- clans ----

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using com.torvinex.commands.debug;
 using com.torvinex.panda.proto;
 using UnityEngine;
 using Xunit;
@@ -397,23 +398,37 @@ public class ClanTests
 	// ---- J48 ----
 
 	[Fact]
-	public void TerritoryWarActionsReachTheServerWhichHoldsNoRunningWar()
+	public void AClanDeclaresAConquestPlacesAWeaponTakesANodeAndWinsTheWar()
 	{
-		BaseAuditChange finalise = SendAudit(new FinaliseTerritoryNodeOwnershipCommand("node1", "war1"), AuditChangeType.FINALISE_TERRITORY_NODE);
-		Assert.Equal("node1", finalise.finaliseTerritoryNode.nodeId);
-		Assert.Equal("war1", finalise.finaliseTerritoryNode.warId);
+		Clan mine = CreateClan();
+		ServerAccount friend = OtherMember(mine.clanId);
+		SendAudit(new DeclareWarCommand(DeclareTypeTO.DECLARE_RESTRICTED_WAR), AuditChangeType.AUDIT_DECLARE_WAR);
+		// The server's territory war start reaches the clan through the feed.
+		Assert.True(fixture.RunUntil(() => mine.IsInTerritoryWar && mine.territoryWar != null, 3000), "the clan did not enter the territory war");
+		Assert.Equal("tw1", mine.ClanWar.territoryWarTemplateId);
+		string warId = mine.ClanWar.id, node = mine.territoryWar.nodes[0].nodeId;
 
-		BaseResp placed = Send(new PlaceWarWeaponCommand("catapult", "node1", "war1"));
-		BaseReq sent = fixture.Server.State.Received.Last(r => r.type == ReqRepType.RECV_REPT_TYPE_TERRITORYWARSVC_PLW);
-		Assert.Equal("catapult", sent.reqPlaceWarWeapon.weaponId);
-		Assert.Equal(ReqRepStatus.NOT_FOUND, placed.status);
+		BaseResp placed = Send(new PlaceWarWeaponCommand("catapult", node, warId));
+		Assert.Contains(placed.respPlaceWarWeapon.activeWarWeapons, w => w.weaponId == "catapult" && w.nodeId == node && w.ownerClanId == mine.clanId);
+		// A weapon the war does not allow is refused.
+		Assert.Equal(ReqRepStatus.NOT_FOUND, Send(new PlaceWarWeaponCommand("trebuchet", node, warId)).status);
 
-		// Finding a defender of a territory node: no clan holds one here, so no battle starts.
-		BaseResp refused = null;
-		BattleHelper.StartFindBattle(Game.profile, "node1", null, null, null, r => refused = r);
-		Assert.True(fixture.RunUntil(() => refused != null));
-		Assert.Equal("node1", fixture.Server.State.Received.Last(r => r.reqPlayersToAttack != null).reqPlayersToAttack.territoryNodeId);
-		Assert.Equal(TileWorldMode.Normal, Game.activeWorld.mode);
+		SendAudit(new FinaliseTerritoryNodeOwnershipCommand(node, warId), AuditChangeType.FINALISE_TERRITORY_NODE);
+		Assert.True(fixture.RunUntil(() => mine.territoryWar.nodes[0].ownedClanId == mine.clanId, 3000), "the node did not go to the clan");
+		Assert.Equal(new[] { friend.clide }, Send(new PlayersToAttack(node)).respPlayersToAttack.otherPlayers.Select(p => p.playerState.profile.clide));
+
+		// A day later (server clock) the war is over and the clan holding the node has won it.
+		long day = 24 * 3600000L + 60000;
+		Send(new DebugMoveServerTime(day));
+		try
+		{
+			Assert.True(fixture.RunUntil(() => !mine.IsInTerritoryWar, 3000), "the war's end did not reach the clan");
+			Assert.Equal(1, Send(new GetConquestLeaderboardCommand(0, 50)).respGetTerritoryWarLeaderboard.topClans.Single(c => c.id == mine.clanId).score);
+		}
+		finally
+		{
+			Send(new DebugMoveServerTime(-day));
+		}
 
 		// The territory map is a scene of its own, and the home world comes back after it.
 		Game.GotoTerritoryMap();
