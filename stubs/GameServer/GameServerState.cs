@@ -1,6 +1,6 @@
 // Stand-in for the game server: what it holds (accounts by login key, clans, the bundled game config,
-// the starting village, PvE node villages and territory nodes of serverData.json) and the answer to each request type
-// the client sends.
+// the starting village, PvE node villages and territory nodes of serverData.json) and the answer to
+// each request type the client sends.
 using System;
 using System.Collections.Generic;
 using System.IO;
