@@ -14,6 +14,9 @@ public partial class GameServerState
 
 	// Personal tournament entries by room id; a room holds the entries of one contest.
 	private readonly Dictionary<string, List<PlayerTournamentTO>> tournamentRooms = new Dictionary<string, List<PlayerTournamentTO>>();
+	// Join requests held on clans and the clans' invitations, as "clanId/clide".
+	private readonly HashSet<string> joinRequests = new HashSet<string>();
+	private readonly HashSet<string> invitations = new HashSet<string>();
 
 	/// <summary>
 	/// The bundled game config the server runs its contests and leagues from (null without one).
@@ -266,8 +269,8 @@ public partial class GameServerState
 	}
 
 	/// <summary>
-	/// Applies the clan and league audits: kicks, role changes, recruitment and settings by the
-	/// clan's leader or admins, and league entry.
+	/// Applies the clan and league audits: kicks, role changes, join answers, invitations,
+	/// recruitment and settings by the clan's leader or admins, and league entry.
 	/// </summary>
 	private void ApplyClanAudit(ServerAccount account, BaseAuditChange change)
 	{
@@ -275,7 +278,10 @@ public partial class GameServerState
 		bool manager = !string.IsNullOrEmpty(profile.clanId) && (profile.clanRole == ClanRoleTO.ClanLeader || profile.clanRole == ClanRoleTO.Admin);
 		string target = change.kickFronmClan != null ? change.kickFronmClan.targetClide
 			: change.changeRole != null ? change.changeRole.targetClide
-			: change.demoteFromElder != null ? change.demoteFromElder.targetClide : null;
+			: change.demoteFromElder != null ? change.demoteFromElder.targetClide
+			: change.approveJoinClan != null ? change.approveJoinClan.targetClide
+			: change.declineJoinClan != null ? change.declineJoinClan.targetClide
+			: change.inviteToJoinClan != null ? change.inviteToJoinClan.targetClide : null;
 		ServerAccount member = FindByClide(target);
 		if (manager && member != null && member != account && member.Profile.clanId == profile.clanId)
 		{
@@ -290,6 +296,20 @@ public partial class GameServerState
 			else if (change.demoteFromElder != null && member.Profile.clanRole == ClanRoleTO.Admin)
 			{
 				member.Profile.clanRole = ClanRoleTO.None;
+			}
+		}
+		string request = profile.clanId + "/" + target;
+		if (manager && change.declineJoinClan != null)
+		{
+			joinRequests.Remove(request);
+		}
+		else if (manager && member != null && (change.inviteToJoinClan != null || (change.approveJoinClan != null && joinRequests.Contains(request))))
+		{
+			// An approval lets a held request in; an invitation also lets in one still to come.
+			invitations.Add(request);
+			if (joinRequests.Contains(request))
+			{
+				JoinClan(member, profile.clanId);
 			}
 		}
 		ClanTO clan;

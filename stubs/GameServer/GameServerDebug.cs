@@ -8,8 +8,8 @@ public partial class GameServerState
 	// Names of Features under maintenance; every reply lists them.
 	public readonly List<string> FeaturesUnderMaintenance = new List<string>();
 
-	// How far the debug clock has been moved (ms); Now() adds it.
-	private static long clockOffset;
+	// How far this server's debug clock has been moved (ms); Now() adds it.
+	private long clockOffset;
 
 	private BaseResp HandleDebug(ServerAccount account, BaseReq req, BaseResp ok)
 	{

@@ -131,7 +131,8 @@ public partial class GameServerState
 	/// <summary>
 	/// What shop and notification audits change on the server: shields bought, tokens bought,
 	/// starter pack pop-ups, and processed notifications (no longer held; a trophy adjustment
-	/// applies its trophies).
+	/// applies its trophies, a building reward puts its building, a building upgrade reward
+	/// upgrades the building).
 	/// </summary>
 	private void ApplyShopAudit(ServerAccount account, BaseAuditChange change)
 	{
@@ -154,7 +155,7 @@ public partial class GameServerState
 			StarterPackDetailsTO pack = data.starterPacks.FirstOrDefault(p => p.inAppPurchaseId == change.setPackLastPopUpTime.starterPackId);
 			if (pack != null)
 			{
-				pack.lastPopUpTime = change.auditChangeTime > 0 ? change.auditChangeTime : Now();
+				pack.lastPopUpTime = ChangeTime(change);
 			}
 		}
 		if (change.processQueuedNotification != null)
@@ -168,6 +169,15 @@ public partial class GameServerState
 				{
 					profile.trophy += processed.adminTrophyAdjustNotification.trophies;
 				}
+			}
+			PutBuilding(account.state.world, change.processQueuedNotification.buildingAdded);
+			BuildingUpgradedTO upgraded = change.processQueuedNotification.buildingUpgraded;
+			BuildingTO building = upgraded != null ? account.state.world.buildings.FirstOrDefault(b => b.id == upgraded.id) : null;
+			if (building != null)
+			{
+				// Upgraded at once, as a level upgrade: any boost ends.
+				building.refID = upgraded.targetRefId;
+				building.boostFinishTime = 0;
 			}
 		}
 	}

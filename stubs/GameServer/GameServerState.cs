@@ -26,10 +26,18 @@ public partial class GameServerState
 	private readonly string startingVillageJson;
 	private readonly List<VillageTO> nodeVillages;
 	private readonly string localeDirectory;
+	// The news feed's current version (serverData.json).
+	private readonly int newsFeedVersion;
 	private int nextId;
+	private readonly List<BaseReq> received = new List<BaseReq>();
 
-	// Every request received, in order (for tests and inspection).
-	public readonly List<BaseReq> Received = new List<BaseReq>();
+	/// <summary>
+	/// A copy of every request received so far, in order (for tests and inspection).
+	/// </summary>
+	public List<BaseReq> Received
+	{
+		get { lock (sync) { return new List<BaseReq>(received); } }
+	}
 
 	/// <summary>
 	/// Reads Resources/config/gameConfig.json and serverData.json from baseDirectory.
@@ -52,9 +60,10 @@ public partial class GameServerState
 		JObject data = JObject.Parse(File.ReadAllText(Path.Combine(baseDirectory, "serverData.json")));
 		startingVillageJson = data["startingVillage"].ToString();
 		nodeVillages = data["nodeVillages"].ToObject<List<VillageTO>>();
+		newsFeedVersion = (int?)data["newsFeedVersion"] ?? 0;
 	}
 
-	public static long Now()
+	public long Now()
 	{
 		return DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() + clockOffset;
 	}
@@ -80,7 +89,7 @@ public partial class GameServerState
 	{
 		lock (sync)
 		{
-			Received.Add(req);
+			received.Add(req);
 			ServerAccount account = null;
 			string ticket = !string.IsNullOrEmpty(req.authenticationTicket) ? req.authenticationTicket : (header != null ? header.authentication : null);
 			if (!string.IsNullOrEmpty(ticket))
@@ -335,15 +344,18 @@ public partial class GameServerState
 		}
 		if (req.reqClearPersonalPerks != null)
 		{
-			ProfileTO profile = account.Profile;
-			profile.skillPointsAvailable += profile.skillPointsSpent;
-			profile.skillPointsSpent = 0;
+			ReqClearPersonalPerks clear = req.reqClearPersonalPerks;
+			account.Profile.skillPointsAvailable = clear.skillPointsAvailableAfter;
+			account.Profile.skillPointsSpent = clear.skillPointsSpentAfter;
+			SetResource(account.Profile, ResourceTypeTO.CURRENCY3, clear.diamondsAfter);
 			account.state.personalPerks.Clear();
 			ok.respClearPersonalPerks = new RespClearPersonalPerks();
 			return ok;
 		}
 		if (req.reqGetNodeProgress != null)
 		{
+			ok.respGetNodeProgress = new RespGetNodeProgress();
+			ok.respGetNodeProgress.nodeProgress.AddRange(account.state.nodeProgress);
 			return ok;
 		}
 		if (req.reqGetNodeWorld != null)
@@ -358,7 +370,7 @@ public partial class GameServerState
 		}
 		if (req.reqGetNewsFeed != null)
 		{
-			ok.respGetNewsFeed = new RespGetNewsFeed { newNewsFeedExists = false };
+			ok.respGetNewsFeed = new RespGetNewsFeed { newNewsFeedExists = newsFeedVersion > req.reqGetNewsFeed.currentVersion };
 			return ok;
 		}
 		if (req.reqDebugDeletePlayer != null)
@@ -459,7 +471,8 @@ public partial class GameServerState
 
 	private BaseResp Login(ReqLogin login, out ServerAccount account)
 	{
-		account = FindByKey(login.type, login.key) ?? Lookup("cinta", login.cinta);
+		// A username names its own account; another key not known yet signs in the device's (by its cinta).
+		account = FindByKey(login.type, login.key) ?? (login.type == LookupKeyType.LKP_EMAIL ? null : Lookup("cinta", login.cinta));
 		if (account == null)
 		{
 			if (!login.createIfNotExist)
@@ -589,13 +602,12 @@ public partial class GameServerState
 	// ---- audits ----
 
 	/// <summary>
-	/// Records the change on the player and applies what it carries: the after-snapshot of level,
-	/// XP and resources, the buildings it adds, moves, upgrades, skips, refills or removes, the
-	/// homeland, and clan joins.
+	/// Applies what the change carries: the after-snapshot of level, XP and resources, the
+	/// buildings it adds, moves, upgrades, skips, refills, boosts, converts or removes, the homeland,
+	/// and clan joins; then records it on the player.
 	/// </summary>
 	private void ApplyAudit(ServerAccount account, BaseAuditChange change)
 	{
-		account.audits.Add(change);
 		ProfileTO profile = account.Profile;
 		if (change.levelAfter > 0)
 		{
@@ -604,22 +616,12 @@ public partial class GameServerState
 		}
 		foreach (ResourceTO after in change.resourcesAfter)
 		{
-			ResourceTO held = profile.resources.FirstOrDefault(r => r.resourceType == after.resourceType);
-			if (held == null)
-			{
-				profile.resources.Add(new ResourceTO { resourceType = after.resourceType, amount = after.amount });
-			}
-			else
-			{
-				held.amount = after.amount;
-			}
+			SetResource(profile, after.resourceType, after.amount);
 		}
 		WorldTO world = account.state.world;
-		if (change.buyBuilding != null && change.buyBuilding.building != null)
+		if (change.buyBuilding != null)
 		{
-			world.buildings.RemoveAll(b => b.id == change.buyBuilding.building.id);
-			world.buildings.Add(change.buyBuilding.building);
-			world.nextItemId = Math.Max(world.nextItemId, change.buyBuilding.building.id + 1);
+			PutBuilding(world, change.buyBuilding.building);
 		}
 		if (change.moveBuilding != null)
 		{
@@ -646,12 +648,12 @@ public partial class GameServerState
 			world.buildings.RemoveAll(b => b.id == after.id);
 			world.buildings.Add(after);
 		}
-		if (change.claimCollectionReward != null && change.claimCollectionReward.buildingAdded != null)
+		if (change.claimCollectionReward != null)
 		{
-			BuildingTO added = change.claimCollectionReward.buildingAdded;
-			world.buildings.RemoveAll(b => b.id == added.id);
-			world.buildings.Add(added);
-			world.nextItemId = Math.Max(world.nextItemId, added.id + 1);
+			// The group's collectables are spent on the building placed as its reward.
+			string group = change.claimCollectionReward.collectionId;
+			profile.collectableItemIDs.RemoveAll(id => config != null && config.collectables.Exists(c => c.id == id && c.group == group));
+			PutBuilding(world, change.claimCollectionReward.buildingAdded);
 		}
 		if (change.startRemovingObstacle != null)
 		{
@@ -681,6 +683,7 @@ public partial class GameServerState
 				switched.activeVariantId = change.switchBuildingVariant.variantId;
 			}
 		}
+		ApplyBuildingTimers(world, change);
 		if (change.changeHomeland != null)
 		{
 			profile.homeland = change.changeHomeland.homeland;
@@ -692,6 +695,82 @@ public partial class GameServerState
 		ApplyClanAudit(account, change);
 		ApplyShopAudit(account, change);
 		ApplyTroopAudit(account, change);
+		account.audits.Add(change);
+	}
+
+	/// <summary>
+	/// Sets the amount held of a resource.
+	/// </summary>
+	private static void SetResource(ProfileTO profile, ResourceTypeTO type, int amount)
+	{
+		ResourceTO held = profile.resources.FirstOrDefault(r => r.resourceType == type);
+		if (held == null)
+		{
+			profile.resources.Add(new ResourceTO { resourceType = type, amount = amount });
+		}
+		else
+		{
+			held.amount = amount;
+		}
+	}
+
+	/// <summary>
+	/// Puts a building the client placed (bought or a reward) in the world, in place of one with its id.
+	/// </summary>
+	private static void PutBuilding(WorldTO world, BuildingTO added)
+	{
+		if (added != null)
+		{
+			world.buildings.RemoveAll(b => b.id == added.id);
+			world.buildings.Add(added);
+			world.nextItemId = Math.Max(world.nextItemId, added.id + 1);
+		}
+	}
+
+	/// <summary>
+	/// The timers the client runs on a building: a boost and a conversion run from the change's
+	/// time for their template's length, a skipped conversion is ready then, a claimed one and a
+	/// skipped camp cooldown are over.
+	/// </summary>
+	private void ApplyBuildingTimers(WorldTO world, BaseAuditChange change)
+	{
+		int id = change.boostBuilding != null ? change.boostBuilding.buildingId
+			: change.StartConversion != null ? change.StartConversion.buildingId
+			: change.SkipConversion != null ? change.SkipConversion.buildingId
+			: change.ClaimConversion != null ? change.ClaimConversion.buildingId
+			: change.skipCampCooldown != null ? change.skipCampCooldown.buildingId : -1;
+		BuildingTO building = world.buildings.FirstOrDefault(b => b.id == id);
+		if (building == null)
+		{
+			return;
+		}
+		long at = ChangeTime(change);
+		BuildingTemplateTo template = config != null ? config.buildings.FirstOrDefault(t => t.entityTo != null && t.entityTo.id == building.refID) : null;
+		ConversionTemplate conversion = template != null ? config.conversions.FirstOrDefault(c => c.id == template.conversionId) : null;
+		if (change.boostBuilding != null && template != null)
+		{
+			building.boostFinishTime = at + template.boostTimeSeconds * 1000L;
+		}
+		if (change.StartConversion != null && conversion != null)
+		{
+			building.conversionFinishTime = at + conversion.conversionDurationSeconds * 1000L;
+		}
+		if (change.SkipConversion != null || change.ClaimConversion != null)
+		{
+			building.conversionFinishTime = change.SkipConversion != null ? at : 0;
+		}
+		if (change.skipCampCooldown != null)
+		{
+			building.cooldownFinishTime = 0;
+		}
+	}
+
+	/// <summary>
+	/// When the client made the change (its server clock), or now when it did not say.
+	/// </summary>
+	private long ChangeTime(BaseAuditChange change)
+	{
+		return change.auditChangeTime > 0 ? change.auditChangeTime : Now();
 	}
 
 	// ---- clans ----
@@ -718,6 +797,10 @@ public partial class GameServerState
 		return ok;
 	}
 
+	/// <summary>
+	/// An open clan, or one that invited the player, takes them at once; another holds the request
+	/// until its leader or an admin approves or declines it.
+	/// </summary>
 	private void JoinClan(ServerAccount account, string clanId)
 	{
 		ClanTO clan;
@@ -725,6 +808,14 @@ public partial class GameServerState
 		{
 			return;
 		}
+		string request = clanId + "/" + account.clide;
+		if (clan.clanSettings != null && clan.clanSettings.clanType != ClanTypeTO.OPEN && !invitations.Contains(request))
+		{
+			joinRequests.Add(request);
+			return;
+		}
+		joinRequests.Remove(request);
+		invitations.Remove(request);
 		LeaveClan(account);
 		AddMember(account, clan, ClanRoleTO.None);
 	}

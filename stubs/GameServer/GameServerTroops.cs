@@ -1,5 +1,6 @@
-// Stand-in for the game server: what it keeps of troop donations, personal perks and map-node
-// progress, from the requests and audits the client sends.
+// Stand-in for the game server: what it keeps of troops, troop upgrades and variations, heroes,
+// troop donations, personal perks and map-node progress, from the requests and audits the client
+// sends.
 using System.Linq;
 using com.torvinex.panda.proto;
 
@@ -32,11 +33,40 @@ public partial class GameServerState
 	}
 
 	/// <summary>
-	/// Keeps a gained perk (one level per type) with the skill points after it, and a completed
-	/// node's progress.
+	/// Keeps the troops counted after the change, a troop's new level, a variation's new level and
+	/// the variation a troop type uses (in the profile's tags, as the client keeps them), the
+	/// heroes' upgrades and healing, a gained perk (one level per type) with the skill points after
+	/// it, and a completed node's progress.
 	/// </summary>
 	private void ApplyTroopAudit(ServerAccount account, BaseAuditChange change)
 	{
+		// Commands that check troops send the counts before and after.
+		if (change.troopsBefore.Count > 0 || change.troopsAfter.Count > 0)
+		{
+			account.state.troops.Clear();
+			account.state.troops.AddRange(change.troopsAfter);
+		}
+		FinishUpgradingTroopAuditChange upgrade = change.finishUpgradeTroop;
+		if (upgrade != null && upgrade.upgradeType == UpgradeType.TROOP)
+		{
+			TroopTO troop = account.state.troops.FirstOrDefault(t => t.type == upgrade.targetRefType);
+			if (troop == null)
+			{
+				account.state.troops.Add(troop = new TroopTO { type = upgrade.targetRefType });
+			}
+			troop.level = upgrade.newLevel;
+		}
+		else if (upgrade != null && upgrade.upgradeType == UpgradeType.TROOP_VARIATION)
+		{
+			int level;
+			int.TryParse(Tag(account.Profile, UserProfile.TAG_VARIATION_LEVEL + upgrade.targetRefType), out level);
+			SetTag(account.Profile, UserProfile.TAG_VARIATION_LEVEL + upgrade.targetRefType, (level + 1).ToString());
+		}
+		if (change.switchTroopVariant != null)
+		{
+			SetTag(account.Profile, UserProfile.TAG_ACTIVE_VARIATION + change.switchTroopVariant.troopType, change.switchTroopVariant.variantId);
+		}
+		ApplyHeroAudit(account, change);
 		if (change.gainPerk != null)
 		{
 			account.state.personalPerks.RemoveAll(p => p.type == change.gainPerk.perkType);
@@ -48,6 +78,75 @@ public partial class GameServerState
 		{
 			account.state.nodeProgress.RemoveAll(p => p.nodeId == change.completeNode.nodeProgress.nodeId);
 			account.state.nodeProgress.Add(change.completeNode.nodeProgress);
+		}
+	}
+
+	/// <summary>
+	/// A hero starts upgrading for its template's upgrade time (the player's hero of that type
+	/// from then on); a skipped or finished upgrade reaches the next level; healing is paid for.
+	/// </summary>
+	private void ApplyHeroAudit(ServerAccount account, BaseAuditChange change)
+	{
+		string type = change.startUpgradingHero != null ? change.startUpgradingHero.heroType
+			: change.skipUpgradingHero != null ? change.skipUpgradingHero.heroType
+			: change.finishUpgradingHero != null ? change.finishUpgradingHero.heroType : null;
+		HeroTO hero = account.state.heroes.FirstOrDefault(h => h.type == type || (change.skipHeroRecharge != null && HeroTemplateId(h) == change.skipHeroRecharge.heroId));
+		if (hero == null && change.startUpgradingHero != null)
+		{
+			account.state.heroes.Add(hero = new HeroTO { type = type, level = 1 });
+		}
+		if (hero == null)
+		{
+			return;
+		}
+		if (change.startUpgradingHero != null)
+		{
+			HeroTemplate template = HeroTemplateOf(hero);
+			hero.upgradeFinishTime = ChangeTime(change) + (template != null ? template.upgradeTime * 1000L : 0);
+		}
+		else if (hero.upgradeFinishTime > 0 && (change.skipUpgradingHero != null || change.finishUpgradingHero != null))
+		{
+			hero.level++;
+			hero.upgradeFinishTime = 0;
+		}
+		if (change.skipHeroRecharge != null)
+		{
+			hero.rechargeFinishTime = 0;
+		}
+	}
+
+	private HeroTemplate HeroTemplateOf(HeroTO hero)
+	{
+		return config != null ? config.heroes.FirstOrDefault(t => t.heroType == hero.type && t.heroLevel == hero.level) : null;
+	}
+
+	/// <summary>
+	/// The id the client names the hero by: its template's, or type + level without one.
+	/// </summary>
+	private string HeroTemplateId(HeroTO hero)
+	{
+		HeroTemplate template = HeroTemplateOf(hero);
+		return template != null ? template.id : hero.type + hero.level;
+	}
+
+	/// <summary>
+	/// The value of the profile's tag "name=value", or null.
+	/// </summary>
+	private static string Tag(ProfileTO profile, string name)
+	{
+		string tag = profile.tags.FirstOrDefault(t => t.StartsWith(name + "="));
+		return tag != null ? tag.Substring(name.Length + 1) : null;
+	}
+
+	/// <summary>
+	/// Sets the profile's tag "name=value" (removes it for an empty value).
+	/// </summary>
+	private static void SetTag(ProfileTO profile, string name, string value)
+	{
+		profile.tags.RemoveAll(t => t.StartsWith(name + "="));
+		if (!string.IsNullOrEmpty(value))
+		{
+			profile.tags.Add(name + "=" + value);
 		}
 	}
 }

@@ -115,6 +115,7 @@ public class BattleTests
 		Assert.Equal(7, WaitForAudit(AuditChangeType.AUDIT_CHANGE_REMOVE_ITEM_FROM_PRODUCTION_QUEUE, skip).RemoveItemFromProductionQueue.productionBuildingId);
 		BaseAuditChange finish = WaitForAudit(AuditChangeType.FINISH_TRAINING_TROOP, skip);
 		Assert.Equal(archers + 1, finish.troopsAfter.Single(t => t.type == "archer").count);
+		Assert.Equal(archers + 1, Account.state.troops.Single(t => t.type == "archer").count);
 		Assert.Equal(2, WaitForAudit(AuditChangeType.AUDIT_CHANGE_PAY_TO_SKIP_PRODUCTION_QUEUE, skip).payToSkipProductionQueue.premiumSpend);
 		Assert.Equal(3, WaitForAudit(AuditChangeType.AUDIT_CHANGE_PAY_TO_SKIP_SHARED_PRODUCTION_QUEUE, skip).payToSkipSharedProductionQueue.premiumSpend);
 	}
@@ -140,6 +141,9 @@ public class BattleTests
 		Assert.Equal("archer", switched.switchTroopVariant.troopType);
 		Assert.Equal("firearrow1", switched.switchTroopVariant.variantId);
 		Assert.Equal("firearrow1", Profile.GetCurrentTroopVariationByType("firearrow").id);
+		Assert.Equal(2, Account.state.troops.Single(t => t.type == "archer").level);
+		Assert.Contains(UserProfile.TAG_VARIATION_LEVEL + "firearrow=1", Account.Profile.tags);
+		Assert.Contains(UserProfile.TAG_ACTIVE_VARIATION + "archer=firearrow1", Account.Profile.tags);
 	}
 
 	[Fact]
@@ -173,7 +177,7 @@ public class BattleTests
 	[Fact]
 	public void HeroUpgradeStartsPaysToSkipAndHealsThroughAudits()
 	{
-		OwnedHero hero = new OwnedHero(new HeroTO { type = "bladehero", level = 1, upgradeFinishTime = GameServerState.Now() + 3600000, rechargeFinishTime = GameServerState.Now() + 60000 });
+		OwnedHero hero = new OwnedHero(new HeroTO { type = "bladehero", level = 1, upgradeFinishTime = fixture.Server.State.Now() + 3600000, rechargeFinishTime = fixture.Server.State.Now() + 60000 });
 		Profile.AddResource(new Cost(60, ResourceTypes.Liquid));
 		int liquid = Profile.GetResource(ResourceTypes.Liquid), skip = AuditCount;
 
@@ -189,6 +193,7 @@ public class BattleTests
 		Assert.Equal(2, WaitForAudit(AuditChangeType.AC_SKIP_UPGRADING_HERO, skip).skipUpgradingHero.costToSkip.amount);
 		Assert.Equal("bladehero2", WaitForAudit(AuditChangeType.AC_SKIP_HERO_RECHARGE, skip).skipHeroRecharge.heroId);
 		Assert.Equal("bladehero", WaitForAudit(AuditChangeType.FINISH_UPGRADING_HERO, skip).finishUpgradingHero.heroType);
+		Assert.Equal(2, Account.state.heroes.Single(h => h.type == "bladehero").level);
 	}
 
 	[Fact]
@@ -205,7 +210,7 @@ public class BattleTests
 			Assert.Empty(AuditsSince(skip).Where(a => a.type == AuditChangeType.AUDIT_CHANGE_RECHARGE_ENERGY_TYPE));
 
 			// An hour and a bit later (server clock) one period's energy comes back.
-			ServerTime.GetInstance().SetCurrentTime(GameServerState.Now() + 3700 * 1000L);
+			ServerTime.GetInstance().SetCurrentTime(fixture.Server.State.Now() + 3700 * 1000L);
 			BaseAuditChange recharge = WaitForAudit(AuditChangeType.AUDIT_CHANGE_RECHARGE_ENERGY_TYPE, skip);
 			Assert.Equal(spent, recharge.rechargeEnergy.oldEnergyState.quantity);
 			Assert.Equal(spent + 1, recharge.rechargeEnergy.newEnergyState.quantity);
@@ -213,7 +218,7 @@ public class BattleTests
 		}
 		finally
 		{
-			ServerTime.GetInstance().SetCurrentTime(GameServerState.Now());
+			ServerTime.GetInstance().SetCurrentTime(fixture.Server.State.Now());
 			gs.activeTerritoryWarTemplateId = null;
 		}
 	}
@@ -238,6 +243,7 @@ public class BattleTests
 		ReqClearPersonalPerks sent = fixture.Server.State.Received.Last(r => r.reqClearPersonalPerks != null).reqClearPersonalPerks;
 		Assert.Equal(premium - 10, sent.diamondsAfter);
 		Assert.Equal(premium - 10, Profile.GetPremiumResourceAmount());
+		Assert.Equal(premium - 10, Account.Profile.resources.Single(r => r.resourceType == ResourceTypeTO.CURRENCY3).amount);
 		Assert.Equal(total, Profile.SkillPoints.SkillPointsAvailable);
 		Assert.Equal(0, Profile.SkillPoints.SkillPointsSpent);
 		Assert.True(LoggedAfter(log, "Clearing personal perks"));
@@ -411,8 +417,9 @@ public class BattleTests
 			CompleteNodeAuditChange complete = WaitForAudit(AuditChangeType.AUDIT_COMPLETE_NODE, skip).completeNode;
 			Assert.Equal("node1", complete.nodeProgress.nodeId);
 			Assert.True(Profile.NodeProgression.HasCompletedNode("node1"));
-			Assert.True(Run(new GetNodeProgress()));
-			Assert.Contains(Account.state.nodeProgress, p => p.nodeId == "node1");
+			GetNodeProgress progress = new GetNodeProgress();
+			Assert.True(Run(progress));
+			Assert.Contains(progress.response.respGetNodeProgress.nodeProgress, p => p.nodeId == "node1");
 			new RefreshNodeRewardCommand("node1").execute();
 			Assert.Equal("node1", WaitForAudit(AuditChangeType.AUDIT_CHANGE_REFRESH_NODE_REWARD, skip).refreshNodeReward.nodeId);
 		}
@@ -506,7 +513,7 @@ public class BattleTests
 		{
 			troopRequest = new TroopRequestTO
 			{
-				requesterClide = requester, timestamp = GameServerState.Now(), cap = 5,
+				requesterClide = requester, timestamp = fixture.Server.State.Now(), cap = 5,
 				donations = { new TroopDonationTO { troopRefID = "archer1", donatorClide = "a" }, new TroopDonationTO { troopRefID = "swordsman1", donatorClide = "b", used = true } }
 			}
 		});

@@ -268,11 +268,12 @@ public class BootTests
 		Assert.Equal(game.clide, PlayerPrefs.GetString(Constants.PREF_CACHED_CLIDE));
 	}
 
-	// J08: the username login reaches the same account through the device's cinta.
+	// J08: a new username gets an account of its own, which the device plays from then on.
 	[Fact]
 	public void UsernameLoginSendsTheNameAndKeepsTheHost()
 	{
-		string clide = fixture.Game.clide;
+		string clide = fixture.Game.clide, cinta = UniqueDevice.GetCinta();
+		Assert.Equal(ReqRepStatus.NOT_FOUND, Run(new UsernameLoginCommand("boot-tester", cinta, false, "model", "device", "os")).status);
 		int requests = Server.Received.Count;
 		new LoginProcessUserName("127.0.0.1", false).Login("boot-tester");
 		fixture.RunUntil(() => Server.Received.Count > requests && Server.Received.Skip(requests).Any(r => r.type == ReqRepType.RT_REQ_SYNC_PROFILE));
@@ -281,10 +282,11 @@ public class BootTests
 		ReqLogin login = LastReceived(ReqRepType.RECV_REPT_TYPE_USERSVC_LGN).reqLogin;
 		Assert.Equal("boot-tester", login.key);
 		Assert.Equal(LookupKeyType.LKP_EMAIL, login.type);
-		Assert.Equal(UniqueDevice.GetCinta(), login.cinta);
+		Assert.Equal(cinta, login.cinta);
 		Assert.True(login.createIfNotExist);
-		Assert.Equal(clide, fixture.Game.clide);
-		Assert.Equal(clide, Run(new GetIdByUsernameCommand("boot-tester")).respGetIdentity.uid.clide);
+		Assert.NotEqual(clide, fixture.Game.clide);
+		Assert.Equal(Server.FindByClide(fixture.Game.clide).cinta, UniqueDevice.GetCinta());
+		Assert.Equal(fixture.Game.clide, Run(new GetIdByUsernameCommand("boot-tester")).respGetIdentity.uid.clide);
 		Assert.Equal("127.0.0.1", fixture.Game.envConfig.socket.host);
 		Assert.False(fixture.Game.envConfig.socket.useSsl);
 	}
@@ -454,7 +456,7 @@ public class BootTests
 	{
 		ServerTime time = ServerTime.GetInstance();
 		long now = time.GetCurrentTimeLong();
-		Assert.InRange(now - GameServerState.Now(), -2000, 2000); // set at sync
+		Assert.InRange(now - fixture.Server.State.Now(), -2000, 2000); // set at sync
 		time.SetCurrentTime(now);
 		System.Threading.Thread.Sleep(60);
 		Assert.InRange(time.GetCurrentTimeLong() - now, 60, 2000);

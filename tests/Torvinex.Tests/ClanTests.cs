@@ -59,18 +59,18 @@ public class ClanTests
 		return panel.GetComponentsInChildren<T>(true).Last();
 	}
 
-	/// <summary>The player creates (and leads) a new clan.</summary>
-	Clan CreateClan()
+	/// <summary>The player creates (and leads) a new clan, open or (with another type) taking members by approval.</summary>
+	Clan CreateClan(ClanTypeTO type = ClanTypeTO.OPEN)
 	{
 		Clan created = null;
 		bool done = false;
-		ClanHandler.GetInstance().AddClan("Clan " + Guid.NewGuid().ToString("N").Substring(0, 6), new AllianceSettings(), c => { created = c; done = true; });
+		ClanHandler.GetInstance().AddClan("Clan " + Guid.NewGuid().ToString("N").Substring(0, 6), new AllianceSettings { clanType = type }, c => { created = c; done = true; });
 		Assert.True(fixture.RunUntil(() => done));
 		Assert.NotNull(created);
 		return created;
 	}
 
-	/// <summary>Another player, logged in on the server, who joins the clan.</summary>
+	/// <summary>Another player, logged in on the server, who asks to join the clan.</summary>
 	ServerAccount OtherMember(string clanId)
 	{
 		string line;
@@ -86,7 +86,7 @@ public class ClanTests
 	{
 		// The test schedules a contest on the server: registration opened a minute ago (or, with
 		// closed, ended an hour ago).
-		long start = GameServerState.Now() - (closed ? 7200000 : 60000);
+		long start = fixture.Server.State.Now() - (closed ? 7200000 : 60000);
 		var contest = new ContestTemplate { id = type + Guid.NewGuid().ToString("N"), contestType = type, registrationStart = start, registrationEnd = start + 3600000, durationMinutes = 120, postContestMinutes = 60 };
 		fixture.Server.State.Config.contests.Add(contest);
 		return contest;
@@ -160,12 +160,16 @@ public class ClanTests
 	[Fact]
 	public void TheLeaderPromotesDemotesAndKicksAMemberAndTheServerAppliesIt()
 	{
-		Clan mine = CreateClan();
-		ServerAccount member = OtherMember(mine.clanId);
+		Clan mine = CreateClan(ClanTypeTO.UnknownClanType);
+		ServerAccount member = OtherMember(mine.clanId), declined = OtherMember(mine.clanId);
+		Assert.NotEqual(mine.clanId, member.Profile.clanId);
 
-		Assert.Equal(member.clide, SendAudit(new InviteToJoinClanCommand(member.clide), AuditChangeType.INVITE_TO_JOIN_CLAN).inviteToJoinClan.targetClide);
 		Assert.Equal(member.clide, SendAudit(new ApproveJoinClanCommand(member.clide), AuditChangeType.APPROVE_JOIN_CLAN).approveJoinClan.targetClide);
-		Assert.Equal(member.clide, SendAudit(new DeclineJoinClanCommand(member.clide), AuditChangeType.AUDIT_DECLINE_JOIN_CLAN).declineJoinClan.targetClide);
+		Assert.Equal(mine.clanId, member.Profile.clanId);
+		Assert.Equal(declined.clide, SendAudit(new DeclineJoinClanCommand(declined.clide), AuditChangeType.AUDIT_DECLINE_JOIN_CLAN).declineJoinClan.targetClide);
+		// The declined request is gone: an invitation waits for a new one.
+		Assert.Equal(declined.clide, SendAudit(new InviteToJoinClanCommand(declined.clide), AuditChangeType.INVITE_TO_JOIN_CLAN).inviteToJoinClan.targetClide);
+		Assert.NotEqual(mine.clanId, declined.Profile.clanId);
 
 		Assert.Equal(ClanRoleTO.Admin, SendAudit(new ChangeClanRoleCommand(member.clide, ClanRoleTO.Admin), AuditChangeType.AUDIT_CHANGE_ROLE).changeRole.role);
 		Assert.Equal(ClanRoleTO.Admin, member.Profile.clanRole);
@@ -176,6 +180,8 @@ public class ClanTests
 
 		// A plain member can kick nobody.
 		ServerAccount first = OtherMember(mine.clanId), second = OtherMember(mine.clanId);
+		SendAudit(new ApproveJoinClanCommand(first.clide), AuditChangeType.APPROVE_JOIN_CLAN);
+		SendAudit(new ApproveJoinClanCommand(second.clide), AuditChangeType.APPROVE_JOIN_CLAN);
 		string line;
 		var kick = new ReqAuditChange();
 		kick.auditChanges.Add(new BaseAuditChange { type = AuditChangeType.KICK_FROM_CLAN, kickFronmClan = new KickFromClan { targetClide = second.clide } });
@@ -229,7 +235,7 @@ public class ClanTests
 		ClanTO held = ServerClan(mine);
 		Assert.Equal("join us", held.clanRecruitment.message);
 		Assert.Equal(120, held.clanRecruitment.minHonour);
-		Assert.True(mine.GetRecruitmentExpiryUnixTime() > GameServerState.Now());
+		Assert.True(mine.GetRecruitmentExpiryUnixTime() > fixture.Server.State.Now());
 		Assert.NotNull(mine.GetStartRecruitmentError(Game.profile));
 		panel.Close();
 	}

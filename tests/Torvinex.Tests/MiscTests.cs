@@ -351,7 +351,7 @@ public class MiscTests
 	public void J69_DebugServerCommandsCloakAttackAndDeleteAnotherPlayer()
 	{
 		ServerAccount other = NewPlayer("Target");
-		long expiry = GameServerState.Now() + 3600000;
+		long expiry = fixture.Server.State.Now() + 3600000;
 		Assert.Equal(ReqRepStatus.OK, Answered(new DebugAddCloakCommand(other.clide, fixture.Game.clide, expiry)).response.status);
 		Assert.Equal(expiry, other.Profile.cloakExpiry);
 		Assert.Equal(fixture.Game.clide, other.Profile.cloakedBy);
@@ -368,17 +368,17 @@ public class MiscTests
 		Assert.NotEqual(ReqRepStatus.OK, Answered(new DebugDeletePlayerCommand(other.clide)).response.status);
 
 		// The debug clock moves the server's time by the offset given.
-		long before = GameServerState.Now();
+		long before = fixture.Server.State.Now();
 		Answered(new DebugMoveServerTime(3600000));
 		try
 		{
-			Assert.InRange(GameServerState.Now() - before, 3600000, 3660000);
+			Assert.InRange(fixture.Server.State.Now() - before, 3600000, 3660000);
 		}
 		finally
 		{
 			Answered(new DebugMoveServerTime(-3600000));
 		}
-		Assert.InRange(GameServerState.Now() - before, 0, 60000);
+		Assert.InRange(fixture.Server.State.Now() - before, 0, 60000);
 
 		// A notification added by hand reaches the player with a later audit reply.
 		NotificationTO chat = new NotificationTO { notificationType = NotificationType.GLOBAL_CHAT,
@@ -491,7 +491,7 @@ public class MiscTests
 	public void J72_ProfilePanelLoadsAnotherPlayersProfile()
 	{
 		ServerAccount other = NewPlayer("Veteran");
-		other.Profile.createdTime = GameServerState.Now() - 800L * 24 * 3600 * 1000;
+		other.Profile.createdTime = fixture.Server.State.Now() - 800L * 24 * 3600 * 1000;
 		ProfilePanelWithLoad.Show(other.clide);
 		Assert.True(fixture.RunUntil(() => fixture.Server.State.Received.Any(r => r.type == ReqRepType.REQ_GET_PROFILE && r.reqGetProfile.clide == other.clide)));
 		ProfilePanelWithLoad panel = (ProfilePanelWithLoad)UnityEngine.Object.FindObjectOfType(typeof(ProfilePanelWithLoad));
@@ -530,7 +530,7 @@ public class MiscTests
 		try
 		{
 			Assert.Equal("[FFBA00]Veteran[-]", PlayerAniversaryUtils.GetUserNameWithAniversaryColours(profile));
-			other.Profile.createdTime = GameServerState.Now() - 700L * 24 * 3600 * 1000;
+			other.Profile.createdTime = fixture.Server.State.Now() - 700L * 24 * 3600 * 1000;
 			profile.PopulateFromTransferObject(other.state, true);
 			Assert.Equal("Veteran", PlayerAniversaryUtils.GetUserNameWithAniversaryColours(profile));
 		}

@@ -85,7 +85,7 @@ public class ShopTests
 		Assert.Equal(shield.id, WaitForAudit(AuditChangeType.BUY_SHIELD, audits).buyShield.shieldId);
 		Assert.Equal(premium - shield.amount, profile.GetResource(ResourceTypes.Premium));
 		Assert.True(profile.GetShieldRemaining() > TimeSpan.FromMinutes(shield.shieldMinutes - 1));
-		Assert.True(Account.Profile.shieldExpiry > GameServerState.Now() + (shield.shieldMinutes - 1) * 60000L);
+		Assert.True(Account.Profile.shieldExpiry > fixture.Server.State.Now() + (shield.shieldMinutes - 1) * 60000L);
 		// Other tests attack and are attacked: the shield goes again.
 		profile.RemoveShield();
 		Account.Profile.shieldExpiry = 0;
@@ -131,7 +131,7 @@ public class ShopTests
 		// its last hour.
 		InAppPurchaseTemplate pack = fixture.Game.gameConfig.GetInAppPurchase("starter_pack");
 		Profile.UnlockStarterPack(pack.id);
-		long unlocked = GameServerState.Now() - (pack.starterPackAvailableMinutes - 30) * 60000L;
+		long unlocked = fixture.Server.State.Now() - (pack.starterPackAvailableMinutes - 30) * 60000L;
 		Profile.GetUnlockedStarterPackDetailsByType(pack.starterPackType).unlockedTime = unlocked;
 		Account.state.profileData.starterPacks.Add(new StarterPackDetailsTO { inAppPurchaseId = pack.id, unlockedTime = unlocked });
 		Assert.Equal(pack, Profile.GetActivePackTemplate());
@@ -305,5 +305,8 @@ public class ShopTests
 		Assert.True(fixture.RunUntil(() => answer != null));
 		Assert.False(answer.respGetNewsFeed.newNewsFeedExists);
 		Assert.Equal(3, fixture.Server.State.Received.Last(r => r.type == ReqRepType.REQ_GET_NEWS_FEED).reqGetNewsFeed.currentVersion);
+		GetNewsFeedCommand older = new GetNewsFeedCommand(2);
+		older.execute();
+		Assert.True(fixture.RunUntil(() => older.response != null) && older.response.respGetNewsFeed.newNewsFeedExists);
 	}
 }

@@ -183,6 +183,8 @@ public class VillageTests
 		Assert.True(mine.StructureComponent.HasActiveCanvasBoost());
 		Assert.InRange(mine.StructureComponent.GetActiveBoostRemaining().TotalSeconds, 3590, 3600);
 		Assert.Equal(mine.GetId(), AuditAfter(audits, AuditChangeType.BOOST_BUILDING).boostBuilding.buildingId);
+		long boostEnd = DateUtils.DateTimeToUnixMSTimestamp(mine.StructureComponent.GetBoostEndTime());
+		Assert.InRange(Account.state.world.buildings.Single(b => b.id == mine.GetId()).boostFinishTime, boostEnd - 2000, boostEnd + 2000);
 	}
 
 	[Fact]
@@ -225,6 +227,7 @@ public class VillageTests
 		Assert.InRange(conversion.GetSecondsRemaining(), 3590, 3600);
 		Assert.Equal(liquid - 1000, Profile.GetResource(ResourceTypes.Liquid));
 		Assert.Equal(refinery.GetId(), AuditAfter(audits, AuditChangeType.AC_START_CONVERSION).StartConversion.buildingId);
+		Assert.InRange(Account.state.world.buildings.Single(b => b.id == refinery.GetId()).conversionFinishTime - fixture.Server.State.Now(), 3580000, 3600000);
 
 		int cost = conversion.GetCostToSkip().amount;
 		conversion.SkipConversion();
@@ -237,6 +240,7 @@ public class VillageTests
 		Assert.Equal(ConversionState.notConverting, conversion.GetConverstionState());
 		Assert.Equal(gas + 10, Profile.GetResource(ResourceTypes.Gas));
 		Assert.Equal(refinery.GetId(), AuditAfter(audits, AuditChangeType.AUDIT_CLAIM_CONVERSION).ClaimConversion.buildingId);
+		Assert.Equal(0, Account.state.world.buildings.Single(b => b.id == refinery.GetId()).conversionFinishTime);
 		// The skip is logged as a premium purchase and the claim as gas given.
 		// Analytics reach their loggers one event a frame.
 		Assert.True(fixture.RunUntil(() => swrve.SentEvents.Concat(swrve.QueuedEvents).Skip(events).Any(e => e.StartsWith("currency_given gas")), 3000),
@@ -267,9 +271,13 @@ public class VillageTests
 	[Fact]
 	public void J23_SkippingACampCooldownFromThePanelPaysTheTimeLeftInPremium()
 	{
+		int bought = Account.audits.Count;
 		TileEntity camp = Buy("mercenarycamp1");
 		TroopCampComponent cooldown = camp.FindComponentType<TroopCampComponent>();
 		cooldown.StartCooldown();
+		// The server holds the cooldown as a battle that spent the camp would leave it.
+		AuditAfter(bought, AuditChangeType.BUY_BUILDING);
+		Account.state.world.buildings.Single(b => b.id == camp.GetId()).cooldownFinishTime = DateUtils.DateTimeToUnixMSTimestamp(cooldown.cooldownFinishTime);
 		Cost cost = cooldown.GetCostForTimeSkipCooldown();
 		Assert.Equal(20, cost.amount); // an hour
 		Profile.AddResource(cost);
@@ -281,6 +289,7 @@ public class VillageTests
 		Assert.Equal(premium - 20, Profile.GetResource(ResourceTypes.Premium));
 		SkipCampCooldownAuditChange skip = AuditAfter(audits, AuditChangeType.AC_SKIP_CAMP_COOLDOWN).skipCampCooldown;
 		Assert.Equal(new object[] { camp.GetId(), ResourceTypeTO.CURRENCY3, 20 }, new object[] { skip.buildingId, skip.costToSkip.resourceType, skip.costToSkip.amount });
+		Assert.Equal(0, Account.state.world.buildings.Single(b => b.id == camp.GetId()).cooldownFinishTime);
 	}
 
 	[Fact]
@@ -288,6 +297,7 @@ public class VillageTests
 	{
 		// A found gem's group is claimed for a building placed as its reward.
 		Profile.Collectables.GetCollectableIds().Add("gem_red");
+		Account.Profile.collectableItemIDs.Add("gem_red");
 		BuildingTemplate reward = fixture.Game.gameConfig.getBuildingTemplate("wall1", true);
 		TileEntity placed = reward.createEntity(OwnerType.Owner_Defence, null, false);
 		placed.SetId(Profile.NextItemId());
@@ -299,6 +309,7 @@ public class VillageTests
 		ClaimCollectionRewardAuditChange claim = AuditAfter(audits, AuditChangeType.CLAIM_COLLECTABLE_REWARD).claimCollectionReward;
 		Assert.Equal(new object[] { "gems", placed.GetId() }, new object[] { claim.collectionId, claim.buildingAdded.id });
 		Assert.Contains(Account.state.world.buildings, b => b.id == placed.GetId());
+		Assert.DoesNotContain("gem_red", Account.Profile.collectableItemIDs);
 
 		new ChangeHomelandCommand("forest").execute();
 		Assert.Equal("forest", AuditAfter(audits, AuditChangeType.AUDIT_CHANGE_HOMELAND).changeHomeland.homeland);
