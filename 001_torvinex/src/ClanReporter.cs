@@ -1,4 +1,3 @@
-using System.IO;
 using System.Text;
 using com.torvinex.panda.proto;
 using UnityEngine;
@@ -27,15 +26,11 @@ public static class ClanReporter
 	}
 
 	/// <summary>
-	/// The engine stand-in has no clipboard, so the report goes to a file beside the player's data
-	/// (clan_report.csv) and to the log.
+	/// Copies the report to the clipboard.
 	/// </summary>
 	public static void CopyClipboard(Clan clan, Format format)
 	{
-		string report = Build(clan);
-		string path = Path.Combine(Application.persistentDataPath, "clan_report.csv");
-		File.WriteAllText(path, report);
-		Logger.InfoCh("clans", "Clan report written to " + path + "\n" + report);
+		GUIUtility.systemCopyBuffer = Build(clan);
 	}
 
 	public static void Email(Clan clan, Format format)

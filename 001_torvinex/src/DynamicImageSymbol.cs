@@ -1,10 +1,8 @@
-using System;
 using System.Collections;
 using UnityEngine;
 
 /// <summary>
-/// An image fetched from a URL. Only addresses on this machine are fetched; any other URL is kept
-/// but not requested.
+/// An image fetched from a URL.
 /// </summary>
 public class DynamicImageSymbol : MonoBehaviour
 {
@@ -19,20 +17,7 @@ public class DynamicImageSymbol : MonoBehaviour
 		}
 		imageUrl = url;
 		imageBytes = null;
-		if (IsLocal(url))
-		{
-			StartCoroutine(Fetch(url));
-		}
-		else
-		{
-			Logger.DebugCh("UI", "Not fetching remote image " + url);
-		}
-	}
-
-	private static bool IsLocal(string url)
-	{
-		Uri uri;
-		return Uri.TryCreate(url, UriKind.Absolute, out uri) && (uri.Host == "127.0.0.1" || uri.Host == "localhost");
+		StartCoroutine(Fetch(url));
 	}
 
 	private IEnumerator Fetch(string url)

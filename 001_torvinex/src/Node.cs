@@ -60,7 +60,7 @@ public class Node
 
 	/// <summary>
 	/// The node's progress after this completion: completed, the best stars so far and the
-	/// resources taken added up. The first completion also pays the node's diamond reward and
+	/// resources taken added up. The first completion also pays the node's XP, diamond reward and
 	/// reward token.
 	/// </summary>
 	public virtual NodeProgress ProcessCompletionGivenPreviousProgress(UserProfile profile, NodeProgress previous)
@@ -76,6 +76,7 @@ public class Node
 		progress.liquidResourceStolen += liquidStolen;
 		if (first)
 		{
+			profile.Level.AddXP(nodeTemplate.XPReward);
 			if (nodeTemplate.diamondReward > 0)
 			{
 				profile.AddResource(new Cost(nodeTemplate.diamondReward, ResourceTypes.Premium));

@@ -6,11 +6,13 @@ public static class TroopProductionUtils
 	public enum ProductKind
 	{
 		Troop,
-		Variation
+		Variation,
+		Unknown
 	}
 
 	/// <summary>
-	/// An id that names a troop type in the config is a troop; anything else is a variation.
+	/// An id that names a troop type in the config is a troop, one that names a variation type there
+	/// a variation; anything else is unknown.
 	/// </summary>
 	public static ProductKind DecideProductKind(string product)
 	{
@@ -18,6 +20,10 @@ public static class TroopProductionUtils
 		{
 			return ProductKind.Troop;
 		}
-		return ProductKind.Variation;
+		if (GameManager.instance.gameConfig.FindBuildingVariationByTypeAndLevel(product, 1) != null)
+		{
+			return ProductKind.Variation;
+		}
+		return ProductKind.Unknown;
 	}
 }

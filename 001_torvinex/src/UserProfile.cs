@@ -1049,7 +1049,7 @@ public class UserProfile : GameProfile
 	{
 		if (clan != null)
 		{
-			new GetClan(clan.clanId).execute();
+			ClanHandler.GetInstance().LoadClan(clan.clanId, null);
 		}
 	}
 

@@ -1,5 +1,5 @@
-// Part of the stand-in for the Unity engine: rendering, audio, animation, particles, input, screen
-// and device information. Nothing is drawn or played; values are plain and settable.
+// Part of the stand-in for the Unity engine: rendering, audio, animation, particles, input, screen,
+// clipboard and device information. Nothing is drawn or played; values are plain and settable.
 using System;
 
 namespace UnityEngine
@@ -110,6 +110,12 @@ namespace UnityEngine
     {
         public static bool Button(Rect position, string text) { return false; }
         public static void Label(Rect position, string text) { }
+    }
+
+    // The clipboard is kept in memory.
+    public static class GUIUtility
+    {
+        public static string systemCopyBuffer = string.Empty;
     }
 
     public enum KeyCode { Escape = 27 }

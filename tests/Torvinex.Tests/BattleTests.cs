@@ -129,6 +129,7 @@ public class BattleTests
 		new StartUpgradingTroopCommand(9, Profile, archer1, archer2).execute();
 		Assert.Equal(before - archer2.upgradeCost.amount, Profile.GetResource(archer2.upgradeCost.resource));
 		new FinishUpgradingTroopCommand("archer", 2, 9).execute();
+		new FinishUpgradingTroopCommand("nosuchvariation", 9).execute();
 		new FinishUpgradingTroopCommand("firearrow", 9).execute();
 
 		BaseAuditChange start = WaitForAudit(AuditChangeType.AC_START_UPGRADING_TROOP, skip);
@@ -136,6 +137,7 @@ public class BattleTests
 		var finishes = AuditsSince(skip).Where(a => a.type == AuditChangeType.FINISH_UPGRADING_TROOP).Select(a => a.finishUpgradeTroop).ToList();
 		Assert.Contains(finishes, f => f.upgradeType == UpgradeType.TROOP && f.targetRefType == "archer" && f.newLevel == 2);
 		Assert.Contains(finishes, f => f.upgradeType == UpgradeType.TROOP_VARIATION && f.targetRefType == "firearrow");
+		Assert.DoesNotContain(finishes, f => f.targetRefType == "nosuchvariation");
 		BaseAuditChange switched = WaitForAudit(AuditChangeType.AC_SWITCH_TROOP_VARIANT, skip);
 		Assert.Equal("archer", switched.switchTroopVariant.troopType);
 		Assert.Equal("firearrow1", switched.switchTroopVariant.variantId);
@@ -400,7 +402,7 @@ public class BattleTests
 			Assert.Equal("node1", fixture.Game.activeWorld.battleNode.nodeTemplate.id);
 
 			// The whole village falls at once: three stars, and the node is completed.
-			int skip = AuditCount;
+			int skip = AuditCount, xp = Profile.Level.XP;
 			fixture.Game.activeWorld.tilemap.SetAllBuildingsToOneHealth();
 			Profile.AddTroop("swordsman", 10);
 			battle.SetAvailableTroops("swordsman1", 10);
@@ -411,6 +413,7 @@ public class BattleTests
 			CompleteNodeAuditChange complete = WaitForAudit(AuditChangeType.AUDIT_COMPLETE_NODE, skip).completeNode;
 			Assert.Equal("node1", complete.nodeProgress.nodeId);
 			Assert.True(Profile.NodeProgression.HasCompletedNode("node1"));
+			Assert.Equal(xp + node1.XPReward, Profile.Level.XP);
 			Assert.True(Run(new GetNodeProgress()));
 			Assert.Contains(Account.state.nodeProgress, p => p.nodeId == "node1");
 			new RefreshNodeRewardCommand("node1").execute();

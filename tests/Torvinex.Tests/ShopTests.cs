@@ -289,6 +289,11 @@ public class ShopTests
 		Assert.Equal(1234, Profile.GetClan().xp);
 		Assert.Equal(items, fixture.Game.FeedCollection.FeedItems.Count);
 
+		// Another member joins on the server: their membership feed reloads the clan.
+		clan.members.Add(new ClanMemberTO { clide = "other", name = "Other" });
+		fixture.Game.TriggerFakedNotification(Notifications(new NotificationTO { notificationType = NotificationType.MEMBERSHIP_UPDATE, sequencedTimestamp = "m" + Guid.NewGuid().ToString("N"), membershipChange = new MembershipTO { clanId = clan.id, clide = "other", status = MembershipStatus.active } }));
+		Assert.True(fixture.RunUntil(() => Profile.GetClan().members.Count == 2));
+
 		// Voted out: the player leaves the clan.
 		membership.status = MembershipStatus.voted_out;
 		fixture.Game.TriggerFakedNotification(Notifications(new NotificationTO { notificationType = NotificationType.MEMBERSHIP_UPDATE, sequencedTimestamp = "m" + Guid.NewGuid().ToString("N"), membershipChange = membership }));
