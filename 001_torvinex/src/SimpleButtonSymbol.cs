@@ -4,6 +4,7 @@ using UnityEngine;
 /// <summary>
 /// A button with a label. Disabled buttons ignore clicks; DisableUsingPressedState disables the
 /// button but draws it pressed (the look of a selected tab). AddShine puts a shine effect on it.
+/// OnClick is raised when NGUI's click reaches the button's object.
 /// </summary>
 public class SimpleButtonSymbol : MonoBehaviour
 {
@@ -14,6 +15,19 @@ public class SimpleButtonSymbol : MonoBehaviour
 
 	private bool enabledState = true;
 	private GameObject shine;
+
+	private void Awake()
+	{
+		UIEventListener.Get(gameObject).onClick += Clicked;
+	}
+
+	private void Clicked(GameObject go)
+	{
+		if (enabledState && OnClick != null)
+		{
+			OnClick();
+		}
+	}
 
 	public bool Enabled
 	{

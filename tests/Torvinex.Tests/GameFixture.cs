@@ -68,6 +68,12 @@ public class GameFixture : IDisposable
 		RunUntil(() => false, frames);
 	}
 
+	/// <summary>A tap on the button: NGUI's click sent to its object.</summary>
+	public static void Tap(Component button)
+	{
+		button.gameObject.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
+	}
+
 	public void Dispose()
 	{
 		EngineLoop.Quit();

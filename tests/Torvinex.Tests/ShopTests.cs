@@ -64,6 +64,35 @@ public class ShopTests
 	}
 
 	[Fact]
+	public void ATapOnAButtonRunsWhatItsPanelWiredUnlessTheButtonIsDisabled()
+	{
+		bool? answer = null;
+		BasicDialog dialog = BasicDialog.Show("Tap?", "OK", "Cancel", ok => answer = ok);
+		dialog.OkButton.SetEnabled(false);
+		GameFixture.Tap(dialog.OkButton);
+		Assert.Null(answer);
+		dialog.OkButton.SetEnabled(true);
+		GameFixture.Tap(dialog.OkButton);
+		Assert.Equal(true, answer);
+		fixture.RunFrames(2);
+		Assert.False(dialog);
+
+		// Solid 300 short: the full top-up tier's button buys the 300.
+		UserProfile profile = Profile;
+		profile.AddResource(ResourceTypes.Premium, 1000);
+		profile.AddResource(ResourceTypes.Solid, profile.GetResourceCap(ResourceTypes.Solid) - 300 - profile.GetResource(ResourceTypes.Solid));
+		ShopPanel shop = ShopPanel.CreateAndAddToUI(ShopLocation.CreateForResource(ResourceTypes.Premium));
+		fixture.RunFrames(10);
+		ShopItemResource[] tiers = shop.GotoCategory("catPrem").GetComponentsInChildren<ShopItemResource>().Where(t => t.buyResource == ResourceTypes.Solid).ToArray();
+		int audits = Account.audits.Count;
+		GameFixture.Tap(tiers.Last().BuyButton);
+		Assert.Equal(300, WaitForAudit(AuditChangeType.BUY_RESOURCE, audits).buyResource.amountToBuy);
+		Assert.Equal(profile.GetResourceCap(ResourceTypes.Solid), profile.GetResource(ResourceTypes.Solid));
+		shop.Close();
+		fixture.RunFrames(5);
+	}
+
+	[Fact]
 	public void BuyingResourceShieldAndTokenSpendsPremiumAndAuditsEachPurchase()
 	{
 		UserProfile profile = Profile;
