@@ -91,12 +91,35 @@ public static class RequirementChecker
 			return Result(new NotEnoughHonourReason(template, template.honourRequiredToBuy, profile));
 		}
 
-		if (template.bto.doesntNeedCarpenter == 0 && template.buildSec > 0 && CountBusyCarpenters(profile) >= profile.GetNumCarpenterSlots())
+		if (NoFreeCarpenterFor(profile, template))
 		{
 			return Result(new NoFreeCarpenterReason());
 		}
 
 		return CanPayCost(profile, template.purchaseCost);
+	}
+
+	/// <summary>
+	/// A building upgrades to its next level, if it has one, with a free carpenter unless that
+	/// level needs none, for that level's upgrade cost.
+	/// </summary>
+	public static RequirementResult CanUpgradeBuilding(UserProfile profile, TileEntity entity)
+	{
+		BuildingTemplate nextLevel = entity.FindNextLevelTemplate();
+		if (nextLevel == null)
+		{
+			return Result(new AbsoluteMaxReason(entity.template));
+		}
+		if (NoFreeCarpenterFor(profile, nextLevel))
+		{
+			return Result(new NoFreeCarpenterReason());
+		}
+		return CanPayCost(profile, nextLevel.upgradeCost);
+	}
+
+	private static bool NoFreeCarpenterFor(UserProfile profile, BuildingTemplate template)
+	{
+		return template.bto.doesntNeedCarpenter == 0 && template.buildSec > 0 && CountBusyCarpenters(profile) >= profile.GetNumCarpenterSlots();
 	}
 
 	/// <summary>
@@ -143,7 +166,7 @@ public static class RequirementChecker
 		{
 			StructureTileEntityComponent structure = entity.FindComponentType<StructureTileEntityComponent>();
 			BuildingTemplate building = entity.template as BuildingTemplate;
-			if (structure != null && structure.isBeingConstructed && building != null && building.bto.doesntNeedCarpenter == 0)
+			if (structure != null && structure.IsUpgrading && building != null && building.bto.doesntNeedCarpenter == 0)
 			{
 				busy++;
 			}

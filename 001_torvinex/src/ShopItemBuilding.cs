@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// A building in the shop. Buying checks the requirements (showing the reason when one fails);
-/// on success the shop closes.
+/// on success the building is bought on a free spot near the village's centre and the shop closes.
 /// </summary>
 public class ShopItemBuilding : ShopItem
 {
@@ -45,9 +45,14 @@ public class ShopItemBuilding : ShopItem
 			return;
 		}
 		BuildingTemplate chosen = template;
-		RequirementNotMetDialog.TryOperation(() => RequirementChecker.CanBuyBuilding(GameManager.instance.profile, chosen), null, null, () =>
+		UserProfile profile = GameManager.instance.profile;
+		RequirementNotMetDialog.TryOperation(() => RequirementChecker.CanBuyBuilding(profile, chosen), null, null, () =>
 		{
-			Logger.InfoCh("Shop", "Building chosen for placement: " + chosen.id);
+			Logger.InfoCh("Shop", "Building bought: " + chosen.id);
+			TileEntity placeholder = chosen.createEntity(OwnerType.Owner_Defence, null, true);
+			TileMap map = profile.world.tilemap;
+			placeholder.SetTilePosition(map.FindFreeTileNear(new TilePosition(map.size.x / 2, map.size.y / 2), placeholder.Width, placeholder.Height), false);
+			new BuyBuildingCommand(profile, chosen, placeholder, true).execute();
 			CloseShop();
 		}, null);
 	}

@@ -186,9 +186,10 @@ public class TileMap
 	}
 
 	/// <summary>
-	/// The free tile nearest pos (pos itself when free), searched ring by ring.
+	/// The free tile nearest pos (pos itself when free), searched ring by ring; with a size, the
+	/// nearest corner of a free area of that size.
 	/// </summary>
-	public TilePosition FindFreeTileNear(TilePosition pos)
+	public TilePosition FindFreeTileNear(TilePosition pos, int width = 1, int height = 1)
 	{
 		pos.x = Mathf.Clamp(pos.x, 0, size.x - 1);
 		pos.y = Mathf.Clamp(pos.y, 0, size.y - 1);
@@ -199,7 +200,7 @@ public class TileMap
 				for (int dy = -ring; dy <= ring; dy++)
 				{
 					TilePosition p = new TilePosition(pos.x + dx, pos.y + dy);
-					if (Mathf.Max(Mathf.Abs(dx), Mathf.Abs(dy)) == ring && !IsPositionBlocked(p))
+					if (Mathf.Max(Mathf.Abs(dx), Mathf.Abs(dy)) == ring && IsAreaFree(p, width, height))
 					{
 						return p;
 					}
@@ -207,6 +208,21 @@ public class TileMap
 			}
 		}
 		return pos;
+	}
+
+	private bool IsAreaFree(TilePosition corner, int width, int height)
+	{
+		for (int x = corner.x; x < corner.x + width; x++)
+		{
+			for (int y = corner.y; y < corner.y + height; y++)
+			{
+				if (IsPositionBlocked(new TilePosition(x, y)))
+				{
+					return false;
+				}
+			}
+		}
+		return true;
 	}
 
 	public bool IsEditMode()

@@ -4,7 +4,8 @@ using UnityEngine;
 
 /// <summary>
 /// Shows what upgrading a building gives: its next level, the upgrade's cost and build time. The
-/// upgrade button closes the panel and selects the building on the map, where it is upgraded.
+/// upgrade button starts the upgrade once its requirements are met, closes the panel and selects
+/// the building on the map.
 /// </summary>
 public class UpgradeBuildingPanel : GameUiPanel
 {
@@ -61,7 +62,7 @@ public class UpgradeBuildingPanel : GameUiPanel
 			UIUtils.SetActiveIfExists(UpgradeButton, NextLevel != null);
 			if (NextLevel != null)
 			{
-				UpgradeButton.SetCost(entity.template.upgradeCost);
+				UpgradeButton.SetCost(NextLevel.upgradeCost);
 				UpgradeButton.SetText(Lang.GetString("UpgradeBuildingButton"));
 			}
 			UpgradeButton.OnClick += UpgradeClicked;
@@ -74,11 +75,17 @@ public class UpgradeBuildingPanel : GameUiPanel
 
 	public void UpgradeClicked()
 	{
-		Close();
-		if (WorldView.current != null)
+		UserProfile profile = GameManager.instance.profile;
+		TileEntity upgraded = entity;
+		RequirementNotMetDialog.TryOperation(() => RequirementChecker.CanUpgradeBuilding(profile, upgraded), null, null, () =>
 		{
-			WorldView.current.setSelection(entity);
-		}
+			new StartUpgradingBuildingCommand(profile, upgraded).execute();
+			Close();
+			if (WorldView.current != null)
+			{
+				WorldView.current.setSelection(upgraded);
+			}
+		}, null);
 	}
 
 	public void AndroidBackClicked()

@@ -184,6 +184,9 @@ namespace com.torvinex.panda.proto
 		PROCESS_QUEUED_NOTIFICATION = 59,
 
 		[global::ProtoBuf.ProtoEnum(Name=@"SET_PACK_LAST_POPUP_TIME", Value=60)]
-		SET_PACK_LAST_POPUP_TIME = 60
+		SET_PACK_LAST_POPUP_TIME = 60,
+
+		[global::ProtoBuf.ProtoEnum(Name=@"UPGRADE_BUILDING", Value=61)]
+		UPGRADE_BUILDING = 61
 	}
 }

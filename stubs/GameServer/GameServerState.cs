@@ -636,6 +636,12 @@ public partial class GameServerState
 			world.buildings.RemoveAll(b => b.id == after.id);
 			world.buildings.Add(after);
 		}
+		if (change.upgradeBuilding != null && change.upgradeBuilding.building != null)
+		{
+			BuildingTO upgrading = change.upgradeBuilding.building;
+			world.buildings.RemoveAll(b => b.id == upgrading.id);
+			world.buildings.Add(upgrading);
+		}
 		if (change.destroyBuilding != null && change.destroyBuilding.buildingToDestroy != null)
 		{
 			world.buildings.RemoveAll(b => b.id == change.destroyBuilding.buildingToDestroy.id);

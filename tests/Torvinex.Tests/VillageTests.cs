@@ -13,7 +13,6 @@ using Xunit;
 public class VillageTests
 {
 	readonly GameFixture fixture;
-	static int spot;
 
 	public VillageTests(GameFixture fixture)
 	{
@@ -31,17 +30,44 @@ public class VillageTests
 		return Account.audits.Skip(before).Last(a => a.type == type);
 	}
 
-	/// <summary>Buys a building as the shop's placeholder does, on a free tile; returns the new entity.</summary>
+	/// <summary>Buys a building from the shop, its price given and the requirement checks off (the
+	/// debug menu's switch); returns the new entity.</summary>
 	TileEntity Buy(string id)
 	{
 		BuildingTemplate template = fixture.Game.gameConfig.getBuildingTemplate(id, true);
 		Profile.AddResource(template.purchaseCost);
-		TileEntity placeholder = template.createEntity(OwnerType.Owner_Defence, null, true);
-		spot += 5;
-		placeholder.SetTilePosition(Profile.world.tilemap.FindFreeTileNear(new TilePosition(spot % 40, 2 + 5 * (spot / 40))), false);
-		BuyBuildingCommand buy = new BuyBuildingCommand(Profile, template, placeholder, true);
-		buy.execute();
-		return buy.BoughtEntity;
+		RequirementChecker.ToggleDebugDisable(true);
+		try
+		{
+			return TapBuy(template);
+		}
+		finally
+		{
+			RequirementChecker.ToggleDebugDisable(false);
+		}
+	}
+
+	/// <summary>Taps the building's buy button in its shop category; returns the building bought, or
+	/// null with the shop left open.</summary>
+	TileEntity TapBuy(BuildingTemplate template)
+	{
+		ShopPanel shop = ShopPanel.CreateAndAddToUI(null);
+		fixture.RunFrames(3);
+		ShopPanelItems items = shop.GotoCategory(template.bto.shopCategory);
+		fixture.RunFrames(5);
+		List<TileEntity> before = Profile.world.tilemap.GetAllEntities();
+		GameFixture.Tap(items.GetComponentsInChildren<ShopItemBuilding>().Single(i => i.GetBuildingTemplate() == template).BuyButton);
+		fixture.RunFrames(2);
+		return Profile.world.tilemap.GetAllEntities().Except(before).SingleOrDefault(e => e.template == template && !e.isDestroyed);
+	}
+
+	/// <summary>Lets every construction and upgrade finish on its timer, which frees the carpenters.</summary>
+	void FinishConstructions()
+	{
+		Func<TileEntity, bool> running = e => e.StructureComponent != null && e.StructureComponent.IsUpgrading && !e.isDestroyed;
+		foreach (TileEntity entity in Profile.world.tilemap.GetAllEntities().Where(running))
+			entity.StructureComponent.buildFinishTime = ServerTime.GetInstance().GetCurrentTime().AddSeconds(-1);
+		Assert.True(fixture.RunUntil(() => !Profile.world.tilemap.GetAllEntities().Any(running)));
 	}
 
 	static int Amount(List<ResourceTO> resources, ResourceTypeTO type)
@@ -55,29 +81,44 @@ public class VillageTests
 	}
 
 	[Fact]
-	public void J14_BuyingABuildingSpendsItsPriceStartsItAndTheServerRecordsBuildingAndResources()
+	public void J14_TappingABuildingInTheShopBuysItNearTheCentreAndTheServerRecordsBuildingAndResources()
 	{
+		// A camp (250 Liquid, a carpenter's work): none is bought elsewhere, so one is under the cap.
+		BuildingTemplate camp = fixture.Game.gameConfig.getBuildingTemplate("camp1", true);
+		FinishConstructions();
+		Profile.AddResource(ResourceTypes.Liquid, 250);
 		int audits = Account.audits.Count;
-		int solid = Profile.GetResource(ResourceTypes.Solid) + 250, liquid = Profile.GetResource(ResourceTypes.Liquid);
-		TileEntity tower = Buy("tower1");
+		int solid = Profile.GetResource(ResourceTypes.Solid), liquid = Profile.GetResource(ResourceTypes.Liquid);
 
-		Assert.Contains(tower, Profile.world.tilemap.GetAllEntities());
-		Assert.Equal(TileEntityStateType.TileEntityState_Underconstruction, tower.State);
-		Assert.True(tower.StructureComponent.isBeingConstructed);
-		Assert.Equal(solid - 250, Profile.GetResource(ResourceTypes.Solid));
+		// Too little Liquid: the reason's dialog shows and nothing is bought.
+		Profile.SpendResource(ResourceTypes.Liquid, liquid - 249, false);
+		Assert.Null(TapBuy(camp));
+		GameFixture.Tap(Panel<RequirementNotMetDialog>().CancelButton);
+		Panel<ShopPanel>().Close();
+		Profile.AddResource(ResourceTypes.Liquid, liquid - 249);
+		Assert.DoesNotContain(Account.audits.Skip(audits), a => a.type == AuditChangeType.BUY_BUILDING);
+
+		TileEntity built = TapBuy(camp);
+		Assert.NotNull(built);
+		Assert.Null(Panel<ShopPanel>());
+		Assert.InRange(built.GetTilePos().x, 10, 30);
+		Assert.InRange(built.GetTilePos().y, 10, 30);
+		Assert.Equal(TileEntityStateType.TileEntityState_Underconstruction, built.State);
+		Assert.True(built.StructureComponent.isBeingConstructed);
+		Assert.Equal(liquid - 250, Profile.GetResource(ResourceTypes.Liquid));
 
 		// Solid, Liquid and Premium travel as CURRENCY1..3 and come back the same on the server.
 		BaseAuditChange audit = AuditAfter(audits, AuditChangeType.BUY_BUILDING);
-		Assert.Equal("tower1", audit.buyBuilding.building.refID);
-		Assert.Equal(tower.GetId(), audit.buyBuilding.building.id);
-		Assert.Equal(solid, Amount(audit.resourcesBefore, ResourceTypeTO.CURRENCY1));
-		Assert.Equal(solid - 250, Amount(audit.resourcesAfter, ResourceTypeTO.CURRENCY1));
-		Assert.Equal(liquid, Amount(audit.resourcesAfter, ResourceTypeTO.CURRENCY2));
+		Assert.Equal("camp1", audit.buyBuilding.building.refID);
+		Assert.Equal(built.GetId(), audit.buyBuilding.building.id);
+		Assert.Equal(liquid, Amount(audit.resourcesBefore, ResourceTypeTO.CURRENCY2));
+		Assert.Equal(liquid - 250, Amount(audit.resourcesAfter, ResourceTypeTO.CURRENCY2));
+		Assert.Equal(solid, Amount(audit.resourcesAfter, ResourceTypeTO.CURRENCY1));
 		Assert.Equal(Profile.GetResource(ResourceTypes.Premium), Amount(audit.resourcesAfter, ResourceTypeTO.CURRENCY3));
 		foreach (ResourceTypes type in new[] { ResourceTypes.Solid, ResourceTypes.Liquid, ResourceTypes.Premium, ResourceTypes.Gas })
 			Assert.Equal(type, ResourceTypesUtil.FromTransferObject(ResourceTypesUtil.ToTransferObject(type)));
-		Assert.Equal(solid - 250, Amount(Account.Profile.resources, ResourceTypeTO.CURRENCY1));
-		Assert.Contains(Account.state.world.buildings, b => b.id == tower.GetId() && b.refID == "tower1");
+		Assert.Equal(liquid - 250, Amount(Account.Profile.resources, ResourceTypeTO.CURRENCY2));
+		Assert.Contains(Account.state.world.buildings, b => b.id == built.GetId() && b.refID == "camp1");
 	}
 
 	[Fact]
@@ -97,8 +138,9 @@ public class VillageTests
 	}
 
 	[Fact]
-	public void J16_BuildAndUpgradeFinishOnTheirTimerWithXpAndTheUpgradedBuilding()
+	public void J16_BuildAndAnUpgradeStartedFromThePanelFinishOnTheirTimerWithXpAndTheUpgradedBuilding()
 	{
+		FinishConstructions();
 		TileEntity mine = Buy("solidmine1");
 		int xp = Profile.Level.XP, audits = Account.audits.Count;
 		mine.StructureComponent.buildFinishTime = ServerTime.GetInstance().GetCurrentTime().AddSeconds(-1);
@@ -108,9 +150,31 @@ public class VillageTests
 		Assert.False(built.finishUpgradeBuilding.buildingAfter.isBeingBuilt);
 		Assert.Equal(xp + 7, Profile.Level.XP); // sqrt of 60 s
 
-		// An upgrade (as a loaded village carries it) swaps in the next level's entity, same id.
+		// The upgrade button spends solidmine2's 300 Liquid and starts the 300 s upgrade; the server
+		// holds it running.
+		Profile.AddResource(ResourceTypes.Liquid, 300);
+		int liquid = Profile.GetResource(ResourceTypes.Liquid);
 		audits = Account.audits.Count;
-		mine.StructureComponent.SetUpgradeFields(UpgradeType.UpgradeType_Level, "solidmine2", 0, UpgradeType.UpgradeType_Level);
+		UpgradeBuildingPanel.Create(mine);
+		GameFixture.Tap(Panel<UpgradeBuildingPanel>().UpgradeButton);
+		Assert.Equal(liquid - 300, Profile.GetResource(ResourceTypes.Liquid));
+		Assert.True(mine.StructureComponent.IsUpgradingLevel);
+		Assert.InRange((mine.StructureComponent.buildFinishTime - ServerTime.GetInstance().GetCurrentTime()).TotalSeconds, 290, 300);
+		BuildingTO started = AuditAfter(audits, AuditChangeType.UPGRADE_BUILDING).upgradeBuilding.building;
+		BuildingTO onServer = Account.state.world.buildings.Single(b => b.id == mine.GetId());
+		Assert.Equal(new object[] { "solidmine2", started.buildFinishTime }, new object[] { onServer.upgradeId, onServer.buildFinishTime });
+
+		// The only carpenter is busy: another building's upgrade is refused.
+		TileEntity other = Profile.world.tilemap.GetAllEntities().First(e => e.template.id == "solidmine1" && !e.isDestroyed && e != mine);
+		UpgradeBuildingPanel.Create(other);
+		GameFixture.Tap(Panel<UpgradeBuildingPanel>().UpgradeButton);
+		Assert.False(other.StructureComponent.IsUpgrading);
+		GameFixture.Tap(Panel<CarpenterPanel>().CancelButton);
+		Panel<UpgradeBuildingPanel>().Close();
+
+		// On its timer the upgrade swaps in the next level's entity, same id.
+		audits = Account.audits.Count;
+		mine.StructureComponent.buildFinishTime = ServerTime.GetInstance().GetCurrentTime().AddSeconds(-1);
 		BaseAuditChange upgraded = AuditAfter(audits, AuditChangeType.FINISH_UPGRADING_BUILDING);
 		Assert.Equal("solidmine1", upgraded.finishUpgradeBuilding.buildingBefore.refID);
 		Assert.Equal("solidmine2", upgraded.finishUpgradeBuilding.buildingAfter.refID);
