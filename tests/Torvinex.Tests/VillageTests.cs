@@ -195,7 +195,7 @@ public class VillageTests
 		PayToSkipBuildingCommand.PayToSkipWithChecks(Profile, structure, () => done = true);
 		Assert.Equal(TileEntityStateType.TileEntityState_Underconstruction, barracks.State);
 
-		Panel<DiamondConfirmDialog>().ConfirmClicked();
+		GameFixture.Tap(Panel<DiamondConfirmDialog>().ConfirmButton);
 		Assert.True(done);
 		Assert.Equal(TileEntityStateType.TileEntityState_Idle, barracks.State);
 		Assert.Equal(premium - cost, Profile.GetResource(ResourceTypes.Premium));
