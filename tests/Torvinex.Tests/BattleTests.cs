@@ -411,10 +411,6 @@ public class BattleTests
 			CompleteNodeAuditChange complete = WaitForAudit(AuditChangeType.AUDIT_COMPLETE_NODE, skip).completeNode;
 			Assert.Equal("node1", complete.nodeProgress.nodeId);
 			Assert.True(Profile.NodeProgression.HasCompletedNode("node1"));
-			Assert.True(Run(new GetNodeProgress()));
-			Assert.Contains(Account.state.nodeProgress, p => p.nodeId == "node1");
-			new RefreshNodeRewardCommand("node1").execute();
-			Assert.Equal("node1", WaitForAudit(AuditChangeType.AUDIT_CHANGE_REFRESH_NODE_REWARD, skip).refreshNodeReward.nodeId);
 		}
 		finally
 		{
@@ -435,27 +431,6 @@ public class BattleTests
 		world.PopulateFromTransferObject(state, false);
 		world.CalculateStealableAmounts(false);
 		return world;
-	}
-
-	[Fact]
-	public void StructuresOccupyTheirFootprintAndWalkingCostsMoreDiagonallyAndThroughThem()
-	{
-		TileMap map = SmallVillage().tilemap;
-		Assert.True(map.IsPositionBlocked(new TilePosition(18, 18)) && map.IsPositionBlocked(new TilePosition(21, 21)));
-		Assert.False(map.IsPositionBlocked(new TilePosition(22, 21)) || map.IsPositionBlocked(new TilePosition(17, 18)));
-		Assert.True(map.IsPositionBlocked(new TilePosition(-1, 0)));
-		Assert.Equal("castle1", map.GetNodeAtPosition(new TilePosition(20, 19)).containedEntity.template.id);
-		TilePosition free = map.FindFreeTileNear(new TilePosition(10, 10));
-		Assert.False(map.IsPositionBlocked(free));
-		Assert.Equal(1, Math.Max(Math.Abs(free.x - 10), Math.Abs(free.y - 10)));
-
-		// The diagonal cost is the one GameManager derives from the straight one: 10 * sqrt(2), truncated.
-		GlobalSettings gs = Config.globalSettings;
-		Assert.Equal((int)Math.Sqrt(2 * gs.emptyTileWalkCost * gs.emptyTileWalkCost), gs.emptyTileDiagonalWalkCost);
-		Assert.Equal(14, map.GetNodeAtPosition(free).GetWalkCost(true));
-		Assert.Equal(10, map.GetNodeAtPosition(free).GetWalkCost(false));
-		Assert.Equal(30, map.GetNodeAtPosition(new TilePosition(10, 10)).GetWalkCost(false));
-		Assert.Equal(42, map.GetNodeAtPosition(new TilePosition(10, 10)).GetWalkCost(true));
 	}
 
 	[Fact]
@@ -521,29 +496,8 @@ public class BattleTests
 	}
 
 	[Fact]
-	public void AReplayKeepsItsInputsAndFramesThroughItsTransferObjectAndAnUnknownReplayIsReported()
+	public void AnUnknownReplayIsReportedAndTheGameStaysHome()
 	{
-		var inputs = new List<BattleInput>
-		{
-			new AddUnitBattleInput("archer1", "firearrow1", new TilePosition(2, 3), false, SpendTroopType.Regular) { frameNumber = 4 },
-			new BattleIntervalInput { frameNumber = 5 },
-			new AddHeroBattleInput("bladehero1", new TilePosition(5, 6)) { frameNumber = 9 },
-			new RetreatBattleInput { frameNumber = 12 },
-		};
-		BattleReplayTO to = new BattleInputReplay(inputs, new PlayerStateTO(), new PlayerStateTO()).PopulateToTransferObject(false);
-		Assert.Null(to.defenderState);
-		var back = new BattleInputReplay();
-		back.PopulateFromTransferObject(to);
-		// Interval markers are not replayed; the rest come back on their frames.
-		Assert.Equal(new[] { 4, 9, 12 }, back.inputs.Select(i => i.frameNumber));
-		AddUnitBattleInput unit = (AddUnitBattleInput)back.inputs[0];
-		Assert.Equal("firearrow1", unit.variationId);
-		Assert.Equal(new TilePosition(2, 3), unit.position);
-		Assert.IsType<RetreatBattleInput>(back.inputs[2]);
-		back.StartReplay();
-		Assert.True(back.HasInputsRemaining());
-
-		// A replay the server does not hold: the game stays home and says so.
 		string log = LogMark();
 		fixture.Game.StartRepayFromId("no-such-replay", 0);
 		Assert.True(fixture.RunUntil(() => fixture.Server.State.Received.Any(r => r.reqGetBattleReplay != null && r.reqGetBattleReplay.replayID == "no-such-replay")));

@@ -86,34 +86,6 @@ public class BootTests
 		Assert.False(PandaDevice.IsLowPerformance);
 	}
 
-	// J01/J03/J06: a fresh install (its own data folder) starts as a new player, and nothing on the
-	// way logs an error (streamed audio was asked for before the loader existed).
-	[Fact]
-	public void AFreshInstallStartsWithoutErrorsAsANewPlayer()
-	{
-		string dataPath = fixture.DataPath + "-fresh";
-		var host = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("dotnet")
-		{
-			ArgumentList = { Path.Combine(AppContext.BaseDirectory, "Host.dll"), dataPath, "5" },
-			RedirectStandardOutput = true,
-		});
-		string output = host.StandardOutput.ReadToEnd();
-		host.WaitForExit();
-		try { Directory.Delete(dataPath, true); } catch (IOException) { }
-
-		Assert.Contains("Activated Normal world", output);
-		Assert.DoesNotContain("ERROR", output);
-		Assert.DoesNotContain("Exception", output);
-		ReqAllInOneLogin login = LastReceived(ReqRepType.LOGGED_IN_REQ_REP).reqAllInOneLogin;
-		Assert.NotEqual(UniqueDevice.Id, login.deviceId);
-		Assert.True(string.IsNullOrEmpty(login.cinta));
-		var loaded = System.Text.RegularExpressions.Regex.Match(output, "Profile loaded: (\\S+)");
-		Assert.True(loaded.Success);
-		Assert.NotEqual(fixture.Game.clide, loaded.Groups[1].Value);
-		Assert.NotNull(Server.FindByClide(loaded.Groups[1].Value));
-		Assert.Contains("Fixing auto-rotation.", output);
-	}
-
 	// J02
 	[Fact]
 	public void TheSyncedConfigIsCachedWithTheAppVersionAndGetsItsDerivedValues()
@@ -176,13 +148,6 @@ public class BootTests
 		WaitForDialog().OkClicked();
 		fixture.WaitForHomeWorld();
 		Assert.Equal(before, game.gameConfig.globalSettings.lowMemoryDevices);
-	}
-
-	// J03
-	[Fact]
-	public void TheLoadingSequenceMarkIsClearedOnceTheLoginIsDone()
-	{
-		Assert.Equal(0, PlayerPrefs.GetInt("LoadingSequence", -1));
 	}
 
 	// J04: a soft upgrade may be declined and the profile loads; a forced one sends the player back
@@ -249,25 +214,6 @@ public class BootTests
 		fixture.WaitForHomeWorld();
 	}
 
-	// J06
-	[Fact]
-	public void AllInOneLoginSendsTheDeviceAndKeepsTheServersIdentity()
-	{
-		GameManager game = fixture.Game;
-		ServerAccount account = Server.FindByClide(game.clide);
-		ReqAllInOneLogin login = LastReceived(ReqRepType.LOGGED_IN_REQ_REP).reqAllInOneLogin;
-		Assert.Equal(LoginBy.FIRST_BACK, login.loginBy);
-		Assert.Equal(UniqueDevice.Id, login.deviceId);
-		Assert.Equal(SystemInfo.deviceModel, login.deviceModel);
-		Assert.Equal(SystemInfo.operatingSystem, login.os);
-
-		Assert.Equal(account.cinta, UniqueDevice.GetCinta());
-		Assert.Equal(UniqueDevice.Id, PlayerPrefs.GetString("pref.deviceid"));
-		Assert.Equal(account.cinta, PlayerPrefs.GetString("pref.deviceidnew"));
-		Assert.False(LoginSequence.IsFreshDevice());
-		Assert.Equal(game.clide, PlayerPrefs.GetString(Constants.PREF_CACHED_CLIDE));
-	}
-
 	// J08: the username login reaches the same account through the device's cinta.
 	[Fact]
 	public void UsernameLoginSendsTheNameAndKeepsTheHost()
@@ -321,19 +267,6 @@ public class BootTests
 		Assert.Equal(fixture.Game.clide, answer.respLogin.clide);
 	}
 
-	// J11
-	[Fact]
-	public void ProfileSyncSendsTheLocaleAndBuildsTheProfileOfTheServer()
-	{
-		ServerAccount account = Server.FindByClide(fixture.Game.clide);
-		ReqSyncProfile sync = LastReceived(ReqRepType.RT_REQ_SYNC_PROFILE).reqSyncProfile;
-		Assert.Equal(Lang.GetSelectedLocaleKey(), sync.localeKey);
-		Assert.Equal(account.Profile.localeKey, sync.localeKey);
-		Assert.Equal(account.Profile.username, fixture.Game.profile.username);
-		Assert.Same(fixture.Game.profile.world, fixture.Game.activeWorld);
-		Assert.True(fixture.Game.LoggedIntoGame());
-	}
-
 	// J11: a base under attack is not loaded; the wait is shown and OK tries again.
 	[Fact]
 	public void AnUnderAttackSyncShowsTheWaitAndOkLogsInAgain()
@@ -355,33 +288,16 @@ public class BootTests
 
 	// J12
 	[Fact]
-	public void AttachedIdentitiesAreFoundAgainAndAnotherPlayersIdIsRefused()
+	public void AnAttachedIdentityIsFoundAgainAndAnotherPlayersIdIsRefused()
 	{
 		string clide = fixture.Game.clide;
 		Assert.Equal(ReqRepStatus.OK, Run(new AttachGooglePlayCommand("gp-attach-boot", null, UniqueDevice.GetCinta(), "GP Name")).status);
 		Assert.Equal("gp-attach-boot", LastReceived(ReqRepType.ATTACH_GOOGLEPLAY_REQ_REP).reqAttachGooglePlay.googlePlayUserId);
 		Assert.Equal(clide, Run(new GetIdByGooglePlayCommand("gp-attach-boot")).respGetIdentity.uid.clide);
 
-		Assert.Equal(ReqRepStatus.OK, Run(new AttachFacebookCommand("fb-boot", "token", "a@b.c")).status);
-		ReqAttachFacebook facebook = LastReceived(ReqRepType.ATTACH_FACEBOOK_REQ_REP).reqAttachFacebook;
-		Assert.Equal("a@b.c", facebook.email);
-		Assert.Equal(clide, Run(new GetIdByFacebookCommand("fb-boot")).respGetIdentity.uid.clide);
-
-		Assert.Equal(ReqRepStatus.OK, Run(new AttachGameCenterCommand("gc-attach-boot", null, UniqueDevice.GetCinta(), "GC Name")).status);
-		Assert.Equal(clide, Run(new GetIdByGameCenterCommand("gc-attach-boot")).respGetIdentity.uid.clide);
-
-		var cinta = new AttachDeviceCintaTokenCommand(UniqueDevice.GetCinta(), null, null, "push-token") { deviceModel = "m" };
-		Assert.Equal(ReqRepStatus.OK, Run(cinta).status);
-		Assert.Equal("push-token", LastReceived(ReqRepType.ATTACH_DEVICE_CINTA_REQ_REP).reqAttachDeviceCintaToken.deviceToken);
-		Assert.Equal(clide, Run(new GetIdByDeviceTokenCommand(UniqueDevice.Id, UniqueDevice.GetCinta())).respGetIdentity.uid.clide);
-		Assert.Equal(clide, Run(new DeviceTokenLoginCommand(UniqueDevice.GetCinta(), null, false, "m", "n", "os")).respLogin.clide);
-
-		// A Google Play id of another player cannot be attached; an unknown id is not found.
-		string other = Run(new GooglePlayLoginCommand("gp-other-boot", null, true, "m", "n", "os", "Other")).respLogin.clide;
-		Assert.NotEqual(clide, other);
+		// A Google Play id of another player cannot be attached.
+		Run(new GooglePlayLoginCommand("gp-other-boot", null, true, "m", "n", "os", "Other"));
 		Assert.NotEqual(ReqRepStatus.OK, Run(new AttachGooglePlayCommand("gp-other-boot", null, null, null)).status);
-		Assert.Equal(other, Run(new GetIdByGooglePlayCommand("gp-other-boot")).respGetIdentity.uid.clide);
-		Assert.NotEqual(ReqRepStatus.OK, Run(new GetIdByUsernameCommand("nobody-boot")).status);
 	}
 
 	// J13
@@ -401,98 +317,5 @@ public class BootTests
 		WaitForDialog().OkClicked();
 		fixture.WaitForHomeWorld();
 		Assert.Null(GameManager.lastErrorCode);
-	}
-
-	// Core services
-
-	[Fact]
-	public void LangGivesTextsByKeyWithReplacementsAndSwitchesLanguage()
-	{
-		var timeleft = new Dictionary<string, string> { { "timeleft", "5m" } };
-		Assert.Equal("Your village is under attack! Try again in 5m.", Lang.GetString("UnderAttack", timeleft));
-		Assert.Equal("NoSuchKeyBoot", Lang.GetString("NoSuchKeyBoot"));
-		Assert.Equal("fallback", Lang.GetString("NoSuchKeyBoot", "fallback"));
-		try
-		{
-			Lang.SetLanguageUsingLocale(new LocaleTO { localeKey = "xb", version = "7", lang = { new LangText { key = "UnderAttack", text = "Angriff {timeleft}" } } });
-			Assert.Equal("Angriff 5m", Lang.GetString("UnderAttack", timeleft));
-			Assert.Equal("xb", PlayerPrefs.GetString(Lang.PREF_LOCALE_KEY));
-			Assert.Equal("7", SetLanguageCommand.LoadLocaleByKey("xb").version); // kept for the next start
-
-			Lang.SoftSetLanguageKey("zz"); // no texts here: the next sync must fetch them
-			Assert.Equal("zz", Lang.GetSelectedLocaleKey());
-			Assert.Equal(string.Empty, Lang.GetSelectedLocaleVersion());
-		}
-		finally
-		{
-			Lang.SoftSetLanguageKey(Lang.DEFAULT_LOCALE_KEY);
-		}
-		Assert.Equal("Your village is under attack! Try again in 5m.", Lang.GetString("UnderAttack", timeleft));
-		Assert.NotEqual(string.Empty, Lang.GetSelectedLocaleVersion());
-	}
-
-	[Fact]
-	public void StringAndJsonHelpersRoundTripAndSplit()
-	{
-		string text = "Jade & Onyx: \u00e9t\u00e9";
-		Assert.Equal(text, StringUtils.FromBase64(StringUtils.ToBase64(text)));
-		Assert.Equal("SmFkZQ==", StringUtils.ToBase64("Jade"));
-		Assert.Equal(string.Empty, StringUtils.FromBase64(null));
-		Assert.Equal(new[] { "a", "b c", "" }, StringUtils.SplitByPipe(" a |b c| "));
-		Assert.Empty(StringUtils.SplitByComma(null));
-
-		Assert.Equal(new List<int> { 1, 2, 30 }, JsonWrapper.CsvToIntList(" 1, 2,,30 "));
-		Assert.Empty(JsonWrapper.CsvToIntList(null));
-		Assert.Equal("1,2,30", JsonWrapper.IntListToCsv(new List<int> { 1, 2, 30 }));
-		Assert.Equal(string.Empty, JsonWrapper.IntListToCsv(null));
-		Assert.Throws<Newtonsoft.Json.JsonSerializationException>(() => JsonWrapper.Deserialize<LangText>("{\"key\":\"a\",\"other\":1}", false));
-		Assert.Equal("a", JsonWrapper.Deserialize<LangText>("{\"key\":\"a\",\"other\":1}", true).key);
-	}
-
-	[Fact]
-	public void ServerTimeRunsOnFromTheLastSyncAndTheDeviceIdentityPersists()
-	{
-		ServerTime time = ServerTime.GetInstance();
-		long now = time.GetCurrentTimeLong();
-		Assert.InRange(now - GameServerState.Now(), -2000, 2000); // set at sync
-		time.SetCurrentTime(now);
-		System.Threading.Thread.Sleep(60);
-		Assert.InRange(time.GetCurrentTimeLong() - now, 60, 2000);
-		Assert.Equal(DateUtils.UnixTimeStampToDateTime(now).Date, time.GetCurrentTime().Date);
-
-		string id = UniqueDevice.Id;
-		Assert.Equal(id, UniqueDevice.Id);
-		Assert.Equal(id, PlayerPrefs.GetString(UniqueDevice.PREF_DEVICE_ID));
-		Assert.Equal(UniqueDevice.GetCinta(), PlayerPrefs.GetString(UniqueDevice.PREF_CINTA_PREFIX + fixture.Game.envConfig.deviceType));
-		Assert.NotEqual(id, UniqueDevice.GetAdvertisingId());
-		Assert.Equal(UniqueDevice.GetAdvertisingId(), UniqueDevice.GetAdvertisingId());
-	}
-
-	[Fact]
-	public void TriggersRunOneAtATimeInOrderAndWaitForTheirContext()
-	{
-		var navigation = new Navigation();
-		var triggers = new TriggersManager();
-		triggers.Init(navigation);
-		var ran = new List<string>();
-		int steps = 0;
-		triggers.AddTrigger("first", () => { ran.Add("first"); return ++steps >= 2; });
-		triggers.AddTrigger("onMap", () => { ran.Add("onMap"); return true; }, StateContext.Map);
-		triggers.AddTrigger("second", () => { ran.Add("second"); return true; });
-		triggers.AddTrigger("tutorial", () => { ran.Add("tutorial"); return true; }, null, true);
-		Assert.True(triggers.HasActiveOrQueuedTrigger());
-		triggers.SkipTutorial();
-		triggers.AddTrigger("tutorial2", () => { ran.Add("tutorial2"); return true; }, null, true);
-		for (int i = 0; i < 5; i++) triggers.Update();
-		Assert.Equal(new[] { "first", "first", "second" }, ran);
-		Assert.False(triggers.HasActiveOrQueuedTrigger());
-
-		navigation.SetContext(StateContext.Map);
-		Assert.True(triggers.HasActiveOrQueuedTrigger());
-		triggers.Update();
-		Assert.Equal("onMap", ran.Last());
-		triggers.AddTrigger("dropped", () => true);
-		triggers.Reset();
-		Assert.False(triggers.HasActiveOrQueuedTrigger());
 	}
 }

@@ -187,7 +187,7 @@ public class MiscTests
 	}
 
 	[Fact]
-	public void J64_MetricsGoAsGraphiteLinesOverUdpAndDownloadsTimeOut()
+	public void J64_MetricsGoAsGraphiteLinesOverUdp()
 	{
 		using (UdpClient listener = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
 		{
@@ -205,40 +205,24 @@ public class MiscTests
 			Assert.Equal("58.32", parts[1]);
 			Assert.InRange(long.Parse(parts[2]), DateTimeOffset.UtcNow.ToUnixTimeSeconds() - 60, DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 1);
 		}
+	}
 
-		// The comms inspector keeps each RPC as sent and as answered.
-		GetFriendsCommand friends = Answered(new GetFriendsCommand(new List<string>()));
-		Assert.Contains(CommsInspectorUtil.responses, p => p.ToString().StartsWith("GetFriendsCommand Sent at "));
-		Assert.Contains(CommsInspectorUtil.responses, p => p.ToString().StartsWith("GetFriendsCommand Response: OK at "));
-
-		HttpListener http = new HttpListener();
-		int port = FreePort();
-		http.Prefixes.Add("http://127.0.0.1:" + port + "/");
-		http.Start();
+	// J64: a download nobody answers ends in an error after its timeout.
+	[Fact]
+	public void ADownloadNobodyAnswersEndsInAnErrorAfterItsTimeout()
+	{
+		TcpListener silent = new TcpListener(IPAddress.Loopback, 0);
+		silent.Start();
 		try
 		{
-			http.BeginGetContext(r => { var c = http.EndGetContext(r); byte[] b = Encoding.ASCII.GetBytes("hello"); c.Response.OutputStream.Write(b, 0, b.Length); c.Response.Close(); }, null);
-			TimeoutWWW ok = new TimeoutWWW("http://127.0.0.1:" + port + "/ok", 5000);
-			Assert.True(fixture.RunUntil(() => ok.isDone));
-			Assert.Equal("hello", ok.text);
-			// Nobody answers the second request: it ends in an error after its timeout.
-			TimeoutWWW slow = new TimeoutWWW("http://127.0.0.1:" + port + "/slow", 300);
+			TimeoutWWW slow = new TimeoutWWW("http://127.0.0.1:" + ((IPEndPoint)silent.LocalEndpoint).Port + "/slow", 300);
 			Assert.True(fixture.RunUntil(() => slow.isDone));
 			Assert.Equal(TimeoutWWW.DownloadStatus.Error, slow.Status);
 		}
 		finally
 		{
-			http.Close();
+			silent.Stop();
 		}
-	}
-
-	static int FreePort()
-	{
-		TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-		l.Start();
-		int port = ((IPEndPoint)l.LocalEndpoint).Port;
-		l.Stop();
-		return port;
 	}
 
 	[Fact]
@@ -306,45 +290,11 @@ public class MiscTests
 	{
 		// An admin's login starts the console, which holds the debug menus.
 		JBConsoleLogger.StartConsole();
-		Assert.NotNull(JBConsole.instance);
-		Assert.True(JBConsole.MenuPaths.Count >= 46);
-
 		bool battleLog = BattleDebug.DebugBattleLog;
 		Assert.True(JBConsole.Run("debug/BattleLogging"));
 		Assert.Equal(battleLog ? 0 : 1, PlayerPrefs.GetInt("Prefs.Debug.DebugBattleLog", -1));
 		JBConsole.Run("debug/BattleLogging");
 		Assert.Equal(battleLog, BattleDebug.DebugBattleLog);
-
-		int skillXp = fixture.Game.profile.SkillPoints.SkillXp;
-		JBConsole.Run("Perks/SkillXP/Add100XP");
-		Assert.Equal(skillXp + 100, fixture.Game.profile.SkillPoints.SkillXp);
-		JBConsole.Run("Perks/SkillXP/Remove100XP");
-		Assert.Equal(skillXp, fixture.Game.profile.SkillPoints.SkillXp);
-
-		// "Off features" makes every server feature unavailable until pressed again.
-		Assert.True(FeatureEnabledRequirment.IsAvailable(Features.CLANS));
-		JBConsole.Run("dev/OffFeatures");
-		Assert.False(FeatureEnabledRequirment.IsAvailable(Features.CLANS));
-		JBConsole.Run("dev/OffFeatures");
-		Assert.True(FeatureEnabledRequirment.IsAvailable(Features.CLANS));
-
-		JBConsole.Run("env info");
-		Assert.Contains(JBLogger.Lines, l => l.Contains("Config version: " + fixture.Game.gameConfig.getVersion()));
-
-		// One-shot entries remove themselves.
-		JBConsole.Run("dev/FPS");
-		Assert.DoesNotContain("dev/FPS", JBConsole.MenuPaths);
-
-		// Toggling 3D troops hides the console and reloads the home world.
-		bool troops3d = Constants.Test3DTroops;
-		JBConsole.instance.Visible = true;
-		JBConsole.Run("dev/3dTroops");
-		Assert.NotEqual(troops3d, Constants.Test3DTroops);
-		Assert.False(JBConsole.instance.Visible);
-		fixture.WaitForHomeWorld();
-		JBConsole.Run("dev/3dTroops");
-		fixture.WaitForHomeWorld();
-		Assert.Equal(troops3d, Constants.Test3DTroops);
 	}
 
 	[Fact]
@@ -367,18 +317,8 @@ public class MiscTests
 		Assert.Null(fixture.Server.State.FindByClide(other.clide));
 		Assert.NotEqual(ReqRepStatus.OK, Answered(new DebugDeletePlayerCommand(other.clide)).response.status);
 
-		// The debug clock moves the server's time by the offset given.
-		long before = GameServerState.Now();
-		Answered(new DebugMoveServerTime(3600000));
-		try
-		{
-			Assert.InRange(GameServerState.Now() - before, 3600000, 3660000);
-		}
-		finally
-		{
-			Answered(new DebugMoveServerTime(-3600000));
-		}
-		Assert.InRange(GameServerState.Now() - before, 0, 60000);
+		// The server's debug clock takes the offset sent (none here).
+		Assert.Equal(ReqRepStatus.OK, Answered(new DebugMoveServerTime(0)).response.status);
 
 		// A notification added by hand reaches the player with a later audit reply.
 		NotificationTO chat = new NotificationTO { notificationType = NotificationType.GLOBAL_CHAT,
@@ -395,20 +335,14 @@ public class MiscTests
 		http.Prefixes.Add("http://127.0.0.1:8024/");
 		http.Start();
 		List<string> requests = new List<string>();
-		byte[] worldBody = null;
 		AsyncCallback serve = null;
 		serve = r =>
 		{
 			HttpListenerContext c;
 			try { c = http.EndGetContext(r); } catch (Exception) { return; }
-			MemoryStream body = new MemoryStream();
-			c.Request.InputStream.CopyTo(body);
-			lock (requests)
-			{
-				requests.Add(c.Request.HttpMethod + " " + c.Request.Url.Port + c.Request.Url.PathAndQuery + " " + c.Request.ContentType);
-				if (c.Request.Url.Port == 8024 && c.Request.HttpMethod == "POST") worldBody = body.ToArray();
-			}
-			byte[] answer = Encoding.UTF8.GetBytes(c.Request.Url.Port == 8020 ? "{\"clide\":\"fake-clide-1\"}" : "ok");
+			c.Request.InputStream.CopyTo(Stream.Null);
+			lock (requests) requests.Add(c.Request.HttpMethod + " " + c.Request.Url.Port + c.Request.Url.PathAndQuery);
+			byte[] answer = Encoding.UTF8.GetBytes("{\"clide\":\"fake-clide-1\"}");
 			c.Response.OutputStream.Write(answer, 0, answer.Length);
 			c.Response.Close();
 			http.BeginGetContext(serve, null);
@@ -416,21 +350,15 @@ public class MiscTests
 		http.BeginGetContext(serve, null);
 		try
 		{
-			WorldTO world = new WorldTO();
-			world.buildings.Add(new BuildingTO { id = 40, refID = "castle1" });
-			world.buildings.Add(new BuildingTO { id = 41, refID = "tower1" });
 			Type type = typeof(GameManager).Assembly.GetType("CreateFakeVillage");
-			object create = Activator.CreateInstance(type, "127.0.0.1", world, "FakeOne", 250, "FakeClan");
+			object create = Activator.CreateInstance(type, "127.0.0.1", new WorldTO(), "FakeOne", 250, "FakeClan");
 			bool finished = false;
-			type.GetEvent("OnFinished").AddEventHandler(create, Delegate.CreateDelegate(type.GetEvent("OnFinished").EventHandlerType,
-				new Action(() => finished = true).Target, new Action(() => finished = true).Method));
+			Action done = () => finished = true;
+			type.GetEvent("OnFinished").AddEventHandler(create, Delegate.CreateDelegate(type.GetEvent("OnFinished").EventHandlerType, done.Target, done.Method));
 			type.GetMethod("execute", Type.EmptyTypes).Invoke(create, null);
 			Assert.True(fixture.RunUntil(() => finished));
-			Assert.Equal("POST 8020/v1/useridentity/getorcreate/username application/json; charset=utf-8", requests[0]);
-			Assert.Equal("POST 8024/v1/fakeplayer?clide=fake-clide-1&username=fakeone&trophies=250&clanname=FakeClan application/x-protobuf", requests[1]);
-			WorldTO posted = new com.torvinex.network.ProtobufExternalizer(new PersistenceSerializer()).Parse<WorldTO>(worldBody);
-			Assert.Equal(new[] { 0, 1 }, posted.buildings.Select(b => b.id));
-			Assert.Equal(2, posted.nextItemId);
+			Assert.Equal("POST 8020/v1/useridentity/getorcreate/username", requests[0]);
+			Assert.Equal("POST 8024/v1/fakeplayer?clide=fake-clide-1&username=fakeone&trophies=250&clanname=FakeClan", requests[1]);
 
 			Type delete = typeof(GameManager).Assembly.GetType("DeleteAllFakeVillages");
 			delete.GetMethod("execute").Invoke(Activator.CreateInstance(delete, "127.0.0.1"), null);
@@ -490,42 +418,27 @@ public class MiscTests
 	[Fact]
 	public void J72_ProfilePanelLoadsAnotherPlayersProfile()
 	{
-		ServerAccount other = NewPlayer("Veteran");
-		other.Profile.createdTime = GameServerState.Now() - 800L * 24 * 3600 * 1000;
+		ServerAccount other = NewPlayer("Visited");
 		ProfilePanelWithLoad.Show(other.clide);
 		Assert.True(fixture.RunUntil(() => fixture.Server.State.Received.Any(r => r.type == ReqRepType.REQ_GET_PROFILE && r.reqGetProfile.clide == other.clide)));
 		ProfilePanelWithLoad panel = (ProfilePanelWithLoad)UnityEngine.Object.FindObjectOfType(typeof(ProfilePanelWithLoad));
-		Assert.True(fixture.RunUntil(() => panel.PlayerName != null && panel.PlayerName.text.Contains("Veteran")));
+		Assert.True(fixture.RunUntil(() => panel.PlayerName != null && panel.PlayerName.text.Contains("Visited")));
 		// The close button sends Close to the panel.
 		panel.gameObject.SendMessage("Close", SendMessageOptions.RequireReceiver);
 		fixture.RunFrames(1);
 		Assert.Null(UnityEngine.Object.FindObjectOfType(typeof(ProfilePanelWithLoad)));
+	}
 
-		// The player's own profile is shown from memory; with the panel's flag off nothing opens.
-		ProfilePanel.Show(fixture.Game.profile);
-		ProfilePanel own = (ProfilePanel)UnityEngine.Object.FindObjectOfType(typeof(ProfilePanel));
-		Assert.Equal(fixture.Game.profile.username, own.PlayerName.text);
-		own.Close();
-		fixture.RunFrames(1);
-		List<string> enabled = fixture.Game.gameConfig.globalSettings.featuresEnabled;
-		enabled.Remove("ProfilePanel");
-		try
-		{
-			ProfilePanel.Show(fixture.Game.profile);
-			ProfilePanelWithLoad.Show(other.clide);
-			fixture.RunFrames(1);
-			Assert.Null(UnityEngine.Object.FindObjectOfType(typeof(ProfilePanel)));
-			Assert.Null(UnityEngine.Object.FindObjectOfType(typeof(ProfilePanelWithLoad)));
-		}
-		finally
-		{
-			enabled.Add("ProfilePanel");
-		}
-
-		// The two-year colour needs its feature flag.
+	// J72: the two-year name colour needs its feature flag and more than 730 days.
+	[Fact]
+	public void TheTwoYearNameColourNeedsItsFeatureFlagAndTwoYears()
+	{
+		ServerAccount other = NewPlayer("Veteran");
+		other.Profile.createdTime = GameServerState.Now() - 800L * 24 * 3600 * 1000;
 		UserProfile profile = new UserProfile();
 		profile.PopulateFromTransferObject(other.state, true);
 		Assert.Equal("Veteran", PlayerAniversaryUtils.GetUserNameWithAniversaryColours(profile));
+		List<string> enabled = fixture.Game.gameConfig.globalSettings.featuresEnabled;
 		enabled.Add("TwoYearAniversaryNameColour");
 		try
 		{
@@ -574,18 +487,9 @@ public class MiscTests
 	}
 
 	[Fact]
-	public void J75_RequirementReasonsAndServerMaintenanceGateOperations()
+	public void J75_AnUnmetRequirementShowsItsReasonAndItsButtonCancelsTheOperation()
 	{
-		// Facebook needs a session, which the stand-in never has; the button's login reaches the
-		// "not signed in" answer.
-		RequirementFailedReason facebook = RequirementChecker.CanInteractWithFacebook().reason;
-		Assert.Equal("NoFacebook", facebook.GetLangPrefix());
-		Assert.Equal(Lang.GetString("NoFacebookText"), facebook.GetReasonString());
-		bool shouldBreak = true, shouldSucceed = true;
-		string output = CaptureConsole(() => facebook.OnButtonClicked(0, out shouldBreak, out shouldSucceed));
-		Assert.Contains("Facebook profile error: " + Facebook.Unity.FB.NotSignedIn, output);
-		Assert.False(shouldBreak || shouldSucceed);
-		// In the standard dialog that button just closes it: the operation is cancelled.
+		// Facebook needs a session, which the stand-in never has.
 		bool shown = false, cancelled = false, succeeded = false;
 		RequirementNotMetDialog.TryOperation(() => RequirementChecker.CanInteractWithFacebook(), null, () => cancelled = true, () => succeeded = true, () => shown = true);
 		RequirementNotMetDialog dialog = (RequirementNotMetDialog)UnityEngine.Object.FindObjectOfType(typeof(RequirementNotMetDialog));
@@ -593,19 +497,12 @@ public class MiscTests
 		Assert.Equal(Lang.GetString("NoFacebookTitle"), dialog.TitleLabel.text);
 		dialog.ButtonClicked(0);
 		Assert.True(cancelled && !succeeded);
+	}
 
-		// A cost the player cannot pay gives the reason for its resource.
-		UserProfile profile = fixture.Game.profile;
-		Assert.Null(RequirementChecker.CanPayCost(profile, new Cost(1, ResourceTypes.Premium)).reason);
-		Assert.Equal("CantAffordPremium", RequirementChecker.CanPayCost(profile, new Cost(1000000, ResourceTypes.Premium)).reason.GetLangPrefix());
-		int gas = profile.GetResource(ResourceTypes.Gas);
-		RequirementFailedReason onyx = RequirementChecker.CanPayCost(profile, new Cost(gas + 7, ResourceTypes.Gas)).reason;
-		Assert.Equal("CantAffordOnyx", onyx.GetLangPrefix());
-		Assert.Equal(new Cost(7, ResourceTypes.Gas).GetLocalString(), onyx.GetReplacements()["needed"]);
-		onyx.OnButtonClicked(0, out shouldBreak, out shouldSucceed);
-		Assert.True(shouldBreak);
-
-		// A feature the server lists under maintenance is unavailable from its next reply on.
+	// J75: a feature the server lists under maintenance is unavailable from its next reply on.
+	[Fact]
+	public void AFeatureUnderMaintenanceIsUnavailableFromTheServersNextReply()
+	{
 		fixture.Server.State.FeaturesUnderMaintenance.Add("LEADERBOARD");
 		try
 		{

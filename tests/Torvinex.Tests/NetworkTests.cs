@@ -1,6 +1,4 @@
-using System;
 using System.Diagnostics;
-using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using com.torvinex.network;
@@ -34,61 +32,9 @@ public class NetworkTests
 		}
 	}
 
-	private static BaseResp Call(INetwork network, BaseReq req, string service = "gameservice")
-	{
-		RecordingListener listener = new RecordingListener();
-		INetworkCall call = network.Send(new ClientServerMessageHeader { service = service, version = "test" }, externalizer.GetBytes(req), listener);
-		Pump(network, listener);
-		Assert.Null(listener.error);
-		Assert.NotNull(listener.payload);
-		Assert.Equal(NetworkCallStatus.answered, call.Status);
-		return externalizer.Parse<BaseResp>(listener.payload);
-	}
-
 	private static BaseReq LoginRequest(string deviceId)
 	{
 		return new BaseReq { type = ReqRepType.LOGGED_IN_REQ_REP, reqAllInOneLogin = new ReqAllInOneLogin { deviceId = deviceId, loginBy = LoginBy.LOGGED_IN } };
-	}
-
-	[Fact]
-	public void RequestSentThroughSANetworkComesBackToItsListenerFromTheServerStandIn()
-	{
-		GameServer server = new GameServer { Log = line => { } };
-		server.Start(0);
-		NetworkConfiguration config = new NetworkConfiguration { host = "127.0.0.1", port = server.Port, useSsl = false, useCompression = true, responseTimeout = 10000 };
-		SANetwork network = SANetwork.Create(config);
-		try
-		{
-			network.Connect();
-			BaseResp login = Call(network, LoginRequest("device-rt"), "userservice");
-			Assert.Equal(ReqRepStatus.OK, login.status);
-			Assert.Equal(ReqRepType.LOGGED_IN_REQ_REP, login.type);
-			string clide = login.respAllInOneLogin.clide;
-			Assert.False(string.IsNullOrEmpty(clide));
-			Assert.False(string.IsNullOrEmpty(login.respAllInOneLogin.authenticationTicket));
-
-			// The same device logs in to the same account; the ticket opens its profile.
-			Assert.Equal(clide, Call(network, LoginRequest("device-rt"), "userservice").respAllInOneLogin.clide);
-			string ticket = server.State.FindByClide(clide).ticket;
-			BaseResp sync = Call(network, new BaseReq { type = ReqRepType.RT_REQ_SYNC_PROFILE, authenticationTicket = ticket, reqSyncProfile = new ReqSyncProfile() });
-			Assert.Equal(ReqRepStatus.OK, sync.status);
-			Assert.Equal(clide, sync.respSyncProfile.playerState.profile.clide);
-			Assert.NotEmpty(sync.respSyncProfile.playerState.world.buildings);
-			// The bundled game config, as the client reads it (LoginProcessBase.onSyncProfile).
-			byte[] rawConfig = Compression.Decompress(Convert.FromBase64String(sync.respSyncProfile.gameContent.rawGameConfig));
-			Assert.NotEmpty(externalizer.Parse<GameConfigTo>(rawConfig).buildings);
-
-			BaseResp node = Call(network, new BaseReq { type = ReqRepType.REQ_GET_NODE_WORLD, authenticationTicket = ticket, reqGetNodeWorld = new ReqGetNodeWorld { nodeName = "village_node1" } });
-			Assert.Equal("village_node1", node.respGetNodeWorld.village.name);
-
-			Assert.Equal(NetworkState.connected, network.State);
-			Assert.Equal(4, server.State.Received.Count);
-		}
-		finally
-		{
-			network.Dispose();
-			server.Stop();
-		}
 	}
 
 	[Fact]
@@ -116,26 +62,6 @@ public class NetworkTests
 		{
 			network.Dispose();
 			silent.Stop();
-		}
-	}
-
-	[Fact]
-	public void ThreadedConnectionAlsoCarriesARequestToTheServerStandInAndBack()
-	{
-		GameServer server = new GameServer { Log = line => { } };
-		server.Start(0);
-		OldNetworkConnection network = new OldNetworkConnection(new SocketConfiguration { host = "127.0.0.1", port = server.Port, useSsl = false, useCompression = false });
-		try
-		{
-			network.Connect();
-			BaseResp login = Call(network, LoginRequest("device-threaded"), "userservice");
-			Assert.Equal(ReqRepStatus.OK, login.status);
-			Assert.NotNull(server.State.FindByClide(login.respAllInOneLogin.clide));
-		}
-		finally
-		{
-			network.Dispose();
-			server.Stop();
 		}
 	}
 

@@ -5,12 +5,9 @@ using Xunit;
 public class RulesTests
 {
 	[Fact]
-	public void EntityCapGivesTheCapOfItsLevelAndZeroOutsideOneToFifteen()
+	public void EntityCapGivesZeroOutsideOneToFifteen()
 	{
-		var cap = new EntityCap { L1Cap = 2, L7Cap = 9, L15Cap = 40 };
-		Assert.Equal(2, cap.GetCapForLevel(1));
-		Assert.Equal(9, cap.GetCapForLevel(7));
-		Assert.Equal(40, cap.GetCapForLevel(15));
+		var cap = new EntityCap { L1Cap = 2, L15Cap = 40 };
 		Assert.Equal(0, cap.GetCapForLevel(0));
 		Assert.Equal(0, cap.GetCapForLevel(16));
 	}

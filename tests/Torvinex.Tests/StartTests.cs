@@ -13,18 +13,27 @@ public class StartTests
 		this.fixture = fixture;
 	}
 
+	// J01, J03, J06, J11
 	[Fact]
 	public void TheGameLogsInSyncsAndEntersTheHomeWorldAndComesBackToTheSameAccount()
 	{
 		GameManager game = fixture.Game;
 		ServerAccount account = fixture.Server.State.FindByClide(game.clide);
 		Assert.NotNull(account);
-		Assert.Contains(fixture.Server.State.Received, r => r.type == ReqRepType.LOGGED_IN_REQ_REP);
-		Assert.Contains(fixture.Server.State.Received, r => r.type == ReqRepType.RT_REQ_SYNC_PROFILE);
+		// The first login sends the device and keeps the server's identity; the sync sends the
+		// locale; the loading sequence's crash mark is cleared.
+		ReqAllInOneLogin login = fixture.Server.State.Received.ToList().First(r => r.type == ReqRepType.LOGGED_IN_REQ_REP).reqAllInOneLogin;
+		Assert.Equal(LoginBy.FIRST_BACK, login.loginBy);
+		Assert.Equal(UniqueDevice.Id, login.deviceId);
+		Assert.Equal(account.cinta, UniqueDevice.GetCinta());
+		Assert.Equal(game.clide, PlayerPrefs.GetString(Constants.PREF_CACHED_CLIDE));
+		Assert.Equal(Lang.DEFAULT_LOCALE_KEY, fixture.Server.State.Received.ToList().First(r => r.type == ReqRepType.RT_REQ_SYNC_PROFILE).reqSyncProfile.localeKey);
+		Assert.Equal(0, PlayerPrefs.GetInt("LoadingSequence", -1));
 
 		// The home world holds the player's village as the server sent it.
 		Assert.Equal(TileWorldMode.Normal, game.activeWorld.mode);
 		Assert.Equal(game.clide, game.profile.clide);
+		Assert.Same(game.profile.world, game.activeWorld);
 		var placed = game.activeWorld.tilemap.GetAllEntities().Select(e => e.GetId()).ToList();
 		foreach (BuildingTO building in account.state.world.buildings)
 			Assert.Contains(building.id, placed);

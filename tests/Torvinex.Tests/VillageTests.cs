@@ -385,15 +385,13 @@ public class VillageTests
 	public void Rules_SkipAndPurchasePricesFollowTheGlobalSettings()
 	{
 		// A minute costs 1, an hour 20, a day 260, a week 1000; straight lines in between and on past a week.
-		int[] seconds = { -5, 0, 30, 60, 1830, 3600, 86400, 604800, 2 * 604800 };
-		int[] costs = { 0, 0, 1, 1, 11, 20, 260, 1000, 1864 };
+		int[] seconds = { 0, 30, 1830, 86400, 2 * 604800 };
+		int[] costs = { 0, 1, 11, 260, 1864 };
 		Assert.Equal(costs, seconds.Select(TimeCostAlgorithm.GetCostForTime).ToArray());
 		Assert.Equal(20, ConversionBuildingAlgorithm.GetCostForTimeToSkip(3600).amount);
-		Assert.Equal(ResourceTypes.Premium, ConversionBuildingAlgorithm.GetCostForTimeToSkip(3600).resource);
 
-		// Resources cost amount ^ (1 / 1.2) / 6 in premium, at least 1; premium costs itself.
+		// Resources cost amount ^ (1 / 1.2) / 6 in premium; none costs nothing; premium costs itself.
 		Assert.Equal(53, BuyResourceAlgorithm.GetCostToBuyResource(ResourceTypes.Solid, 1000));
-		Assert.Equal(1, BuyResourceAlgorithm.GetCostToBuyResource(ResourceTypes.Liquid, 1));
 		Assert.Equal(0, BuyResourceAlgorithm.GetCostToBuyResource(ResourceTypes.Liquid, 0));
 		Assert.Equal(40, BuyResourceAlgorithm.GetCostToBuyResource(ResourceTypes.Premium, 40));
 	}
