@@ -1294,23 +1294,5 @@ public class UserProfile : GameProfile
 		}
 	}
 
-	/// <summary>
-	/// The server unlocked a starter pack for the player now.
-	/// </summary>
-	public void UnlockStarterPack(string purchaseId)
-	{
-		StarterPackDetailsTO pack = FindStarterPackDetails(purchaseId);
-		if (pack == null)
-		{
-			pack = new StarterPackDetailsTO { inAppPurchaseId = purchaseId };
-			profileData.starterPacks.Add(pack);
-		}
-		pack.unlockedTime = Now();
-		if (OnUnlockStarterPack != null)
-		{
-			OnUnlockStarterPack();
-		}
-	}
-
 	#endregion
 }

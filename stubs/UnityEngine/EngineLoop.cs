@@ -274,7 +274,6 @@ namespace UnityEngine
 
         // Inside FixedUpdate this is fixedDeltaTime, as in Unity.
         public static float deltaTime { get { return inFixedStep ? fixedDeltaTime : _deltaTime; } }
-        public static float unscaledDeltaTime { get { return _deltaTime; } }
         public static float time { get { return _time; } }
         public static int frameCount { get { return _frameCount; } }
         public static float realtimeSinceStartup { get { return (float)clock.Elapsed.TotalSeconds; } }

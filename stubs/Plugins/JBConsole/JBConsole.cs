@@ -36,12 +36,6 @@ public class JBConsole : MonoBehaviour
         menus.RemoveAll(m => m.Key == path);
     }
 
-    // The paths of the entries, in the order they were added.
-    public static List<string> MenuPaths
-    {
-        get { return menus.ConvertAll(m => m.Key); }
-    }
-
     // Runs the first entry with this path, as picking it in the console does. False if there is
     // no such entry.
     public static bool Run(string path)

@@ -3,7 +3,7 @@
 // disables itself at the end.
 using UnityEngine;
 
-public abstract class UITweener : IgnoreTimeScale
+public abstract class UITweener : MonoBehaviour
 {
     public float duration = 1f;
 
@@ -20,7 +20,7 @@ public abstract class UITweener : IgnoreTimeScale
     public void Update()
     {
         if (!enabled) return;
-        mFactor += (duration > 0f ? RealTimeDelta() / duration : 1f) * mDirection;
+        mFactor += (duration > 0f ? Time.deltaTime / duration : 1f) * mDirection;
         bool finished = mFactor >= 1f || mFactor <= 0f;
         if (finished) mFactor = mFactor >= 1f ? 1f : 0f;
         Sample(mFactor);
