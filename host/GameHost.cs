@@ -1,5 +1,6 @@
-// The short example that plays the Unity player's part: it registers the game's scenes,
-// loads Login and runs the frame loop, about 30 frames a second, until the game quits.
+// The short example that plays the Unity player's part: it registers the game's scenes and the
+// scripts of the prefabs not named after them, loads Login and runs the frame loop, about 30
+// frames a second, until the game quits.
 // Usage: Host [persistent-data folder] [seconds to run]
 using System;
 using System.Diagnostics;
@@ -20,6 +21,9 @@ public static class GameHost
 		});
 		SceneRegistry.Register("Map", () => new GameObject("MapView").AddComponent<MapView>());
 		SceneRegistry.Register("TerritoryMap", () => new GameObject("TerritoryMap").AddComponent<TerritoryMap>());
+		// The scripts of the prefabs whose name is not their script's name.
+		PrefabScripts.Register("UI/CanvasHUD", typeof(StarterPackUIManager));
+		PrefabScripts.Register("UI/StarterPackWithBonus", typeof(StarterPackPanel));
 	}
 
 	public static int Main(string[] args)

@@ -229,6 +229,15 @@ public class GameRunner : MonoBehaviour
         }
 	}
 	
+	void Update()
+	{
+		// Queued prize and top-up dialogs show one at a time, while the home world shows no other panel.
+		if (world != null && world.mode == TileWorldMode.Normal && !RootUI.HasPanels)
+		{
+			GameManager.instance.FeedCollection.PopQueuedCanvasDialog();
+		}
+	}
+
 	void OnApplicationPause(bool paused)
 	{
 		if (battle != null)

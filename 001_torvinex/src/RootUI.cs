@@ -89,11 +89,10 @@ public class RootUI : MonoBehaviour
 			return null;
 		}
 		GameUiPanel panel = go.GetComponent<GameUiPanel>();
-		if (panel == null)
+		if (panel != null)
 		{
-			panel = go.AddComponent<GameUiPanel>();
+			panel.onClosedByRoot = onClosed;
 		}
-		panel.onClosedByRoot = onClosed;
 		return panel;
 	}
 
@@ -116,10 +115,7 @@ public class RootUI : MonoBehaviour
 		{
 			return null;
 		}
-		GameUiPanel top = instance.panels[instance.panels.Count - 1];
-		// On a placeholder the panel's own script is added after the blank base, so the last one is it.
-		GameUiPanel[] scripts = top.gameObject.GetComponents<GameUiPanel>();
-		return scripts.Length > 0 ? scripts[scripts.Length - 1] : top;
+		return instance.panels[instance.panels.Count - 1];
 	}
 
 	/// <summary>

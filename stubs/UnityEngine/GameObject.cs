@@ -13,6 +13,7 @@ namespace UnityEngine
         internal bool activeSelfField = true;
         internal bool isPlaceholder;      // stands for a prefab/art that has no file: components asked of it are added blank, fields filled (PrefabFill)
         internal bool isAsset;            // a template returned by Resources.Load: never in a scene, never active
+        internal List<Type> scripts;      // of a placeholder prefab: the scripts its instances carry (PrefabScripts)
         internal bool dontDestroyOnLoad;
         internal bool attached;           // in the live object list
         readonly Transform _transform;

@@ -118,11 +118,13 @@ namespace UnityEngine
             GameObject result;
             if (go.isPlaceholder && go.isAsset)
             {
-                // A placeholder prefab (art that is not there) gives a fresh blank object.
+                // A placeholder prefab (art that is not there) gives a fresh blank object with
+                // the prefab's scripts.
                 result = new GameObject(go.name + "(Clone)");
                 result.isPlaceholder = true;
                 map[go] = result;
                 map[go.transform] = result.transform;
+                if (go.scripts != null) foreach (Type script in go.scripts) result.AddComponent(script);
             }
             else
             {

@@ -1,7 +1,9 @@
 // Part of the stand-in for the Unity engine: what a placeholder prefab (art that has no file) holds.
-// A component asked of a placeholder is added blank. A prefab carries its script under its own
-// name, so when the placeholder's name (less "(Clone)") names a class derived from the type asked
-// (UI/StarterPackPanel asked for its GameUiPanel), that class is the one added.
+// A prefab carries its script under its own name, or the scripts the host registers for its path
+// where the name is another (PrefabScripts.Register("UI/CanvasHUD", typeof(StarterPackUIManager))):
+// an instance of a placeholder gets these when it is made, as a prefab's instance does. Any other
+// component asked of a placeholder is added blank; when the placeholder's name (less "(Clone)")
+// names a class derived from the type asked, that class is the one added.
 // In Unity a prefab fills a component's serialised fields with the prefab's own objects. Here a
 // component added to a placeholder (or to a clone or child of one) gets each of its public fields
 // that is still null filled before its Awake, as the prefab's deserialisation would:
@@ -21,6 +23,31 @@ using System.Reflection;
 
 namespace UnityEngine
 {
+    // The scripts that the prefab at a path carries, where its name is not its script's name.
+    public static class PrefabScripts
+    {
+        static readonly Dictionary<string, Type[]> registered = new Dictionary<string, Type[]>();
+
+        public static void Register(string path, params Type[] scripts)
+        {
+            registered[path] = scripts;
+        }
+
+        // The registered scripts of path, then the MonoBehaviour named name if there is one.
+        internal static List<Type> For(string path, string name)
+        {
+            Type[] found;
+            List<Type> scripts = new List<Type>(registered.TryGetValue(path, out found) ? found : new Type[0]);
+            foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
+            {
+                Type named = name.Length == 0 ? null : a.GetType(name);
+                if (named != null && typeof(MonoBehaviour).IsAssignableFrom(named) && !named.IsAbstract && !scripts.Contains(named))
+                    scripts.Add(named);
+            }
+            return scripts;
+        }
+    }
+
     static class PrefabFill
     {
         internal const int ArrayCount = 3;

@@ -96,6 +96,7 @@ namespace UnityEngine
             go.isAsset = true;
             go.isPlaceholder = true;
             go.activeSelfField = false;
+            go.scripts = PrefabScripts.For(path, name);
             cache[key] = go;
             return go;
         }

@@ -268,25 +268,42 @@ public class BootTests
 		Assert.Equal(game.clide, PlayerPrefs.GetString(Constants.PREF_CACHED_CLIDE));
 	}
 
-	// J08: the username login reaches the same account through the device's cinta.
-	[Fact]
-	public void UsernameLoginSendsTheNameAndKeepsTheHost()
+	DevLogin LogoutToTheDevLogin()
 	{
-		string clide = fixture.Game.clide;
-		int requests = Server.Received.Count;
-		new LoginProcessUserName("127.0.0.1", false).Login("boot-tester");
-		fixture.RunUntil(() => Server.Received.Count > requests && Server.Received.Skip(requests).Any(r => r.type == ReqRepType.RT_REQ_SYNC_PROFILE));
-		fixture.WaitForHomeWorld();
+		// An admin's login starts the console, whose Logout leaves for the dev login.
+		JBConsoleLogger.StartConsole();
+		Assert.True(JBConsole.Run("Logout"));
+		DevLogin dev = null;
+		Assert.True(fixture.RunUntil(() => (dev = UnityEngine.Object.FindObjectOfType(typeof(DevLogin)) as DevLogin) != null), "no dev login was shown");
+		fixture.RunFrames(2);
+		return dev;
+	}
 
+	// J08/J13: Logout opens the dev login, whose username login reaches the home world on the host
+	// shown; its way back logs in with the device as usual.
+	[Fact]
+	public void LogoutOpensTheDevLoginWhoseUsernameLoginReachesTheHomeWorldAndTheWayBackUsesTheDevice()
+	{
+		DevLogin dev = LogoutToTheDevLogin();
+		Assert.Equal("127.0.0.1", dev.HostInput.text);
+		dev.UsernameInput.text = "boot-tester";
+		string cinta = UniqueDevice.GetCinta();
+		dev.LoginClicked();
+		fixture.WaitForHomeWorld();
 		ReqLogin login = LastReceived(ReqRepType.RECV_REPT_TYPE_USERSVC_LGN).reqLogin;
 		Assert.Equal("boot-tester", login.key);
 		Assert.Equal(LookupKeyType.LKP_EMAIL, login.type);
-		Assert.Equal(UniqueDevice.GetCinta(), login.cinta);
+		Assert.Equal(cinta, login.cinta);
 		Assert.True(login.createIfNotExist);
-		Assert.Equal(clide, fixture.Game.clide);
-		Assert.Equal(clide, Run(new GetIdByUsernameCommand("boot-tester")).respGetIdentity.uid.clide);
+		Assert.Equal(fixture.Game.clide, Run(new GetIdByUsernameCommand("boot-tester")).respGetIdentity.uid.clide);
 		Assert.Equal("127.0.0.1", fixture.Game.envConfig.socket.host);
-		Assert.False(fixture.Game.envConfig.socket.useSsl);
+
+		int logins = Server.Received.Count(r => r.type == ReqRepType.LOGGED_IN_REQ_REP);
+		LogoutToTheDevLogin().NormalLoginClicked();
+		fixture.WaitForHomeWorld();
+		Assert.False(LoginSequence.ShouldUseDevLogin());
+		Assert.Equal(logins + 1, Server.Received.Count(r => r.type == ReqRepType.LOGGED_IN_REQ_REP));
+		Assert.Equal(UniqueDevice.Id, LastReceived(ReqRepType.LOGGED_IN_REQ_REP).reqAllInOneLogin.deviceId);
 	}
 
 	// J09: nobody can sign in to Google Play here; its command still reaches the server.

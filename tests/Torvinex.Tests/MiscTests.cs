@@ -109,7 +109,7 @@ public class MiscTests
 	}
 
 	[Fact]
-	public void J61_LocalNotificationsAreScheduledFromTheConfigAndRescheduledAfresh()
+	public void J61_LocalNotificationsAreScheduledFromTheConfigByTheFrameLoopAndRescheduledAfresh()
 	{
 		List<NotificationTemplate> templates = fixture.Game.gameConfig.gameConfigTo.notifications;
 		NotificationTemplate active = new NotificationTemplate { id = "test_active", scheduleEvent = "active", scheduleOffset = "02:00:00",
@@ -121,7 +121,9 @@ public class MiscTests
 		{
 			Notifications.InitConfig(fixture.Game.gameConfig);
 			Assert.Contains(JBLogger.Lines, l => l.Contains("Failed to created notification of no such event"));
-			Notifications.rescheduleAll();
+			// The frame loop reschedules once the notifications are invalidated.
+			Notifications.Invalidate();
+			fixture.RunFrames(1);
 			var scheduled = Prime31.EtceteraAndroid.ScheduledNotifications.Values.Where(n => n.extraData.Contains("test_")).ToList();
 			Prime31.EtceteraAndroid.Notification first = Assert.Single(scheduled);
 			Assert.Contains("\"notification\":\"test_active\"", first.extraData);
@@ -131,7 +133,8 @@ public class MiscTests
 			Assert.Contains(first.id.ToString(), PlayerPrefs.GetString("ScheduledNotifications").Split(','));
 
 			// Rescheduling cancels every earlier notification and schedules it again.
-			Notifications.rescheduleAll();
+			Notifications.Invalidate();
+			fixture.RunFrames(1);
 			Assert.False(Prime31.EtceteraAndroid.ScheduledNotifications.ContainsKey(first.id));
 			Assert.Single(Prime31.EtceteraAndroid.ScheduledNotifications.Values, n => n.extraData.Contains("test_active"));
 		}

@@ -124,34 +124,46 @@ public class ShopTests
 		Assert.True(Logged("Consumed", log));
 	}
 
+	// J52
 	[Fact]
-	public void AStarterPackPopsBeforeItEndsOnceTheStoreKnowsItAndRecordsThePopUp()
+	public void TheHudsOfferButtonShowsOnceTheStoreKnowsThePackWhoseBonusPanelPopsBeforeItEndsAndOpensOnATap()
 	{
 		// The server unlocked the starter pack 71.5 hours ago: it runs 72 hours and pops again in
 		// its last hour.
 		InAppPurchaseTemplate pack = fixture.Game.gameConfig.GetInAppPurchase("starter_pack");
+		Assert.False(string.IsNullOrEmpty(pack.bonusBundleIds));
 		Profile.UnlockStarterPack(pack.id);
 		long unlocked = GameServerState.Now() - (pack.starterPackAvailableMinutes - 30) * 60000L;
 		Profile.GetUnlockedStarterPackDetailsByType(pack.starterPackType).unlockedTime = unlocked;
-		Account.state.profileData.starterPacks.Add(new StarterPackDetailsTO { inAppPurchaseId = pack.id, unlockedTime = unlocked });
+		ProfileDataTO serverData = Account.state.profileData ?? (Account.state.profileData = new ProfileDataTO());
+		serverData.starterPacks.Add(new StarterPackDetailsTO { inAppPurchaseId = pack.id, unlockedTime = unlocked });
 		Assert.Equal(pack, Profile.GetActivePackTemplate());
 		int audits = Account.audits.Count;
 
-		// The HUD's special offer button waits for the store's price of the pack.
-		GameObject hud = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("UI/HUD"));
-		hud.AddComponent<StarterPackUIManager>();
+		// The home HUD's special offer button waits for the store's price of the pack.
+		StarterPackUIManager hud = (StarterPackUIManager)UnityEngine.Object.FindObjectOfType(typeof(StarterPackUIManager));
 		fixture.RunFrames(60);
+		Assert.False(hud.SpecialOfferUIButton.gameObject.activeSelf);
 		Assert.DoesNotContain(AuditsSince(audits), a => a.type == AuditChangeType.SET_PACK_LAST_POPUP_TIME);
 
-		// Once the store knows it, the offer pops and the pop-up is recorded.
+		// Once the store knows it, the button shows, the offer's bonus panel pops and the pop-up
+		// is recorded.
 		OnePF.OpenIAB.TestAddSkuDetails(new OnePF.SkuDetails("{\"sku\":\"starter_pack\",\"price\":\"$4.99\",\"currencyCode\":\"USD\",\"priceValue\":\"4.99\"}"));
 		OnePF.OpenIAB.restoreTransactions();
 		Assert.Equal(pack.id, WaitForAudit(AuditChangeType.SET_PACK_LAST_POPUP_TIME, audits).setPackLastPopUpTime.starterPackId);
-		Assert.True(Account.state.profileData.starterPacks.Single(p => p.inAppPurchaseId == pack.id).lastPopUpTime > unlocked);
-		GameUiPanel panel = RootUI.GetCurrentPanel();
+		Assert.True(serverData.starterPacks.Single(p => p.inAppPurchaseId == pack.id).lastPopUpTime > unlocked);
+		Assert.True(hud.SpecialOfferUIButton.gameObject.activeSelf && hud.SpecialOfferButton.gameObject.activeSelf);
+		StarterPackPanel panel = Assert.IsType<StarterPackPanel>(RootUI.GetCurrentPanel());
 		Assert.StartsWith("StarterPackWithBonus", panel.name);
-		UnityEngine.Object.Destroy(hud);
-		UnityEngine.Object.Destroy(panel.gameObject);
+		Assert.Equal(pack.id, panel.PurchaseTemplateId);
+
+		// Closed, a tap on the button opens it again.
+		panel.CancelClicked();
+		fixture.RunFrames(2);
+		hud.SpecialOfferClicked();
+		panel = Assert.IsType<StarterPackPanel>(RootUI.GetCurrentPanel());
+		Assert.Equal(pack.id, panel.PurchaseTemplateId);
+		panel.CancelClicked();
 		fixture.RunFrames(2);
 	}
 
@@ -176,16 +188,20 @@ public class ShopTests
 		Assert.True(fixture.RunUntil(() => answer != null));
 		Assert.Equal(ReqRepStatus.ERROR, answer.status);
 
-		// The server's video reward of that prize: processed with an audit, its dialog records
-		// the claim on the profile and shows the prize.
+		// The server's video reward of that prize: processed with an audit, its queued dialog
+		// shows the prize in the home world, once the dialogs queued before it are closed, and
+		// records the claim on the profile.
+		while (fixture.RunUntil(() => RootUI.HasPanels, 5))
+		{
+			UnityEngine.Object.Destroy(RootUI.GetCurrentPanel().gameObject);
+		}
 		int audits = Account.audits.Count;
 		string seq = "v" + Guid.NewGuid().ToString("N");
 		fixture.Game.TriggerFakedNotification(Notifications(new NotificationTO { notificationType = NotificationType.REWARD_VIDEO, sequencedTimestamp = seq, videoReward = new VideoRewardNotificationTO { rewardId = won } }));
 		Assert.Equal(seq, WaitForAudit(AuditChangeType.API_INGAME_NOTIFICATION, audits).processQueuedNotification.sequencedTimestamp);
-		fixture.Game.FeedCollection.FeedItems.OfType<VideoRewardNotification>().Single(v => v.sequencedTimestamp == seq).ShowCanvasDialog();
+		GachaPrizePanel prize = null;
+		Assert.True(fixture.RunUntil(() => (prize = (GachaPrizePanel)UnityEngine.Object.FindObjectOfType(typeof(GachaPrizePanel))) != null, 30));
 		Assert.NotNull(Profile.GetGachaClaimDetailsForId("video_gacha"));
-		GachaPrizePanel prize = (GachaPrizePanel)UnityEngine.Object.FindObjectOfType(typeof(GachaPrizePanel));
-		Assert.NotNull(prize);
 		prize.Close();
 	}
 
