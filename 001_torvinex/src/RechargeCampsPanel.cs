@@ -17,6 +17,8 @@ public class RechargeCampsPanel : MonoBehaviour
 	private void Start()
 	{
 		PopulateButtons();
+		ConfirmOneButton.OnClick += ConfirmOneClicked;
+		ConfirmAllButton.OnClick += ConfirmAllClicked;
 	}
 
 	private void PopulateButtons()

@@ -20,6 +20,8 @@ public class RefillTrapsPanel : MonoBehaviour
 	private void Start()
 	{
 		PopulateButtons();
+		ConfirmOneButton.OnClick += ConfirmOneClicked;
+		ConfirmAllButton.OnClick += ConfirmAllClicked;
 	}
 	
 	private void PopulateButtons()

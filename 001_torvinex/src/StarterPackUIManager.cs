@@ -31,6 +31,7 @@ public class StarterPackUIManager : MonoBehaviour
 		purchaseUtil = PurchaseUtil.GetInstance();
 		purchaseUtil.OnSkuDataUpdated += ResetSpecialOfferButton;
 		SpecialOfferUIButton.gameObject.SetActive(false);
+		SpecialOfferButton.OnClick += SpecialOfferClicked;
 		ResetSpecialOfferButton();
 	}
 

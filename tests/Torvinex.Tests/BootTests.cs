@@ -213,17 +213,29 @@ public class BootTests
 		fixture.WaitForHomeWorld();
 	}
 
-	// J08: a new username gets an account of its own, which the device plays from then on.
-	[Fact]
-	public void UsernameLoginSendsTheNameAndKeepsTheHost()
+	DevLogin LogoutToTheDevLogin()
 	{
+		// An admin's login starts the console, whose Logout leaves for the dev login.
+		JBConsoleLogger.StartConsole();
+		Assert.True(JBConsole.Run("Logout"));
+		DevLogin dev = null;
+		Assert.True(fixture.RunUntil(() => (dev = UnityEngine.Object.FindObjectOfType(typeof(DevLogin)) as DevLogin) != null), "no dev login was shown");
+		fixture.RunFrames(2);
+		return dev;
+	}
+
+	// J08/J13: Logout opens the dev login, whose username login reaches the home world on the host
+	// shown; its way back logs in with the device as usual.
+	[Fact]
+	public void LogoutOpensTheDevLoginWhoseUsernameLoginReachesTheHomeWorldAndTheWayBackUsesTheDevice()
+	{
+		DevLogin dev = LogoutToTheDevLogin();
+		Assert.Equal("127.0.0.1", dev.HostInput.text);
+		dev.UsernameInput.text = "boot-tester";
 		string clide = fixture.Game.clide, cinta = UniqueDevice.GetCinta();
 		Assert.Equal(ReqRepStatus.NOT_FOUND, Run(new UsernameLoginCommand("boot-tester", cinta, false, "model", "device", "os")).status);
-		int requests = Server.Received.Count;
-		new LoginProcessUserName("127.0.0.1", false).Login("boot-tester");
-		fixture.RunUntil(() => Server.Received.Count > requests && Server.Received.Skip(requests).Any(r => r.type == ReqRepType.RT_REQ_SYNC_PROFILE));
+		GameFixture.Tap(dev.LoginButton);
 		fixture.WaitForHomeWorld();
-
 		ReqLogin login = LastReceived(ReqRepType.RECV_REPT_TYPE_USERSVC_LGN).reqLogin;
 		Assert.Equal("boot-tester", login.key);
 		Assert.Equal(LookupKeyType.LKP_EMAIL, login.type);
@@ -233,7 +245,13 @@ public class BootTests
 		Assert.Equal(Server.FindByClide(fixture.Game.clide).cinta, UniqueDevice.GetCinta());
 		Assert.Equal(fixture.Game.clide, Run(new GetIdByUsernameCommand("boot-tester")).respGetIdentity.uid.clide);
 		Assert.Equal("127.0.0.1", fixture.Game.envConfig.socket.host);
-		Assert.False(fixture.Game.envConfig.socket.useSsl);
+
+		int logins = Server.Received.Count(r => r.type == ReqRepType.LOGGED_IN_REQ_REP);
+		GameFixture.Tap(LogoutToTheDevLogin().NormalLoginButton);
+		fixture.WaitForHomeWorld();
+		Assert.False(LoginSequence.ShouldUseDevLogin());
+		Assert.Equal(logins + 1, Server.Received.Count(r => r.type == ReqRepType.LOGGED_IN_REQ_REP));
+		Assert.Equal(UniqueDevice.Id, LastReceived(ReqRepType.LOGGED_IN_REQ_REP).reqAllInOneLogin.deviceId);
 	}
 
 	// J09: nobody can sign in to Google Play here; its command still reaches the server.

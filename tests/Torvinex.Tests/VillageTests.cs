@@ -322,7 +322,8 @@ public class VillageTests
 		int held = Profile.GetResource(cost.resource), audits = Account.audits.Count;
 		bool closed = false;
 		RefillTrapsPanel.Show(new List<TileEntity> { trap }, trap, () => closed = true);
-		Panel<RefillTrapsPanel>().ConfirmOneClicked();
+		fixture.RunFrames(1);
+		GameFixture.Tap(Panel<RefillTrapsPanel>().ConfirmOneButton);
 
 		Assert.True(closed);
 		Assert.Equal(1, trap.trapChargesAvailable);
@@ -347,7 +348,8 @@ public class VillageTests
 		Profile.AddResource(cost);
 		int premium = Profile.GetResource(ResourceTypes.Premium), audits = Account.audits.Count;
 		RechargeCampsPanel.Show(new List<TileEntity> { camp }, camp, null);
-		Panel<RechargeCampsPanel>().ConfirmOneClicked();
+		fixture.RunFrames(1);
+		GameFixture.Tap(Panel<RechargeCampsPanel>().ConfirmOneButton);
 
 		Assert.Equal(DateTime.MinValue, cooldown.cooldownFinishTime);
 		Assert.Equal(premium - 20, Profile.GetResource(ResourceTypes.Premium));
