@@ -54,28 +54,13 @@ public static class GameConfigHelper
 		{
 			for (int x = 0; x + width <= map.size.x; x++)
 			{
-				if (IsFree(map, x, y, width, height))
+				if (map.IsAreaFree(new TilePosition(x, y), width, height))
 				{
 					return new TilePosition(x, y);
 				}
 			}
 		}
 		return null;
-	}
-
-	private static bool IsFree(TileMap map, int x, int y, int width, int height)
-	{
-		for (int dy = 0; dy < height; dy++)
-		{
-			for (int dx = 0; dx < width; dx++)
-			{
-				if (map.IsPositionBlocked(new TilePosition(x + dx, y + dy)))
-				{
-					return false;
-				}
-			}
-		}
-		return true;
 	}
 
 	/// <summary>

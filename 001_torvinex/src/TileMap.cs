@@ -210,7 +210,10 @@ public class TileMap
 		return pos;
 	}
 
-	private bool IsAreaFree(TilePosition corner, int width, int height)
+	/// <summary>
+	/// Every tile of the width by height area from corner is free.
+	/// </summary>
+	public bool IsAreaFree(TilePosition corner, int width, int height)
 	{
 		for (int x = corner.x; x < corner.x + width; x++)
 		{

@@ -633,27 +633,21 @@ public partial class GameServerState
 				moved.y = change.moveBuilding.targetY;
 			}
 		}
-		if (change.finishUpgradeBuilding != null && change.finishUpgradeBuilding.buildingAfter != null)
+		if (change.finishUpgradeBuilding != null)
 		{
-			BuildingTO after = change.finishUpgradeBuilding.buildingAfter;
-			world.buildings.RemoveAll(b => b.id == after.id);
-			world.buildings.Add(after);
+			PutBuilding(world, change.finishUpgradeBuilding.buildingAfter);
 		}
-		if (change.upgradeBuilding != null && change.upgradeBuilding.building != null)
+		if (change.upgradeBuilding != null)
 		{
-			BuildingTO upgrading = change.upgradeBuilding.building;
-			world.buildings.RemoveAll(b => b.id == upgrading.id);
-			world.buildings.Add(upgrading);
+			PutBuilding(world, change.upgradeBuilding.building);
 		}
 		if (change.destroyBuilding != null && change.destroyBuilding.buildingToDestroy != null)
 		{
 			world.buildings.RemoveAll(b => b.id == change.destroyBuilding.buildingToDestroy.id);
 		}
-		if (change.payToSkipBuilding != null && change.payToSkipBuilding.buildingAfterPay != null)
+		if (change.payToSkipBuilding != null)
 		{
-			BuildingTO after = change.payToSkipBuilding.buildingAfterPay;
-			world.buildings.RemoveAll(b => b.id == after.id);
-			world.buildings.Add(after);
+			PutBuilding(world, change.payToSkipBuilding.buildingAfterPay);
 		}
 		if (change.claimCollectionReward != null)
 		{
@@ -723,7 +717,8 @@ public partial class GameServerState
 	}
 
 	/// <summary>
-	/// Puts a building the client placed (bought or a reward) in the world, in place of one with its id.
+	/// Puts a building as the client holds it (bought, a reward, upgrading or upgraded) in the world,
+	/// in place of one with its id.
 	/// </summary>
 	private static void PutBuilding(WorldTO world, BuildingTO added)
 	{
