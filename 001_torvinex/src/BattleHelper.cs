@@ -7,9 +7,10 @@ using com.torvinex.panda.proto;
 public class BattleHelper
 {
 	/// <summary>
-	/// Asks the server for an opponent (for territoryNodeId when given) and starts the battle
-	/// against the first one offered. onNoOpponent runs when none is offered, onError when the
-	/// request fails; onStarted runs once the battle is being entered.
+	/// Asks the server for an opponent (for territoryNodeId when given, which becomes the profile's
+	/// territory node selection) and starts the battle against the first one offered. onNoOpponent
+	/// runs when none is offered, onError when the request fails; onStarted runs once the battle is
+	/// being entered.
 	/// </summary>
 	public static void StartFindBattle(UserProfile profile, string territoryNodeId, string collectionId,
 		Action onStarted, Action onNoOpponent, Action<BaseResp> onError)
@@ -29,6 +30,7 @@ public class BattleHelper
 			}
 			StartBattleData data = new StartBattleData(resp.otherPlayers[0], profile.CreateTO());
 			data.territoryNodeId = territoryNodeId;
+			profile.TerritoryNodeSelection = territoryNodeId;
 			data.collectionId = collectionId;
 			GameManager.instance.startBattle(data);
 			if (onStarted != null)

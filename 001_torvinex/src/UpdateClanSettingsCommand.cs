@@ -2,9 +2,8 @@ using com.torvinex.panda.proto;
 
 /// <summary>
 /// Saves edited settings of the player's clan: applies them to the clan at once and sends them in
-/// the audit's updateClanSettings. UpdateClanSettingsAuditChange declares no fields and
-/// AuditChangeType has no value of its own for it, so the settings travel as field 1
-/// (ClanSettingsTO) in the message's extension data and the sub-message marks the change.
+/// the audit's updateClanSettings. UpdateClanSettingsAuditChange declares no fields, so the
+/// settings travel as field 1 (ClanSettingsTO) in the message's extension data.
 /// </summary>
 public class UpdateClanSettingsCommand : AuditChangeCommand
 {
@@ -25,6 +24,7 @@ public class UpdateClanSettingsCommand : AuditChangeCommand
 
 		UpdateClanSettingsAuditChange audit = new UpdateClanSettingsAuditChange();
 		ProtoBuf.Extensible.AppendValue(audit, CLAN_SETTINGS_FIELD, settings.GetTO());
+		baseAuditChange.type = AuditChangeType.UPDATE_CLAN_SETTINGS;
 		baseAuditChange.updateClanSettings = audit;
 
 		Analytics.TrackEvent("Clan.SettingsUpdated");

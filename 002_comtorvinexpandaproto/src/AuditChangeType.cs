@@ -187,6 +187,9 @@ namespace com.torvinex.panda.proto
 		SET_PACK_LAST_POPUP_TIME = 60,
 
 		[global::ProtoBuf.ProtoEnum(Name=@"UPGRADE_BUILDING", Value=61)]
-		UPGRADE_BUILDING = 61
+		UPGRADE_BUILDING = 61,
+
+		[global::ProtoBuf.ProtoEnum(Name=@"UPDATE_CLAN_SETTINGS", Value=62)]
+		UPDATE_CLAN_SETTINGS = 62
 	}
 }

@@ -282,21 +282,21 @@ public partial class GameServerState
 		{
 			if (change.kickFronmClan != null && (profile.clanRole == ClanRoleTO.ClanLeader || member.Profile.clanRole == ClanRoleTO.None))
 			{
-				LeaveClan(member);
+				LeaveClan(member, MembershipStatus.voted_out);
 			}
-			else if (change.changeRole != null && profile.clanRole == ClanRoleTO.ClanLeader)
+			else if ((change.changeRole != null && profile.clanRole == ClanRoleTO.ClanLeader) || (change.demoteFromElder != null && member.Profile.clanRole == ClanRoleTO.Admin))
 			{
-				member.Profile.clanRole = change.changeRole.role;
-			}
-			else if (change.demoteFromElder != null && member.Profile.clanRole == ClanRoleTO.Admin)
-			{
-				member.Profile.clanRole = ClanRoleTO.None;
+				member.Profile.clanRole = change.changeRole != null ? change.changeRole.role : ClanRoleTO.None;
+				NotifyClan(clans[profile.clanId], () => new NotificationTO { notificationType = NotificationType.CLAN_ROLE_CHANGE });
 			}
 		}
 		string request = profile.clanId + "/" + target;
 		if (manager && change.declineJoinClan != null)
 		{
-			joinRequests.Remove(request);
+			if (joinRequests.Remove(request) && member != null)
+			{
+				Notify(member.clide, new NotificationTO { notificationType = NotificationType.CLAN_JOIN_REQUEST_RESULT });
+			}
 		}
 		else if (manager && member != null && (change.inviteToJoinClan != null || (change.approveJoinClan != null && joinRequests.Contains(request))))
 		{

@@ -815,9 +815,13 @@ public partial class GameServerState
 		if (clan.clanSettings != null && clan.clanSettings.clanType != ClanTypeTO.OPEN && !invitations.Contains(request))
 		{
 			joinRequests.Add(request);
+			NotifyClan(clan, () => new NotificationTO { notificationType = NotificationType.CLAN_JOIN_REQUEST }, p => p.clanRole != ClanRoleTO.None);
 			return;
 		}
-		joinRequests.Remove(request);
+		if (joinRequests.Remove(request))
+		{
+			Notify(account.clide, new NotificationTO { notificationType = NotificationType.CLAN_JOIN_REQUEST_RESULT });
+		}
 		invitations.Remove(request);
 		LeaveClan(account);
 		AddMember(account, clan, ClanRoleTO.None);
@@ -825,6 +829,7 @@ public partial class GameServerState
 
 	private void AddMember(ServerAccount account, ClanTO clan, ClanRoleTO role)
 	{
+		NotifyMembership(clan, account, MembershipStatus.active);
 		clan.members.Add(new ClanMemberTO { clide = account.clide, name = account.Profile.username, trophies = account.Profile.trophy });
 		clan.trophies = clan.members.Sum(m => m.trophies);
 		ProfileTO profile = account.Profile;
@@ -836,9 +841,10 @@ public partial class GameServerState
 	}
 
 	/// <summary>
-	/// Takes the player out of their clan; the last member to leave closes the clan.
+	/// Takes the player out of their clan (voted_out when kicked); the last member to leave closes
+	/// the clan.
 	/// </summary>
-	private void LeaveClan(ServerAccount account)
+	private void LeaveClan(ServerAccount account, MembershipStatus status = MembershipStatus.UnknownMembershipStatus)
 	{
 		ProfileTO profile = account.Profile;
 		ClanTO clan;
@@ -846,6 +852,7 @@ public partial class GameServerState
 		{
 			clan.members.RemoveAll(m => m.clide == account.clide);
 			clan.trophies = clan.members.Sum(m => m.trophies);
+			NotifyMembership(clan, account, status);
 			if (clan.members.Count == 0)
 			{
 				clans.Remove(clan.id);
@@ -855,5 +862,13 @@ public partial class GameServerState
 		profile.clanName = null;
 		profile.clanRole = ClanRoleTO.None;
 		account.state.clan = null;
+	}
+
+	/// <summary>
+	/// The clan's members hear that the player joined or left it.
+	/// </summary>
+	private void NotifyMembership(ClanTO clan, ServerAccount account, MembershipStatus status)
+	{
+		NotifyClan(clan, () => new NotificationTO { notificationType = NotificationType.MEMBERSHIP_UPDATE, membershipChange = new MembershipTO { membershipID = clan.id + "/" + account.clide, timestamp = Now(), clanId = clan.id, clanName = clan.name, clide = account.clide, status = status } });
 	}
 }

@@ -105,9 +105,9 @@ public partial class GameServerState
 		NotifyClan(clan, () => new NotificationTO { notificationType = NotificationType.TERRITORY_WAR_START, territoryWarStarted = new TerritoryWarStartNotificationTO { clanWar = war.clanWar, territoryWar = war.state } });
 	}
 
-	private void NotifyClan(ClanTO clan, System.Func<NotificationTO> notification)
+	private void NotifyClan(ClanTO clan, System.Func<NotificationTO> notification, System.Func<ProfileTO, bool> only = null)
 	{
-		foreach (ClanMemberTO member in clan.members)
+		foreach (ClanMemberTO member in clan.members.Where(m => only == null || only(FindByClide(m.clide).Profile)))
 		{
 			Notify(member.clide, notification());
 		}

@@ -201,8 +201,6 @@ public class BattleTests
 	[Fact]
 	public void SpentWarEnergyRechargesOnTheFrameLoopOnceAPeriodHasPassed()
 	{
-		GlobalSettings gs = Config.globalSettings;
-		gs.activeTerritoryWarTemplateId = "tw1";
 		try
 		{
 			Profile.SpendEnergyForWar("war1");
@@ -221,7 +219,6 @@ public class BattleTests
 		finally
 		{
 			ServerTime.GetInstance().SetCurrentTime(fixture.Server.State.Now());
-			gs.activeTerritoryWarTemplateId = null;
 		}
 	}
 

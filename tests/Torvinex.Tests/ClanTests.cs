@@ -167,6 +167,8 @@ public class ClanTests
 
 		Assert.Equal(member.clide, SendAudit(new ApproveJoinClanCommand(member.clide), AuditChangeType.APPROVE_JOIN_CLAN).approveJoinClan.targetClide);
 		Assert.Equal(mine.clanId, member.Profile.clanId);
+		// The server's membership notification alone brings the new member into the leader's clan.
+		Assert.True(fixture.RunUntil(() => mine.members.Any(m => m.clide == member.clide), 3000), "the leader's game did not learn of the new member");
 		Assert.Equal(declined.clide, SendAudit(new DeclineJoinClanCommand(declined.clide), AuditChangeType.AUDIT_DECLINE_JOIN_CLAN).declineJoinClan.targetClide);
 		// The declined request is gone: an invitation waits for a new one.
 		Assert.Equal(declined.clide, SendAudit(new InviteToJoinClanCommand(declined.clide), AuditChangeType.INVITE_TO_JOIN_CLAN).inviteToJoinClan.targetClide);
@@ -221,6 +223,7 @@ public class ClanTests
 		Assert.True(fixture.RunUntil(() => ServerClan(mine).clanSettings.clanMotD == "war at dawn", 3000));
 		Assert.Equal("war at dawn", mine.ClanSettings.clanMotD);
 		Assert.IsType<FeedClanSettingsUpdated>(Game.FeedCollection.FeedItems.Last());
+		Assert.Equal(AuditChangeType.UPDATE_CLAN_SETTINGS, Account.audits.Last(a => a.updateClanSettings != null).type);
 
 		panel = ClanSettingsPanel.Show(mine);
 		Shown<ClanSettingsGeneral>(panel);
@@ -418,7 +421,20 @@ public class ClanTests
 
 		SendAudit(new FinaliseTerritoryNodeOwnershipCommand(node, warId), AuditChangeType.FINALISE_TERRITORY_NODE);
 		Assert.True(fixture.RunUntil(() => mine.territoryWar.nodes[0].ownedClanId == mine.clanId, 3000), "the node did not go to the clan");
-		Assert.Equal(new[] { friend.clide }, Send(new PlayersToAttack(node)).respPlayersToAttack.otherPlayers.Select(p => p.playerState.profile.clide));
+		// A battle for the node finds its holder's player, names the node and spends war energy.
+		int before = Account.audits.Count;
+		BattleHelper.StartFindBattle(Game.profile, node, null, null, null, null);
+		try
+		{
+			Assert.True(fixture.RunUntil(() => Account.audits.Skip(before).Any(a => a.type == AuditChangeType.BATTLE_START), 3000), "no battle start reached the server");
+			BattleStartAuditChange start = Account.audits.Skip(before).First(a => a.type == AuditChangeType.BATTLE_START).battleStart;
+			Assert.Equal(new[] { friend.clide, node, warId }, new[] { start.defenderClide, start.territoryNodeId, start.energyAfter.warId });
+		}
+		finally
+		{
+			Game.GotoHomeWorld(TransitionType.Instant);
+			fixture.WaitForHomeWorld();
+		}
 
 		// A day later (server clock) the war is over and the clan holding the node has won it.
 		long day = 24 * 3600000L + 60000;
