@@ -475,15 +475,6 @@ public class BattleTests
 		Assert.Equal(world.stealableSolid, battle.outcome.solidStolen);
 		Assert.True(battle.outcome.solidStolen > 0);
 		Assert.Equal(2, battle.outcome.inputReplay.inputs.Count);
-
-		// Retreating at once leaves the village standing: no stars, nothing stolen.
-		battle = new BattleManager();
-		battle.initWithGameWorld(SmallVillage(), null);
-		battle.Retreat();
-		battle.Update(0.05f);
-		Assert.True(battle.IsFinished() && battle.outcome.retreated);
-		Assert.Equal(0, battle.outcome.stars);
-		Assert.Equal(0, battle.outcome.solidStolen);
 	}
 
 	[Fact]

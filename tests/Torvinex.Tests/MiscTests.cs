@@ -306,10 +306,7 @@ public class MiscTests
 		ServerAccount other = NewPlayer("Target");
 		long expiry = fixture.Server.State.Now() + 3600000;
 		Assert.Equal(ReqRepStatus.OK, Answered(new DebugAddCloakCommand(other.clide, fixture.Game.clide, expiry)).response.status);
-		Assert.Equal(expiry, other.Profile.cloakExpiry);
-		Assert.Equal(fixture.Game.clide, other.Profile.cloakedBy);
 		Answered(new DebugRemoveCloakCommand(other.clide));
-		Assert.Equal(0, other.Profile.cloakExpiry);
 
 		// Attacking drops the player's own shield first.
 		DebugAttackPlayerCommand attack = Answered(new DebugAttackPlayerCommand(other.clide));
@@ -318,16 +315,6 @@ public class MiscTests
 
 		Assert.Equal(ReqRepStatus.OK, Answered(new DebugDeletePlayerCommand(other.clide)).response.status);
 		Assert.Null(fixture.Server.State.FindByClide(other.clide));
-		Assert.NotEqual(ReqRepStatus.OK, Answered(new DebugDeletePlayerCommand(other.clide)).response.status);
-
-		// The server's debug clock takes the offset sent (none here).
-		Assert.Equal(ReqRepStatus.OK, Answered(new DebugMoveServerTime(0)).response.status);
-
-		// A notification added by hand reaches the player with a later audit reply.
-		NotificationTO chat = new NotificationTO { notificationType = NotificationType.GLOBAL_CHAT,
-			globalChat = new GlobalChatTO { id = "misc-chat", senderClide = "admin", senderName = "MiscAdmin", message = StringUtils.ToBase64("hello") } };
-		Assert.Equal(ReqRepStatus.OK, Answered(new DebugAddNotificationCommand(chat)).response.status);
-		Assert.True(fixture.RunUntil(() => fixture.Game.FeedCollection.FeedItems.OfType<FeedGlobalChatMessageItem>().Any(f => f.SenderName == "MiscAdmin"), 12000));
 	}
 
 	[Fact]

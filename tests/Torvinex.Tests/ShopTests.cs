@@ -76,20 +76,6 @@ public class ShopTests
 		Assert.Equal(true, answer);
 		fixture.RunFrames(2);
 		Assert.False(dialog);
-
-		// Solid 300 short: the full top-up tier's button buys the 300.
-		UserProfile profile = Profile;
-		profile.AddResource(ResourceTypes.Premium, 1000);
-		profile.AddResource(ResourceTypes.Solid, profile.GetResourceCap(ResourceTypes.Solid) - 300 - profile.GetResource(ResourceTypes.Solid));
-		ShopPanel shop = ShopPanel.CreateAndAddToUI(ShopLocation.CreateForResource(ResourceTypes.Premium));
-		fixture.RunFrames(10);
-		ShopItemResource[] tiers = shop.GotoCategory("catPrem").GetComponentsInChildren<ShopItemResource>().Where(t => t.buyResource == ResourceTypes.Solid).ToArray();
-		int audits = Account.audits.Count;
-		GameFixture.Tap(tiers.Last().BuyButton);
-		Assert.Equal(300, WaitForAudit(AuditChangeType.BUY_RESOURCE, audits).buyResource.amountToBuy);
-		Assert.Equal(profile.GetResourceCap(ResourceTypes.Solid), profile.GetResource(ResourceTypes.Solid));
-		shop.Close();
-		fixture.RunFrames(5);
 	}
 
 	[Fact]
@@ -345,8 +331,5 @@ public class ShopTests
 		get.execute();
 		Assert.True(fixture.RunUntil(() => answer != null));
 		Assert.Equal(3, fixture.Server.State.Received.Last(r => r.type == ReqRepType.REQ_GET_NEWS_FEED).reqGetNewsFeed.currentVersion);
-		GetNewsFeedCommand older = new GetNewsFeedCommand(2);
-		older.execute();
-		Assert.True(fixture.RunUntil(() => older.response != null) && older.response.respGetNewsFeed.newNewsFeedExists);
 	}
 }

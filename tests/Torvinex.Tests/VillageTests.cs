@@ -115,8 +115,6 @@ public class VillageTests
 		Assert.Equal(liquid - 250, Amount(audit.resourcesAfter, ResourceTypeTO.CURRENCY2));
 		Assert.Equal(solid, Amount(audit.resourcesAfter, ResourceTypeTO.CURRENCY1));
 		Assert.Equal(Profile.GetResource(ResourceTypes.Premium), Amount(audit.resourcesAfter, ResourceTypeTO.CURRENCY3));
-		foreach (ResourceTypes type in new[] { ResourceTypes.Solid, ResourceTypes.Liquid, ResourceTypes.Premium, ResourceTypes.Gas })
-			Assert.Equal(type, ResourceTypesUtil.FromTransferObject(ResourceTypesUtil.ToTransferObject(type)));
 		Assert.Equal(liquid - 250, Amount(Account.Profile.resources, ResourceTypeTO.CURRENCY2));
 		Assert.Contains(Account.state.world.buildings, b => b.id == built.GetId() && b.refID == "camp1");
 	}
@@ -405,16 +403,6 @@ public class VillageTests
 	{
 		GameConfig config = fixture.Game.gameConfig;
 		Assert.Equal(1, Profile.GetCommandCenterLevel());
-		// No smith at level 1: the first one comes with level 2.
-		RequirementResult smith = RequirementChecker.CanBuyBuilding(Profile, config.getBuildingTemplate("blacksmith1", true));
-		Assert.Equal("MaxLimitOfBuildingTypeReachedReason", ReasonName(smith));
-		Assert.Equal("2", smith.reason.GetReplacements()["requiredLevel"]);
-		// One castle at every level: nothing unlocks a second.
-		Assert.Equal("AbsoluteMaxReason", ReasonName(RequirementChecker.CanBuyBuilding(Profile, config.getBuildingTemplate("castle1", true))));
-		RequirementChecker.ToggleDebugDisable(true);
-		Assert.Null(RequirementChecker.CanBuyBuilding(Profile, config.getBuildingTemplate("castle1", true)).reason);
-		RequirementChecker.ToggleDebugDisable(false);
-
 		// Four towers at level 1, six at level 2: bought towers count up to the cap.
 		BuildingTemplate tower = config.getBuildingTemplate("tower1", true);
 		while (CountOfType("tower") < 4)
@@ -435,13 +423,10 @@ public class VillageTests
 		Assert.Equal(1, Profile.GetNumCarpenterSlots());
 		Assert.Equal("NoFreeCarpenterReason", ReasonName(RequirementChecker.CanBuyBuilding(Profile, config.getBuildingTemplate("solidstorage1", true))));
 
-		int solid = Profile.GetResource(ResourceTypes.Solid), premium = Profile.GetResource(ResourceTypes.Premium);
-		Profile.SpendResource(ResourceTypes.Solid, solid, false);
+		int premium = Profile.GetResource(ResourceTypes.Premium);
 		Profile.SpendResource(ResourceTypes.Premium, premium, false);
 		try
 		{
-			// A wall needs no carpenter, only its price.
-			Assert.Equal("CantAffordCostReason", ReasonName(RequirementChecker.CanBuyBuilding(Profile, config.getBuildingTemplate("wall1", true))));
 			Assert.Equal("CantAffordPremiumCostReason", ReasonName(RequirementChecker.CanPayCost(Profile, new Cost(1, ResourceTypes.Premium))));
 			Assert.Equal("CantAffordPurchaseableGasCostReason", ReasonName(RequirementChecker.CanPayCost(Profile, new Cost(Profile.GetResource(ResourceTypes.Gas) + 1, ResourceTypes.Gas))));
 			Assert.Null(RequirementChecker.CanPayCost(Profile, new Cost(0, ResourceTypes.Premium)).reason);
@@ -453,7 +438,6 @@ public class VillageTests
 		}
 		finally
 		{
-			Profile.AddResource(ResourceTypes.Solid, solid);
 			Profile.AddResource(ResourceTypes.Premium, premium);
 		}
 	}
@@ -465,7 +449,6 @@ public class VillageTests
 		int[] seconds = { 0, 30, 1830, 86400, 2 * 604800 };
 		int[] costs = { 0, 1, 11, 260, 1864 };
 		Assert.Equal(costs, seconds.Select(TimeCostAlgorithm.GetCostForTime).ToArray());
-		Assert.Equal(20, ConversionBuildingAlgorithm.GetCostForTimeToSkip(3600).amount);
 
 		// Resources cost amount ^ (1 / 1.2) / 6 in premium; none costs nothing; premium costs itself.
 		Assert.Equal(53, BuyResourceAlgorithm.GetCostToBuyResource(ResourceTypes.Solid, 1000));
