@@ -27,6 +27,11 @@ public class ClanSettingsPanel : GameUiPanel
 	{
 		UIUtils.SetActiveIfExists(EditingGo, false);
 		UIUtils.SetActiveIfExists(CreatingGo, false);
+		tabs[0].OnClick += GotoGeneralTab;
+		tabs[1].OnClick += GotoFlagTab;
+		tabs[2].OnClick += GotoRecruitTab;
+		SaveButton.OnClick += SaveClicked;
+		LeaveButton.OnClick += LeaveClanClicked;
 	}
 
 	/// <summary>

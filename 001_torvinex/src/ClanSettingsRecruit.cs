@@ -33,6 +33,7 @@ public class ClanSettingsRecruit : MonoBehaviour
 
 		UIEventListener listener = UIEventListener.Get(Slider.thumb.gameObject);
 		listener.onPress += OnPressThumb;
+		RecruitButton.OnClick += RecruitClicked;
 	}
 
 	public void SetClan(Clan clan)

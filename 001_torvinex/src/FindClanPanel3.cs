@@ -29,6 +29,10 @@ public class FindClanPanel3 : GameUiPanel
 		suggestedClansArea.OnClose = Close;
 		friendClansArea.OnClose = Close;
 		searchClansArea.OnClose = Close;
+
+		suggestedClansTabButton.OnClick += GotoSuggestedClans;
+		friendsTabButton.OnClick += GotoFriendClans;
+		searchTabButton.OnClick += GotoSearchClans;
 	}
 	
 	void Start()

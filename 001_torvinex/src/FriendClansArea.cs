@@ -21,6 +21,7 @@ public class FriendClansArea : MonoBehaviour
 	void Start()
 	{
 		noFriendClans.SetActive(false);
+		friendClanBtn.OnClick += FindFriendsClan;
 	}
 	
 	public void FindFriendsClan()

@@ -157,9 +157,15 @@ public class LeaderboardPanel : GameUiPanel
 		playersButton.SetText(Lang.GetString("LeaderboardPlayersButton"));
 		clansButton.SetText(Lang.GetString("LeaderboardClansButton"));
 		friendsButton.SetText(Lang.GetString("LeaderboardFriendsButton"));
+		playersButton.OnClick += PlayersClicked;
+		clansButton.OnClick += ClansClicked;
+		friendsButton.OnClick += FriendsClicked;
+		contestButton.OnClick += ContestClicked;
+		facebookButton.OnClick += BottomButtonClicked;
 		if (conquestButton != null)
 		{
 			conquestButton.SetText(Lang.GetString("LeaderboardConquestButton"));
+			conquestButton.OnClick += ConquestClicked;
 		}
 		if (leaderboardPrefab == null)
 		{

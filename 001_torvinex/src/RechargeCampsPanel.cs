@@ -17,8 +17,6 @@ public class RechargeCampsPanel : MonoBehaviour
 	private void Start()
 	{
 		PopulateButtons();
-		ConfirmOneButton.OnClick += ConfirmOneClicked;
-		ConfirmAllButton.OnClick += ConfirmAllClicked;
 	}
 
 	private void PopulateButtons()
@@ -32,6 +30,7 @@ public class RechargeCampsPanel : MonoBehaviour
 				ConfirmOneButton.SetCost(comp.GetCostForTimeSkipCooldown());
 				ConfirmOneButton.SetText(Lang.GetString("SkipOneCampCooldown", new Dictionary<string,string>{{"camp", selectedCamp.Parameters.GetLocalName()}}));
 			}
+			ConfirmOneButton.OnClick += ConfirmOneClicked;
 		}
 		
 		if(ConfirmAllButton != null)
@@ -65,6 +64,7 @@ public class RechargeCampsPanel : MonoBehaviour
 			
 			ConfirmAllButton.SetCost(totalBill);
 			ConfirmAllButton.SetText(Lang.GetString("SkipAllCampCooldowns"));
+			ConfirmAllButton.OnClick += ConfirmAllClicked;
 		}
 	}
 

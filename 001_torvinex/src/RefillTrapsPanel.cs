@@ -20,8 +20,6 @@ public class RefillTrapsPanel : MonoBehaviour
 	private void Start()
 	{
 		PopulateButtons();
-		ConfirmOneButton.OnClick += ConfirmOneClicked;
-		ConfirmAllButton.OnClick += ConfirmAllClicked;
 	}
 	
 	private void PopulateButtons()
@@ -30,6 +28,7 @@ public class RefillTrapsPanel : MonoBehaviour
 		{
 			ConfirmOneButton.SetCost(selectedTrap.GetCostToRefillTrap());
 			ConfirmOneButton.SetText(Lang.GetString("RefillOneTrap", new Dictionary<string,string>{{"trap", selectedTrap.Parameters.GetLocalName()}}));
+			ConfirmOneButton.OnClick += ConfirmOneClicked;
 		}
 		
 		if(ConfirmAllButton != null)
@@ -65,6 +64,7 @@ public class RefillTrapsPanel : MonoBehaviour
 			EssenceCost.SetCost(essence);
 			JadeCost.SetCost(jade);
 			ConfirmAllButton.SetText(Lang.GetString("RefillAllTraps"));
+			ConfirmAllButton.OnClick += ConfirmAllClicked;
 		}
 	}
 

@@ -9,19 +9,18 @@ public class ShopCategories : MonoBehaviour
 {
 	public GameObject OnShopCategoryCallbackTarget;
 	public List<SimpleButtonSymbol> CategoryButtons = new List<SimpleButtonSymbol>();
-	public List<string> CategoryKeys = new List<string>();
+	public List<string> CategoryKeys = new List<string> { "catArmy", "catDefence", "catResource", "catBuild", "catDeco", "catToken", "catPrem", "catShield", "catViral" };
 
 	private void Start()
 	{
-		for (int i = 0; i < CategoryButtons.Count && i < CategoryKeys.Count; i++)
+		foreach (string key in CategoryKeys)
 		{
-			SimpleButtonSymbol button = CategoryButtons[i];
-			string key = CategoryKeys[i];
-			if (button != null)
-			{
-				button.SetText(key);
-				button.OnClick += () => CategoryClicked(key);
-			}
+			GameObject go = new GameObject(key);
+			go.transform.parent = transform;
+			SimpleButtonSymbol button = go.AddComponent<SimpleButtonSymbol>();
+			button.SetText(key);
+			button.OnClick += () => CategoryClicked(key);
+			CategoryButtons.Add(button);
 		}
 	}
 

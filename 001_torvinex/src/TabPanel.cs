@@ -17,6 +17,10 @@ public class TabPanel : MonoBehaviour
 	public void Start()
     {
 		started = true;
+		foreach (SimpleButtonSymbol tabButton in tabButtons)
+		{
+			tabButton.OnClick += delegate { OnTabClicked(tabButton.Button.gameObject); };
+		}
 		// The selected tab's sprites are used as the pressed and normal sprites for every tab.
 		UIImageButtonWithDisable imageButton = tabButtons[selectedTabIndex].Button.GetComponent<UIImageButtonWithDisable>();
 		tabSpriteNormal = imageButton.normalSprite;

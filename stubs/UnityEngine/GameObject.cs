@@ -157,7 +157,8 @@ namespace UnityEngine
 
         public void SendMessage(string methodName, object value, SendMessageOptions options)
         {
-            bool received = Deliver(this, methodName, value);
+            // As in Unity, an inactive object gets no message.
+            bool received = activeInHierarchy && Deliver(this, methodName, value);
             if (!received && options == SendMessageOptions.RequireReceiver)
                 Debug.LogError("SendMessage " + methodName + " has no receiver!");
         }

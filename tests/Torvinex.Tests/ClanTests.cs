@@ -102,11 +102,13 @@ public class ClanTests
 		ClanSettingsPanel panel = ClanSettingsPanel.Show(null);
 		ClanSettingsGeneral general = Shown<ClanSettingsGeneral>(panel);
 		general.NameInput.text = "ab";
-		panel.SaveClicked();
+		GameFixture.Tap(panel.SaveButton);
 		Assert.True(panel);
 		general.NameInput.text = name;
 		general.DescriptionInput.text = "we build";
-		panel.SaveClicked();
+		// Typing leaves the save button disabled (name too short); the flag tab refreshes it.
+		GameFixture.Tap(panel.tabs[1]);
+		GameFixture.Tap(panel.SaveButton);
 		Assert.True(fixture.RunUntil(() => Game.profile.GetClanName() == name));
 		Assert.False(panel);
 
@@ -148,7 +150,7 @@ public class ClanTests
 		int sent = fixture.Server.State.Received.Count;
 		FindClanPanel3 finder = FindClanPanel3.AddToRootUI();
 		Assert.True(fixture.RunUntil(() => fixture.Server.State.Received.Skip(sent).Any(r => r.type == ReqRepType.RECV_REPT_TYPE_CLANSVC_RC)));
-		finder.GotoSearchClans();
+		GameFixture.Tap(finder.searchTabButton);
 		fixture.RunFrames(3);
 		finder.searchClansArea.inputLabel.text = mine.clanName;
 		finder.searchClansArea.gameObject.SendMessage("SearchClicked", SendMessageOptions.RequireReceiver);
@@ -195,7 +197,7 @@ public class ClanTests
 	{
 		Clan mine = CreateClan();
 		ClanSettingsPanel panel = ClanSettingsPanel.Show(mine);
-		panel.LeaveClanClicked();
+		GameFixture.Tap(panel.LeaveButton);
 		TopPanel<BasicDialog>().OkClicked();
 		Assert.True(fixture.RunUntil(() => Game.profile.GetClan() == null));
 		Assert.False(panel);
@@ -217,19 +219,19 @@ public class ClanTests
 		Clan mine = CreateClan();
 		ClanSettingsPanel panel = ClanSettingsPanel.Show(mine);
 		Shown<ClanSettingsGeneral>(panel).MotdInput.text = "war at dawn";
-		panel.SaveClicked();
+		GameFixture.Tap(panel.SaveButton);
 		Assert.True(fixture.RunUntil(() => ServerClan(mine).clanSettings.clanMotD == "war at dawn", 3000));
 		Assert.Equal("war at dawn", mine.ClanSettings.clanMotD);
 		Assert.IsType<FeedClanSettingsUpdated>(Game.FeedCollection.FeedItems.Last());
 
 		panel = ClanSettingsPanel.Show(mine);
 		Shown<ClanSettingsGeneral>(panel);
-		panel.GotoRecruitTab();
+		GameFixture.Tap(panel.tabs[2]);
 		ClanSettingsRecruit recruit = Shown<ClanSettingsRecruit>(panel);
 		recruit.MessageInput.text = "join us";
 		recruit.HonorInput.text = "120";
 		int before = Account.audits.Count;
-		recruit.RecruitClicked();
+		GameFixture.Tap(recruit.RecruitButton);
 		Assert.True(fixture.RunUntil(() => Account.audits.Skip(before).Any(a => a.type == AuditChangeType.AC_CREATE_ALLIANCE), 3000));
 		BaseAuditChange audit = Account.audits.Last(a => a.type == AuditChangeType.AC_CREATE_ALLIANCE);
 		Assert.Equal(StringUtils.ToBase64("join us"), audit.startRecruitment.message);
@@ -386,8 +388,8 @@ public class ClanTests
 		int sent = fixture.Server.State.Received.Count;
 		LeaderboardPanel.Show(null, LeaderboardSelection.Players);
 		LeaderboardPanel panel = TopPanel<LeaderboardPanel>();
-		panel.ClansClicked();
-		panel.ConquestClicked();
+		GameFixture.Tap(panel.clansButton);
+		GameFixture.Tap(panel.conquestButton);
 		Assert.True(fixture.RunUntil(() => fixture.Server.State.Received.Skip(sent).Any(r => r.type == ReqRepType.REQ_GET_CLAN_LEADERBOARD)));
 		Assert.Contains(fixture.Server.State.Received.Skip(sent), r => r.type == ReqRepType.REQ_GET_LEADERBOARD);
 		panel.Close();
