@@ -38,18 +38,11 @@ public class ClanSettingsGeneral : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Why the settings cannot be saved (a new clan needs a long enough name), or null.
+	/// Nothing on this tab blocks the save button: a new clan's name is typed after the tab shows,
+	/// and the panel's Save checks its length, keeping the panel open.
 	/// </summary>
 	public string GetEditError()
 	{
-		if (isCreation)
-		{
-			string name = NameInput != null ? NameInput.text : (clan != null ? clan.clanName : null);
-			if (!CharUtil.StringMeetsLength(name, 2, 3))
-			{
-				return Lang.GetString("ClanNameTooShort");
-			}
-		}
 		return null;
 	}
 

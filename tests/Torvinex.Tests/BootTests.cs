@@ -265,7 +265,7 @@ public class BootTests
 
 	// J10: Game Center is never enabled; its command sends the Game Center key and name.
 	[Fact]
-	public void GameCenterIsDisabledAndItsLoginCommandSendsTheGameCenterKey()
+	public void TheGameCenterLoginCommandSendsTheGameCenterKeyAndLogsIn()
 	{
 		BaseResp answer = Run(new GameCenterLoginCommand("gc-boot", UniqueDevice.GetCinta(), "model", "device", "os", "GC Name"));
 		ReqLogin login = LastReceived(ReqRepType.RECV_REPT_TYPE_USERSVC_LGN).reqLogin;
@@ -296,7 +296,7 @@ public class BootTests
 
 	// J12
 	[Fact]
-	public void AnAttachedIdentityIsFoundAgainAndAnotherPlayersIdIsRefused()
+	public void AnAttachedGooglePlayIdIsSentAndFoundAgain()
 	{
 		string clide = fixture.Game.clide;
 		Assert.Equal(ReqRepStatus.OK, Run(new AttachGooglePlayCommand("gp-attach-boot", null, UniqueDevice.GetCinta(), "GP Name")).status);

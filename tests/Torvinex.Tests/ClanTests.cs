@@ -106,8 +106,6 @@ public class ClanTests
 		Assert.True(panel);
 		general.NameInput.text = name;
 		general.DescriptionInput.text = "we build";
-		// Typing leaves the save button disabled (name too short); the flag tab refreshes it.
-		GameFixture.Tap(panel.tabs[1]);
 		GameFixture.Tap(panel.SaveButton);
 		Assert.True(fixture.RunUntil(() => Game.profile.GetClanName() == name));
 		Assert.False(panel);
