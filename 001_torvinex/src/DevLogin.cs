@@ -1,8 +1,10 @@
+using System;
 using UnityEngine;
 
 /// <summary>
 /// The dev login screen that LoginSequence opens in dev-login mode: logs in by username on the
-/// host typed (the env config's socket host at first), or goes back to the normal login.
+/// host typed (the env config's socket host at first), with the sequence's success and failure
+/// handling, or goes back to the normal login.
 /// </summary>
 public class DevLogin : GameUiPanel
 {
@@ -10,6 +12,8 @@ public class DevLogin : GameUiPanel
 	public UIInput HostInput;
 	public SimpleButtonSymbol LoginButton;
 	public SimpleButtonSymbol NormalLoginButton;
+	public Action onLoginSuccess;
+	public RpcCommand.onErrorDelegate onLoginFailure;
 
 	private void Start()
 	{
@@ -21,7 +25,7 @@ public class DevLogin : GameUiPanel
 	public void LoginClicked()
 	{
 		Destroy(gameObject);
-		new LoginProcessUserName(HostInput.text).Login(UsernameInput.text);
+		new LoginProcessUserName(HostInput.text){onLoginSuccess = onLoginSuccess, onLoginFailure = onLoginFailure}.Login(UsernameInput.text);
 	}
 
 	public void NormalLoginClicked()

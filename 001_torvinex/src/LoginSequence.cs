@@ -278,7 +278,9 @@ public class LoginSequence : MonoBehaviour, CoroutineHelper
         else if (ShouldUseDevLogin())
         {
             LoadingPanel.Hide();
-            RootUI.AddGameObjectToRoot("UI/DevLogin");
+            DevLogin devLogin = RootUI.AddGameObjectToRoot("UI/DevLogin").GetComponent<DevLogin>();
+            devLogin.onLoginSuccess = OnLoginSuccess;
+            devLogin.onLoginFailure = onFailure;
         }
         else if (GameManager.instance.envConfig.codeRequired && !HasCode())
         {

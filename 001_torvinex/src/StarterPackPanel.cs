@@ -26,7 +26,7 @@ public class StarterPackPanel : GameUiPanel
 
 	private void Start()
 	{
-
+		PurchaseButton.OnClick += OnOKClicked;
 	}
 
 	public void OnOKClicked()

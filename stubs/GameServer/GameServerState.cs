@@ -455,18 +455,33 @@ public partial class GameServerState
 
 	// ---- login ----
 
+	// The types of the accounts in a conflict, in lookup order (the cinta's account, logged in
+	// now, first); FIRST_BACK is the request that asks for them.
+	private static readonly LoginBy[] ConflictTypes = { LoginBy.LOGGED_IN, LoginBy.UNKNOWN, LoginBy.FACEBOOK };
+
+	/// <summary>
+	/// A FIRST_BACK request whose ids lead to more than one account signs in the first of them and
+	/// lists them all as conflicts, filing no id; otherwise (or once the player chose one by its
+	/// type) the account gets the request's ids.
+	/// </summary>
 	private BaseResp AllInOneLogin(ReqAllInOneLogin login, out ServerAccount account)
 	{
-		account = Lookup("cinta", login.cinta) ?? Lookup("googleplay", login.googlePlayId) ?? Lookup("gamecenter", login.gameCenterId) ?? Lookup("device", login.deviceId);
-		if (account == null)
+		List<ServerAccount> accounts = new[] { Lookup("cinta", login.cinta), Lookup("googleplay", login.googlePlayId), Lookup("gamecenter", login.gameCenterId), Lookup("device", login.deviceId) }
+			.Where(a => a != null).Distinct().Take(ConflictTypes.Length).ToList();
+		bool conflict = login.loginBy == LoginBy.FIRST_BACK && accounts.Count > 1;
+		account = accounts.ElementAtOrDefault(Math.Max(0, Array.IndexOf(ConflictTypes, login.loginBy))) ?? accounts.FirstOrDefault() ?? CreateAccount(login.name);
+		if (!conflict)
 		{
-			account = CreateAccount(login.name);
+			Register(account, "device", login.deviceId);
+			Register(account, "googleplay", login.googlePlayId);
+			Register(account, "gamecenter", login.gameCenterId);
 		}
-		Register(account, "device", login.deviceId);
-		Register(account, "googleplay", login.googlePlayId);
-		Register(account, "gamecenter", login.gameCenterId);
 		NewTicket(account);
 		RespAllInOneLogin resp = new RespAllInOneLogin { clide = account.clide, authenticationTicket = account.ticket, cinta = account.cinta, expiryTime = Now() + 86400000L };
+		if (conflict)
+		{
+			resp.conflicts.AddRange(accounts.Select((a, i) => new LoginConflict { type = ConflictTypes[i], clide = a.clide }));
+		}
 		return new BaseResp { status = ReqRepStatus.OK, respAllInOneLogin = resp };
 	}
 
@@ -559,7 +574,8 @@ public partial class GameServerState
 	}
 
 	/// <summary>
-	/// A new player: a new clide and cinta, and the starting village of serverData.json.
+	/// A new player: a new clide and cinta, and the starting village of serverData.json, whose
+	/// starter packs unlock now.
 	/// </summary>
 	private ServerAccount CreateAccount(string name)
 	{
@@ -581,6 +597,7 @@ public partial class GameServerState
 		profile.username = string.IsNullOrEmpty(name) ? "Player" + nextId : name;
 		profile.createdTime = Now();
 		profile.lastLoginTime = profile.createdTime;
+		account.state.profileData.starterPacks.ForEach(p => p.unlockedTime = profile.createdTime);
 		byClide[account.clide] = account;
 		Register(account, "cinta", account.cinta);
 		return account;

@@ -1,6 +1,6 @@
-// Stand-in for the game server: the territory war (conquest). A clan that declares a restricted war,
-// or a clan of the debug start-clan-war request, enters the config's territory war (the active one,
-// else the first): one war of that template runs at a time, on the territory nodes of its map
+// Stand-in for the game server: the territory war (conquest). A clan that declares a restricted war
+// enters the config's territory war (the active one, else the first): one war of that template
+// runs at a time, on the territory nodes of its map
 // (serverData.json). It takes war weapons on its nodes, a finalised node goes to the sender's clan,
 // a node's battle search offers the players of the clan holding it, and at its end the clan holding
 // the most territory points wins.
@@ -39,7 +39,7 @@ public partial class GameServerState
 	}
 
 	/// <summary>
-	/// The answer to a war weapon placement or a debug war start, or null for another request.
+	/// The answer to a war weapon placement, or null for another request.
 	/// </summary>
 	private BaseResp HandleTerritoryWar(ServerAccount account, BaseReq req, BaseResp ok)
 	{
@@ -62,18 +62,6 @@ public partial class GameServerState
 			war.weapons.Add(new ActiveWarWeaponTO { weaponId = place.weaponId, ownerClanId = account.Profile.clanId, nodeId = place.territoryNodeId });
 			ok.respPlaceWarWeapon = new RespPlaceWarWeapon { placementResult = WarWeaponPlaceResult.success };
 			ok.respPlaceWarWeapon.activeWarWeapons.AddRange(war.weapons);
-			return ok;
-		}
-		if (req.reqDebugStartClanWar != null)
-		{
-			ReqDebugStartClanWar start = req.reqDebugStartClanWar;
-			List<ClanTO> entered = new[] { start.clanId1, start.clanId2, start.clanId3, start.clanId4 }.Where(id => id != null && clans.ContainsKey(id)).Select(id => clans[id]).ToList();
-			if (entered.Count == 0)
-			{
-				return NotFound("no clan to start a war for");
-			}
-			entered.ForEach(EnterTerritoryWar);
-			ok.respDebugStartClanWar = new RespDebugStartClanWar();
 			return ok;
 		}
 		return null;

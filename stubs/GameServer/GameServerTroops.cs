@@ -40,9 +40,15 @@ public partial class GameServerState
 	/// </summary>
 	private void ApplyTroopAudit(ServerAccount account, BaseAuditChange change)
 	{
-		// Commands that check troops send the counts before and after.
+		// Commands that check troops send the counts before and after; the level held for a troop
+		// type stays.
 		if (change.troopsBefore.Count > 0 || change.troopsAfter.Count > 0)
 		{
+			foreach (TroopTO after in change.troopsAfter)
+			{
+				TroopTO held = account.state.troops.FirstOrDefault(t => t.type == after.type);
+				after.level = held != null ? held.level : after.level;
+			}
 			account.state.troops.Clear();
 			account.state.troops.AddRange(change.troopsAfter);
 		}

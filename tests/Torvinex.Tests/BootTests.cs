@@ -38,10 +38,10 @@ public class BootTests
 		return answer;
 	}
 
-	BasicDialog WaitForDialog()
+	BasicDialog WaitForDialog(int maxFrames = 900)
 	{
 		BasicDialog dialog = null;
-		Assert.True(fixture.RunUntil(() => (dialog = UnityEngine.Object.FindObjectOfType(typeof(BasicDialog)) as BasicDialog) != null), "no dialog was shown");
+		Assert.True(fixture.RunUntil(() => (dialog = UnityEngine.Object.FindObjectOfType(typeof(BasicDialog)) as BasicDialog) != null, maxFrames), "no dialog was shown");
 		return dialog;
 	}
 
@@ -218,14 +218,21 @@ public class BootTests
 		// An admin's login starts the console, whose Logout leaves for the dev login.
 		JBConsoleLogger.StartConsole();
 		Assert.True(JBConsole.Run("Logout"));
+		return WaitForDevLogin();
+	}
+
+	DevLogin WaitForDevLogin()
+	{
 		DevLogin dev = null;
 		Assert.True(fixture.RunUntil(() => (dev = UnityEngine.Object.FindObjectOfType(typeof(DevLogin)) as DevLogin) != null), "no dev login was shown");
 		fixture.RunFrames(2);
 		return dev;
 	}
 
-	// J08/J13: Logout opens the dev login, whose username login reaches the home world on the host
-	// shown; its way back logs in with the device as usual.
+	// J07/J08/J13: Logout opens the dev login, whose username login reaches the home world on the
+	// host shown; a login on a host with no server is answered by the failure dialog, whose OK
+	// comes back to it. Its way back logs in with the device as usual: the device's id leads to the
+	// first account and the cinta to the dev login's, and the village the player picks plays.
 	[Fact]
 	public void LogoutOpensTheDevLoginWhoseUsernameLoginReachesTheHomeWorldAndTheWayBackUsesTheDevice()
 	{
@@ -246,12 +253,30 @@ public class BootTests
 		Assert.Equal(fixture.Game.clide, Run(new GetIdByUsernameCommand("boot-tester")).respGetIdentity.uid.clide);
 		Assert.Equal("127.0.0.1", fixture.Game.envConfig.socket.host);
 
+		dev = LogoutToTheDevLogin();
+		dev.HostInput.text = "nohost.invalid";
+		GameFixture.Tap(dev.LoginButton);
+		WaitForDialog(6000).OkClicked();
+		dev = WaitForDevLogin();
+		dev.HostInput.text = "127.0.0.1";
+		dev.UsernameInput.text = "boot-tester";
+		GameFixture.Tap(dev.LoginButton);
+		fixture.WaitForHomeWorld();
+
 		int logins = Server.Received.Count(r => r.type == ReqRepType.LOGGED_IN_REQ_REP);
 		GameFixture.Tap(LogoutToTheDevLogin().NormalLoginButton);
+		VillageSelectionPanel villages = null;
+		Assert.True(fixture.RunUntil(() => (villages = UnityEngine.Object.FindObjectOfType(typeof(VillageSelectionPanel)) as VillageSelectionPanel) != null), "no village choice was shown");
+		SimpleButtonSymbol[] options = villages.GetComponentsInChildren<SimpleButtonSymbol>();
+		Assert.Equal(2, options.Length);
+		GameFixture.Tap(options.Single(o => o.Label.text.StartsWith(Server.FindByClide(clide).Profile.username + ",")));
 		fixture.WaitForHomeWorld();
+		Assert.Equal(clide, fixture.Game.profile.clide);
 		Assert.False(LoginSequence.ShouldUseDevLogin());
-		Assert.Equal(logins + 1, Server.Received.Count(r => r.type == ReqRepType.LOGGED_IN_REQ_REP));
-		Assert.Equal(UniqueDevice.Id, LastReceived(ReqRepType.LOGGED_IN_REQ_REP).reqAllInOneLogin.deviceId);
+		Assert.Equal(logins + 2, Server.Received.Count(r => r.type == ReqRepType.LOGGED_IN_REQ_REP));
+		ReqAllInOneLogin retry = LastReceived(ReqRepType.LOGGED_IN_REQ_REP).reqAllInOneLogin;
+		Assert.NotEqual(LoginBy.FIRST_BACK, retry.loginBy);
+		Assert.Equal(UniqueDevice.Id, retry.deviceId);
 	}
 
 	// J09: nobody can sign in to Google Play here; its command still reaches the server.

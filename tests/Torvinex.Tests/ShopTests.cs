@@ -155,41 +155,39 @@ public class ShopTests
 
 	// J52
 	[Fact]
-	public void TheHudsOfferButtonShowsOnceTheStoreKnowsThePackWhoseBonusPanelPopsBeforeItEndsAndOpensOnATap()
+	public void TheHudsOfferButtonShowsTheStartingPackWhosePanelATapOpensUnpaidAndWhoseBonusPanelPopsBeforeItEnds()
 	{
-		// The server unlocked the starter pack 71.5 hours ago (the next sync brings it): it runs 72
-		// hours and pops again in its last hour.
+		// A new account starts with the starter pack unlocked and the store knows its price: the
+		// home HUD's special offer button shows it, and a tap opens its panel.
 		InAppPurchaseTemplate pack = fixture.Game.gameConfig.GetInAppPurchase("starter_pack");
 		Assert.False(string.IsNullOrEmpty(pack.bonusBundleIds));
-		long unlocked = fixture.Server.State.Now() - (pack.starterPackAvailableMinutes - 30) * 60000L;
-		ProfileDataTO serverData = Account.state.profileData ?? (Account.state.profileData = new ProfileDataTO());
-		serverData.starterPacks.Add(new StarterPackDetailsTO { inAppPurchaseId = pack.id, unlockedTime = unlocked });
-		fixture.Game.GotoLogin();
-		fixture.WaitForHomeWorld();
-		Assert.Equal(pack.id, Profile.GetActivePackTemplate().id);
-		int audits = Account.audits.Count;
-
-		// The home HUD's special offer button waits for the store's price of the pack.
 		StarterPackUIManager hud = (StarterPackUIManager)UnityEngine.Object.FindObjectOfType(typeof(StarterPackUIManager));
-		fixture.RunFrames(60);
-		Assert.False(hud.SpecialOfferUIButton.gameObject.activeSelf);
-		Assert.DoesNotContain(AuditsSince(audits), a => a.type == AuditChangeType.SET_PACK_LAST_POPUP_TIME);
-
-		// Once the store knows it, the button shows, the offer's bonus panel pops and the pop-up
-		// is recorded.
-		OnePF.OpenIAB.TestAddSkuDetails(new OnePF.SkuDetails("{\"sku\":\"starter_pack\",\"price\":\"$4.99\",\"currencyCode\":\"USD\",\"priceValue\":\"4.99\"}"));
-		OnePF.OpenIAB.restoreTransactions();
-		Assert.Equal(pack.id, WaitForAudit(AuditChangeType.SET_PACK_LAST_POPUP_TIME, audits).setPackLastPopUpTime.starterPackId);
-		Assert.True(serverData.starterPacks.Single(p => p.inAppPurchaseId == pack.id).lastPopUpTime > unlocked);
 		Assert.True(hud.SpecialOfferUIButton.gameObject.activeSelf && hud.SpecialOfferButton.gameObject.activeSelf);
+		GameFixture.Tap(hud.SpecialOfferButton);
 		StarterPackPanel panel = Assert.IsType<StarterPackPanel>(RootUI.GetCurrentPanel());
 		Assert.StartsWith("StarterPackWithBonus", panel.name);
 		Assert.Equal(pack.id, panel.PurchaseTemplateId);
+		fixture.RunFrames(2);
 
-		// Closed, a tap on the button opens it again.
+		// Its buy ends unpaid: nothing goes to the server and the panel stays.
+		SwrveComponent swrve = (SwrveComponent)UnityEngine.Object.FindObjectOfType(typeof(SwrveComponent));
+		int events = swrve.SentEvents.Count + swrve.QueuedEvents.Count, validations = fixture.Server.State.Received.Count(r => r.type == ReqRepType.REQ_VALIDATE_RECEIPT);
+		GameFixture.Tap(panel.PurchaseButton);
+		Assert.True(fixture.RunUntil(() => swrve.SentEvents.Concat(swrve.QueuedEvents).Skip(events).Any(e => e.StartsWith("event " + Analytics.STARTER_PACK_PURCHASE_CANCEL + " ")), 300));
+		Assert.Equal(validations, fixture.Server.State.Received.Count(r => r.type == ReqRepType.REQ_VALIDATE_RECEIPT));
+		Assert.Same(panel, RootUI.GetCurrentPanel());
 		panel.CancelClicked();
 		fixture.RunFrames(2);
-		GameFixture.Tap(hud.SpecialOfferButton);
+
+		// Unlocked 71.5 hours ago (the next sync brings it), it runs 72 hours and pops again in
+		// its last hour; the pop-up is recorded.
+		StarterPackDetailsTO serverPack = Account.state.profileData.starterPacks.Single(p => p.inAppPurchaseId == pack.id);
+		long unlocked = serverPack.unlockedTime = fixture.Server.State.Now() - (pack.starterPackAvailableMinutes - 30) * 60000L;
+		int audits = Account.audits.Count;
+		fixture.Game.GotoLogin();
+		fixture.WaitForHomeWorld();
+		Assert.Equal(pack.id, WaitForAudit(AuditChangeType.SET_PACK_LAST_POPUP_TIME, audits).setPackLastPopUpTime.starterPackId);
+		Assert.True(serverPack.lastPopUpTime > unlocked);
 		panel = Assert.IsType<StarterPackPanel>(RootUI.GetCurrentPanel());
 		Assert.Equal(pack.id, panel.PurchaseTemplateId);
 		panel.CancelClicked();

@@ -1,8 +1,12 @@
-// Stand-in for the OpenIAB (OnePF) store plug-in: the store itself. It answers "unpaid": no
-// product has a price and no purchase succeeds, unless a test's own code calls the Test* hooks
-// (nothing in the game or its settings calls them). Answers arrive through OpenIABEventManager
-// before the call returns.
+// Stand-in for the OpenIAB (OnePF) store plug-in: the store itself. It lists the products of its
+// price list (prices.json beside it) and answers "unpaid": no purchase succeeds, unless a test's
+// own code calls TestApproveNextPurchase (nothing in the game or its settings calls it). Answers
+// arrive through OpenIABEventManager before the call returns.
+using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Newtonsoft.Json.Linq;
 
 namespace OnePF
 {
@@ -13,7 +17,7 @@ namespace OnePF
         public const int RESULT_ITEM_ALREADY_OWNED = 7;
 
         static bool initialised;
-        static readonly List<SkuDetails> catalogue = new List<SkuDetails>();
+        static readonly List<SkuDetails> catalogue = JArray.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "OnePF", "prices.json"))).Select(p => new SkuDetails(p.ToString())).ToList();
         static readonly Dictionary<string, Purchase> owned = new Dictionary<string, Purchase>();
         static readonly List<string> approved = new List<string>();
         static int orderCounter;
@@ -24,8 +28,7 @@ namespace OnePF
             OpenIABEventManager.RaiseBillingSupported();
         }
 
-        // Answers with the details the store has for the asked SKUs (none unless a test added
-        // some) and the purchases owned.
+        // Answers with the details the store has for the asked SKUs and the purchases owned.
         public static void queryInventory(string[] skus)
         {
             if (!initialised)
@@ -102,12 +105,5 @@ namespace OnePF
 
         // The next purchaseProduct(sku) succeeds (once).
         public static void TestApproveNextPurchase(string sku) { approved.Add(sku); }
-
-        // The store knows this product from now on, so queries return its details.
-        public static void TestAddSkuDetails(SkuDetails details)
-        {
-            catalogue.RemoveAll(d => d.Sku == details.Sku);
-            catalogue.Add(details);
-        }
     }
 }
