@@ -225,7 +225,9 @@ public class ContestHelper
 		BasicDialog.Show(Lang.GetString(key, replacements));
 	}
 
-	// The name of the config's contest with that id, or the id when the config has none.
+	/// <summary>
+	/// The name of the config's contest with that id, or the id when the config has none.
+	/// </summary>
 	public static string GetNameOfContest(string contestId)
 	{
 		ContestHelper helper = GameManager.instance.gameConfig.GetContestHelper(contestId);

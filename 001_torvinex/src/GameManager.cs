@@ -1131,7 +1131,7 @@ public class GameManager
 		if(LoggedIntoGame())
         {
 			Triggers.Update ();
-			Notifications.Update();
+			Notifications.Update ();
 		}
 		checkErrors ();
 		checkNewVersion ();

@@ -100,8 +100,8 @@ public static class RequirementChecker
 	}
 
 	/// <summary>
-	/// A building upgrades to its next level, if it has one, with a free carpenter unless that
-	/// level needs none, for that level's upgrade cost.
+	/// A building upgrades to its next level, if it has one and is not being built or upgraded,
+	/// with a free carpenter unless that level needs none, for that level's upgrade cost.
 	/// </summary>
 	public static RequirementResult CanUpgradeBuilding(UserProfile profile, TileEntity entity)
 	{
@@ -109,6 +109,10 @@ public static class RequirementChecker
 		if (nextLevel == null)
 		{
 			return Result(new AbsoluteMaxReason(entity.template));
+		}
+		if (entity.StructureComponent.IsUpgrading)
+		{
+			return Result(new BuildingAlreadyUpgradingReason());
 		}
 		if (NoFreeCarpenterFor(profile, nextLevel))
 		{

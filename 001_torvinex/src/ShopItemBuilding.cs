@@ -2,7 +2,8 @@ using UnityEngine;
 
 /// <summary>
 /// A building in the shop. Buying checks the requirements (showing the reason when one fails);
-/// on success the building is bought on a free spot near the village's centre and the shop closes.
+/// on success the building is bought on a free spot near the village's centre, if there is one,
+/// and the shop closes.
 /// </summary>
 public class ShopItemBuilding : ShopItem
 {
@@ -48,10 +49,15 @@ public class ShopItemBuilding : ShopItem
 		UserProfile profile = GameManager.instance.profile;
 		RequirementNotMetDialog.TryOperation(() => RequirementChecker.CanBuyBuilding(profile, chosen), null, null, () =>
 		{
-			Logger.InfoCh("Shop", "Building bought: " + chosen.id);
 			TileEntity placeholder = chosen.createEntity(OwnerType.Owner_Defence, null, true);
 			TileMap map = profile.world.tilemap;
 			placeholder.SetTilePosition(map.FindFreeTileNear(new TilePosition(map.size.x / 2, map.size.y / 2), placeholder.Width, placeholder.Height), false);
+			if (!map.IsAreaFree(placeholder.GetTilePos(), placeholder.Width, placeholder.Height))
+			{
+				Logger.InfoCh("Shop", "No free area for " + chosen.id);
+				return;
+			}
+			Logger.InfoCh("Shop", "Building bought: " + chosen.id);
 			new BuyBuildingCommand(profile, chosen, placeholder, true).execute();
 			CloseShop();
 		}, null);

@@ -187,7 +187,7 @@ public class TileMap
 
 	/// <summary>
 	/// The free tile nearest pos (pos itself when free), searched ring by ring; with a size, the
-	/// nearest corner of a free area of that size.
+	/// nearest corner of a free area of that size. pos when there is none.
 	/// </summary>
 	public TilePosition FindFreeTileNear(TilePosition pos, int width = 1, int height = 1)
 	{
@@ -211,7 +211,8 @@ public class TileMap
 	}
 
 	/// <summary>
-	/// Every tile of the width by height area from corner is free.
+	/// Every tile of the width by height area from corner is free: not blocked, and under no
+	/// trap of the village (traps leave their tiles walkable, but nothing is placed on them).
 	/// </summary>
 	public bool IsAreaFree(TilePosition corner, int width, int height)
 	{
@@ -219,7 +220,8 @@ public class TileMap
 		{
 			for (int y = corner.y; y < corner.y + height; y++)
 			{
-				if (IsPositionBlocked(new TilePosition(x, y)))
+				TilePosition p = new TilePosition(x, y);
+				if (IsPositionBlocked(p) || GetTileContainerAtPosition(OwnerType.Owner_Defence, p).entities.Exists(e => e.entityType == EntityType.EntityType_Trap))
 				{
 					return false;
 				}

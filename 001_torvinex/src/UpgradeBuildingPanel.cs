@@ -4,8 +4,8 @@ using UnityEngine;
 
 /// <summary>
 /// Shows what upgrading a building gives: its next level, the upgrade's cost and build time. The
-/// upgrade button starts the upgrade once its requirements are met, closes the panel and selects
-/// the building on the map.
+/// upgrade button, offered when the building is not being built or upgraded, starts the upgrade
+/// once its requirements are met, closes the panel and selects the building on the map.
 /// </summary>
 public class UpgradeBuildingPanel : GameUiPanel
 {
@@ -59,7 +59,7 @@ public class UpgradeBuildingPanel : GameUiPanel
 		}
 		if (UpgradeButton != null)
 		{
-			UIUtils.SetActiveIfExists(UpgradeButton, NextLevel != null);
+			UIUtils.SetActiveIfExists(UpgradeButton, NextLevel != null && !entity.StructureComponent.IsUpgrading);
 			if (NextLevel != null)
 			{
 				UpgradeButton.SetCost(NextLevel.upgradeCost);

@@ -85,6 +85,10 @@ public class VillageTests
 	{
 		// A camp (250 Liquid, a carpenter's work): none is bought elsewhere, so one is under the cap.
 		BuildingTemplate camp = fixture.Game.gameConfig.getBuildingTemplate("camp1", true);
+		// A trap where the camp (3x3) would go: its tile is not free for the camp.
+		TileMap map = Profile.world.tilemap;
+		TileEntity trap = Buy("trap1");
+		new MoveBuildingCommand(trap, map.FindFreeTileNear(new TilePosition(map.size.x / 2, map.size.y / 2), 3, 3)).execute();
 		FinishConstructions();
 		Profile.AddResource(ResourceTypes.Liquid, 250);
 		int audits = Account.audits.Count;
@@ -105,6 +109,7 @@ public class VillageTests
 		Assert.InRange(built.GetTilePos().y, 10, 30);
 		Assert.Equal(TileEntityStateType.TileEntityState_Underconstruction, built.State);
 		Assert.True(built.StructureComponent.isBeingConstructed);
+		Assert.DoesNotContain(built, map.GetTileContainerAtPosition(OwnerType.Owner_Defence, trap.GetTilePos()).entities);
 		Assert.Equal(liquid - 250, Profile.GetResource(ResourceTypes.Liquid));
 
 		// Solid, Liquid and Premium travel as CURRENCY1..3 and come back the same on the server.
@@ -163,6 +168,13 @@ public class VillageTests
 		BuildingTO started = AuditAfter(audits, AuditChangeType.UPGRADE_BUILDING).upgradeBuilding.building;
 		BuildingTO onServer = Account.state.world.buildings.Single(b => b.id == mine.GetId());
 		Assert.Equal(new object[] { "solidmine2", started.buildFinishTime }, new object[] { onServer.upgradeId, onServer.buildFinishTime });
+
+		// A second upgrade of the upgrading building is refused: the panel offers none, the check fails.
+		UpgradeBuildingPanel.Create(mine);
+		Assert.False(Panel<UpgradeBuildingPanel>().UpgradeButton.gameObject.activeSelf);
+		Assert.Equal("BuildingAlreadyUpgradingReason", ReasonName(RequirementChecker.CanUpgradeBuilding(Profile, mine)));
+		Panel<UpgradeBuildingPanel>().Close();
+		fixture.RunFrames(1);
 
 		// The only carpenter is busy: another building's upgrade is refused.
 		TileEntity other = Profile.world.tilemap.GetAllEntities().First(e => e.template.id == "solidmine1" && !e.isDestroyed && e != mine);
