@@ -1,6 +1,6 @@
 // Stand-in for the game server: what it keeps of troops, troop upgrades and variations, heroes,
-// troop donations, personal perks and map-node progress, from the requests and audits the client
-// sends.
+// troop donations, energy, personal perks and map-node progress, from the requests and audits the
+// client sends.
 using System.Linq;
 using com.torvinex.panda.proto;
 
@@ -15,27 +15,36 @@ public partial class GameServerState
 		{
 			return null;
 		}
-		ServerAccount requester = FindByClide(req.reqDonateTroop.requesterClide);
+		return Donate(account, req.reqDonateTroop.requesterClide, req.reqDonateTroop.troopRefID, req.reqDonateTroop.variationRefId) ? ok
+			: NotFound("no player " + req.reqDonateTroop.requesterClide);
+	}
+
+	/// <summary>
+	/// A donated troop joins the requester's donated troops; false when there is no such player.
+	/// </summary>
+	private bool Donate(ServerAccount account, string requesterClide, string troopRefID, string variationRefId)
+	{
+		ServerAccount requester = FindByClide(requesterClide);
 		if (requester == null)
 		{
-			return NotFound("no player " + req.reqDonateTroop.requesterClide);
+			return false;
 		}
 		requester.state.donatedTroops.Add(new TroopDonationTO
 		{
 			requesterClide = requester.clide,
 			donatorClide = account.clide,
 			donatorName = account.Profile.username,
-			troopRefID = req.reqDonateTroop.troopRefID,
-			variationRefId = req.reqDonateTroop.variationRefId,
+			troopRefID = troopRefID,
+			variationRefId = variationRefId,
 			timestamp = Now()
 		});
-		return ok;
+		return true;
 	}
 
 	/// <summary>
 	/// Keeps the troops counted after the change, a troop's new level, a variation's new level and
-	/// the variation a troop type uses (in the profile's tags, as the client keeps them), the
-	/// heroes' upgrades and healing, a gained perk (one level per type) with the skill points after
+	/// the variation a troop type uses (in the profile's tags, as the client keeps them), a donated
+	/// troop, the recharged energy, the heroes' upgrades and healing, a gained perk (one level per type) with the skill points after
 	/// it, and a completed node's progress.
 	/// </summary>
 	private void ApplyTroopAudit(ServerAccount account, BaseAuditChange change)
@@ -71,6 +80,14 @@ public partial class GameServerState
 		if (change.switchTroopVariant != null)
 		{
 			SetTag(account.Profile, UserProfile.TAG_ACTIVE_VARIATION + change.switchTroopVariant.troopType, change.switchTroopVariant.variantId);
+		}
+		if (change.donateTroop != null)
+		{
+			Donate(account, change.donateTroop.requesterClide, change.donateTroop.troopRefID, change.donateTroop.variationRefId);
+		}
+		if (change.rechargeEnergy != null && change.rechargeEnergy.newEnergyState != null)
+		{
+			account.Profile.energy = change.rechargeEnergy.newEnergyState;
 		}
 		ApplyHeroAudit(account, change);
 		if (change.gainPerk != null)

@@ -164,9 +164,10 @@ public class BattleTests
 		BaseAuditChange donated = WaitForAudit(AuditChangeType.AUDIT_DONATE_TROOP, skip);
 		Assert.Equal(requester.clide, donated.donateTroop.requesterClide);
 		Assert.Equal("archer1", donated.donateTroop.troopRefID);
+		Assert.Equal(Profile.clide, requester.state.donatedTroops.Single().donatorClide);
 
 		Assert.True(Run(new DonateTroopRpcCommand(request, archer, null)));
-		Assert.Contains(requester.state.donatedTroops, d => d.troopRefID == "archer1" && d.donatorClide == Profile.clide);
+		Assert.Equal(2, requester.state.donatedTroops.Count(d => d.troopRefID == "archer1" && d.donatorClide == Profile.clide));
 
 		int premium = Profile.GetPremiumResourceAmount();
 		new SkipTroopRequestCommand(Profile, new Cost(4, ResourceTypes.Premium)).execute();
@@ -215,6 +216,7 @@ public class BattleTests
 			Assert.Equal(spent, recharge.rechargeEnergy.oldEnergyState.quantity);
 			Assert.Equal(spent + 1, recharge.rechargeEnergy.newEnergyState.quantity);
 			Assert.Equal(spent + 1, Profile.GetEnergyTo().quantity);
+			Assert.Equal(spent + 1, Account.Profile.energy.quantity);
 		}
 		finally
 		{
