@@ -59,6 +59,10 @@ public class ShopPanel : GameUiPanel
         // The dialog back button routes here so it can return to the category list instead of
         // closing.
         Dialog.OnBack = OnDialogBack;
+        if (sideBanner != null && sideBanner.Button != null)
+        {
+            sideBanner.Button.OnClick += OnViralityButtonClicked;
+        }
 
         UserProfile profile = GameManager.instance.profile;
         solidBar.AutoUpdateForProfile(profile, false);

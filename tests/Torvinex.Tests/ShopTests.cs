@@ -59,6 +59,10 @@ public class ShopTests
 		// gems_small, not the starter pack (hidden, limited quantity), and two Solid tiers.
 		Assert.Equal(3, shop.GotoCategory("catPrem").NumberOfShopItems);
 		Assert.Equal(fixture.Game.gameConfig.shields.Count, shop.GotoCategory("catShield").NumberOfShopItems);
+		// The side banner's button opens the virals (the banner hides in a category).
+		shop.GotoCategories();
+		GameFixture.Tap(shop.sideBanner.Button);
+		Assert.False(shop.sideBanner.gameObject.activeSelf);
 		shop.Close();
 		fixture.RunFrames(5);
 	}
