@@ -57,7 +57,9 @@ public class ShopTests
 		ShopPanel shop = (ShopPanel)UnityEngine.Object.FindObjectOfType(typeof(ShopPanel));
 		Assert.NotNull(shop);
 		// gems_small, not the starter pack (hidden, limited quantity), and two Solid tiers.
-		Assert.Equal(3, shop.GotoCategory("catPrem").NumberOfShopItems);
+		ShopPanelItems premium = shop.GotoCategory("catPrem");
+		Assert.Equal(3, premium.NumberOfShopItems);
+		Assert.All(premium.GetComponentsInChildren<ShopItemResource>(), i => Assert.DoesNotContain("ShopResourceTier", i.DescLabel.text));
 		Assert.Equal(fixture.Game.gameConfig.shields.Count, shop.GotoCategory("catShield").NumberOfShopItems);
 		// The side banner's button opens the virals (the banner hides in a category).
 		shop.GotoCategories();
