@@ -32,6 +32,7 @@ public class ClanSettingsPanel : GameUiPanel
 		tabs[2].OnClick += GotoRecruitTab;
 		SaveButton.OnClick += SaveClicked;
 		LeaveButton.OnClick += LeaveClanClicked;
+		Dialog.OnBack = Close;
 	}
 
 	/// <summary>

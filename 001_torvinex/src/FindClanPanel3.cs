@@ -33,6 +33,7 @@ public class FindClanPanel3 : GameUiPanel
 		suggestedClansTabButton.OnClick += GotoSuggestedClans;
 		friendsTabButton.OnClick += GotoFriendClans;
 		searchTabButton.OnClick += GotoSearchClans;
+		dialogPane.OnBack = Close;
 	}
 	
 	void Start()

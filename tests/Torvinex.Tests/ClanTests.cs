@@ -152,7 +152,9 @@ public class ClanTests
 		finder.searchClansArea.inputLabel.text = mine.clanName;
 		finder.searchClansArea.gameObject.SendMessage("SearchClicked", SendMessageOptions.RequireReceiver);
 		Assert.True(fixture.RunUntil(() => fixture.Server.State.Received.Skip(sent).Any(r => r.type == ReqRepType.REQ_SEARCH_CLAN && r.reqSearchClan.clanname == mine.clanName)));
-		finder.Close();
+		GameFixture.Tap(finder.dialogPane.BackButton);
+		fixture.RunFrames(1);
+		Assert.False(finder);
 	}
 
 	// ---- J39 ----
@@ -230,7 +232,9 @@ public class ClanTests
 		Assert.Equal(120, held.clanRecruitment.minHonour);
 		Assert.True(mine.GetRecruitmentExpiryUnixTime() > fixture.Server.State.Now());
 		Assert.NotNull(mine.GetStartRecruitmentError(Game.profile));
-		panel.Close();
+		GameFixture.Tap(panel.Dialog.BackButton);
+		fixture.RunFrames(1);
+		Assert.False(panel);
 	}
 
 	ClanTO ServerClan(Clan clan)
