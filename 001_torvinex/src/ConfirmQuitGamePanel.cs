@@ -19,7 +19,7 @@ public static class ConfirmQuitGamePanel
 			if (quit)
 			{
 				Logger.InfoCh("UI", "Quit confirmed");
-				Application.Quit();
+				GameManager.instance.Shutdown();
 			}
 		});
 	}

@@ -144,7 +144,7 @@ public class BootTests
 		game.gameConfig.gameConfigTo.diffs.Add(diff);
 		Assert.True(game.RefreshGameConfigDiff());
 		Assert.Equal((int)ErrorCode.CONTENT_TIME_RELOAD, GameManager.lastErrorCode.code);
-		WaitForDialog().OkClicked();
+		GameFixture.Tap(WaitForDialog().OkButton);
 		fixture.WaitForHomeWorld();
 		Assert.Equal(before, game.gameConfig.globalSettings.lowMemoryDevices);
 	}
@@ -160,7 +160,7 @@ public class BootTests
 		try
 		{
 			game.GotoLogin();
-			WaitForDialog().CancelClicked();
+			GameFixture.Tap(WaitForDialog().CancelButton);
 			fixture.WaitForHomeWorld();
 			Assert.Equal(syncs + 1, Server.Received.Count(r => r.type == ReqRepType.RT_REQ_SYNC_PROFILE));
 
@@ -202,14 +202,13 @@ public class BootTests
 		Assert.Equal((int)ErrorCode.INACTIVITY, GameManager.lastErrorCode.code);
 		Assert.False(GameManager.lastErrorMajor);
 		Assert.Contains(JBLogger.Lines, l => l.Contains("User inactive for at least"));
-		WaitForDialog().OkClicked();
+		GameFixture.Tap(WaitForDialog().OkButton);
 		fixture.WaitForHomeWorld();
 	}
 
 	DevLogin LogoutToTheDevLogin()
 	{
-		// An admin's login starts the console, whose Logout leaves for the dev login.
-		JBConsoleLogger.StartConsole();
+		// The console an admin's login started: its Logout leaves for the dev login.
 		Assert.True(JBConsole.Run("Logout"));
 		return WaitForDevLogin();
 	}
@@ -229,6 +228,7 @@ public class BootTests
 	[Fact]
 	public void LogoutOpensTheDevLoginWhoseUsernameLoginReachesTheHomeWorldAndTheWayBackUsesTheDevice()
 	{
+		fixture.LoginAsAdmin();
 		DevLogin dev = LogoutToTheDevLogin();
 		Assert.Equal("127.0.0.1", dev.HostInput.text);
 		dev.UsernameInput.text = "boot-tester";
@@ -248,7 +248,7 @@ public class BootTests
 		dev = LogoutToTheDevLogin();
 		dev.HostInput.text = "nohost.invalid";
 		GameFixture.Tap(dev.LoginButton);
-		WaitForDialog(6000).OkClicked();
+		GameFixture.Tap(WaitForDialog(6000).OkButton);
 		dev = WaitForDevLogin();
 		dev.HostInput.text = "127.0.0.1";
 		dev.UsernameInput.text = "boot-tester";
@@ -308,7 +308,7 @@ public class BootTests
 		try
 		{
 			fixture.Game.GotoLogin();
-			WaitForDialog().OkClicked();
+			GameFixture.Tap(WaitForDialog().OkButton);
 		}
 		finally
 		{
@@ -343,7 +343,7 @@ public class BootTests
 		game.RestartDueToError("boot test", true, ErrorCodeDetails.CreateDetails(ErrorCode.DISCONNECT));
 		Assert.True(GameManager.lastErrorMajor);
 		Assert.Equal((int)ErrorCode.DISCONNECT, GameManager.lastErrorCode.code);
-		WaitForDialog().OkClicked();
+		GameFixture.Tap(WaitForDialog().OkButton);
 		fixture.WaitForHomeWorld();
 		Assert.Null(GameManager.lastErrorCode);
 	}

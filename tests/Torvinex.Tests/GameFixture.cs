@@ -68,6 +68,14 @@ public class GameFixture : IDisposable
 		RunUntil(() => false, frames);
 	}
 
+	/// <summary>The server makes the player an admin and the game logs in again, which starts the in-game console.</summary>
+	public void LoginAsAdmin()
+	{
+		Server.State.FindByClide(Game.clide).Profile.permissions |= UserProfile.PERMISSION_ADMIN;
+		Game.GotoLogin();
+		WaitForHomeWorld();
+	}
+
 	/// <summary>A tap on the button: NGUI's click sent to its object.</summary>
 	public static void Tap(Component button)
 	{

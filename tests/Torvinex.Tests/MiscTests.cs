@@ -292,7 +292,8 @@ public class MiscTests
 	public void J68_DebugConsoleMenusRunByPath()
 	{
 		// An admin's login starts the console, which holds the debug menus.
-		JBConsoleLogger.StartConsole();
+		fixture.LoginAsAdmin();
+		Assert.NotNull(JBConsole.instance);
 		bool battleLog = BattleDebug.DebugBattleLog;
 		Assert.True(JBConsole.Run("debug/BattleLogging"));
 		Assert.Equal(battleLog ? 0 : 1, PlayerPrefs.GetInt("Prefs.Debug.DebugBattleLog", -1));
