@@ -11,8 +11,8 @@ public class PandaErrorHandling
 	}
 
 	/// <summary>
-	/// Shows the pending error once and clears it; OK starts the login again. Returns whether there
-	/// was one.
+	/// Shows the pending error once and clears it; closing it starts the login again. Returns
+	/// whether there was one.
 	/// </summary>
 	public static bool CheckAndShowLastError()
 	{
@@ -48,12 +48,9 @@ public class PandaErrorHandling
 
 	private static void ShowErrorDialog(string text)
 	{
-		BasicDialog.Show(text, Lang.GetString("DialogOKButton"), Lang.GetString("DialogCancelButton"), delegate(bool ok)
+		BasicDialog.Show(text, Lang.GetString("DialogOKButton"), null, delegate(bool ok)
 		{
-			if (ok)
-			{
-				GameManager.instance.GotoLogin();
-			}
+			GameManager.instance.GotoLogin();
 		});
 	}
 }

@@ -308,7 +308,9 @@ public class BootTests
 		try
 		{
 			fixture.Game.GotoLogin();
-			GameFixture.Tap(WaitForDialog().OkButton);
+			BasicDialog wait = WaitForDialog();
+			Assert.False(wait.CancelButton.gameObject.activeSelf); // the login can only be tried again
+			GameFixture.Tap(wait.OkButton);
 		}
 		finally
 		{
