@@ -202,7 +202,9 @@ public class BootTests
 		Assert.Equal((int)ErrorCode.INACTIVITY, GameManager.lastErrorCode.code);
 		Assert.False(GameManager.lastErrorMajor);
 		Assert.Contains(JBLogger.Lines, l => l.Contains("User inactive for at least"));
-		GameFixture.Tap(WaitForDialog().OkButton);
+		BasicDialog dialog = WaitForDialog();
+		Assert.Equal(Lang.GetString("ErrorCode_INACTIVITY"), dialog.TextLabel.text);
+		GameFixture.Tap(dialog.OkButton);
 		fixture.WaitForHomeWorld();
 	}
 
