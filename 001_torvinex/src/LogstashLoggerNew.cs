@@ -6,9 +6,10 @@ using Newtonsoft.Json;
 using UnityEngine;
 
 /// <summary>
-/// Collects the entries a log collector would receive (Info and above) into batches. No collector
-/// host is configured, so a full batch, or the open batch at the end of a session, is appended to
-/// the local outbox file (persistentDataPath/logstash_outbox.log), one entry a line.
+/// Collects the entries a log collector would receive (Info and above, all for a logging user)
+/// into batches. No collector host is configured, so a full batch, or the open batch at the end of
+/// a session, is appended to the local outbox file (persistentDataPath/logstash_outbox.log), one
+/// entry a line.
 /// </summary>
 public class LogstashLoggerNew : Loggable
 {
@@ -26,7 +27,8 @@ public class LogstashLoggerNew : Loggable
 
 	public void Write(Logger.Level level, string channel, string message)
 	{
-		if (level < Logger.Level.Info)
+		// A logging user's (the profile's permissions) entries are kept at every level.
+		if (level < Logger.Level.Info && !(GameManager.HasInstance() && GameManager.instance.ShouldLogEverythingToLogstash()))
 		{
 			return;
 		}
