@@ -250,7 +250,9 @@ public class BootTests
 		dev = LogoutToTheDevLogin();
 		dev.HostInput.text = "nohost.invalid";
 		GameFixture.Tap(dev.LoginButton);
-		GameFixture.Tap(WaitForDialog(6000).OkButton);
+		BasicDialog failed = WaitForDialog(6000);
+		Assert.Equal(Lang.GetString("ErrorCode_NETWORK_ERROR"), failed.TextLabel.text);
+		GameFixture.Tap(failed.OkButton);
 		dev = WaitForDevLogin();
 		dev.HostInput.text = "127.0.0.1";
 		dev.UsernameInput.text = "boot-tester";
