@@ -144,7 +144,9 @@ public class BootTests
 		game.gameConfig.gameConfigTo.diffs.Add(diff);
 		Assert.True(game.RefreshGameConfigDiff());
 		Assert.Equal((int)ErrorCode.CONTENT_TIME_RELOAD, GameManager.lastErrorCode.code);
-		GameFixture.Tap(WaitForDialog().OkButton);
+		BasicDialog reload = WaitForDialog();
+		Assert.Equal(Lang.GetString("ErrorCode_CONTENT_TIME_RELOAD"), reload.TextLabel.text);
+		GameFixture.Tap(reload.OkButton);
 		fixture.WaitForHomeWorld();
 		Assert.Equal(before, game.gameConfig.globalSettings.lowMemoryDevices);
 	}
@@ -349,7 +351,9 @@ public class BootTests
 		game.RestartDueToError("boot test", true, ErrorCodeDetails.CreateDetails(ErrorCode.DISCONNECT));
 		Assert.True(GameManager.lastErrorMajor);
 		Assert.Equal((int)ErrorCode.DISCONNECT, GameManager.lastErrorCode.code);
-		GameFixture.Tap(WaitForDialog().OkButton);
+		BasicDialog lost = WaitForDialog();
+		Assert.Equal(Lang.GetString("ErrorCode_DISCONNECT"), lost.TextLabel.text);
+		GameFixture.Tap(lost.OkButton);
 		fixture.WaitForHomeWorld();
 		Assert.Null(GameManager.lastErrorCode);
 	}
