@@ -144,7 +144,9 @@ public class BootTests
 		game.gameConfig.gameConfigTo.diffs.Add(diff);
 		Assert.True(game.RefreshGameConfigDiff());
 		Assert.Equal((int)ErrorCode.CONTENT_TIME_RELOAD, GameManager.lastErrorCode.code);
-		WaitForDialog().OkClicked();
+		BasicDialog reload = WaitForDialog();
+		Assert.Equal(Lang.GetString("ErrorCode_CONTENT_TIME_RELOAD"), reload.TextLabel.text);
+		GameFixture.Tap(reload.OkButton);
 		fixture.WaitForHomeWorld();
 		Assert.Equal(before, game.gameConfig.globalSettings.lowMemoryDevices);
 	}
@@ -160,7 +162,7 @@ public class BootTests
 		try
 		{
 			game.GotoLogin();
-			WaitForDialog().CancelClicked();
+			GameFixture.Tap(WaitForDialog().CancelButton);
 			fixture.WaitForHomeWorld();
 			Assert.Equal(syncs + 1, Server.Received.Count(r => r.type == ReqRepType.RT_REQ_SYNC_PROFILE));
 
@@ -202,14 +204,15 @@ public class BootTests
 		Assert.Equal((int)ErrorCode.INACTIVITY, GameManager.lastErrorCode.code);
 		Assert.False(GameManager.lastErrorMajor);
 		Assert.Contains(JBLogger.Lines, l => l.Contains("User inactive for at least"));
-		WaitForDialog().OkClicked();
+		BasicDialog dialog = WaitForDialog();
+		Assert.Equal(Lang.GetString("ErrorCode_INACTIVITY"), dialog.TextLabel.text);
+		GameFixture.Tap(dialog.OkButton);
 		fixture.WaitForHomeWorld();
 	}
 
 	DevLogin LogoutToTheDevLogin()
 	{
-		// An admin's login starts the console, whose Logout leaves for the dev login.
-		JBConsoleLogger.StartConsole();
+		// The console an admin's login started: its Logout leaves for the dev login.
 		Assert.True(JBConsole.Run("Logout"));
 		return WaitForDevLogin();
 	}
@@ -229,6 +232,7 @@ public class BootTests
 	[Fact]
 	public void LogoutOpensTheDevLoginWhoseUsernameLoginReachesTheHomeWorldAndTheWayBackUsesTheDevice()
 	{
+		fixture.LoginAsAdmin();
 		DevLogin dev = LogoutToTheDevLogin();
 		Assert.Equal("127.0.0.1", dev.HostInput.text);
 		dev.UsernameInput.text = "boot-tester";
@@ -248,7 +252,9 @@ public class BootTests
 		dev = LogoutToTheDevLogin();
 		dev.HostInput.text = "nohost.invalid";
 		GameFixture.Tap(dev.LoginButton);
-		WaitForDialog(6000).OkClicked();
+		BasicDialog failed = WaitForDialog(6000);
+		Assert.Equal(Lang.GetString("ErrorCode_NETWORK_ERROR"), failed.TextLabel.text);
+		GameFixture.Tap(failed.OkButton);
 		dev = WaitForDevLogin();
 		dev.HostInput.text = "127.0.0.1";
 		dev.UsernameInput.text = "boot-tester";
@@ -308,7 +314,9 @@ public class BootTests
 		try
 		{
 			fixture.Game.GotoLogin();
-			WaitForDialog().OkClicked();
+			BasicDialog wait = WaitForDialog();
+			Assert.False(wait.CancelButton.gameObject.activeSelf); // the login can only be tried again
+			GameFixture.Tap(wait.OkButton);
 		}
 		finally
 		{
@@ -343,7 +351,9 @@ public class BootTests
 		game.RestartDueToError("boot test", true, ErrorCodeDetails.CreateDetails(ErrorCode.DISCONNECT));
 		Assert.True(GameManager.lastErrorMajor);
 		Assert.Equal((int)ErrorCode.DISCONNECT, GameManager.lastErrorCode.code);
-		WaitForDialog().OkClicked();
+		BasicDialog lost = WaitForDialog();
+		Assert.Equal(Lang.GetString("ErrorCode_DISCONNECT"), lost.TextLabel.text);
+		GameFixture.Tap(lost.OkButton);
 		fixture.WaitForHomeWorld();
 		Assert.Null(GameManager.lastErrorCode);
 	}
