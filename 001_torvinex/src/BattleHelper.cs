@@ -15,6 +15,14 @@ public class BattleHelper
 	public static void StartFindBattle(UserProfile profile, string territoryNodeId, string collectionId,
 		Action onStarted, Action onNoOpponent, Action<BaseResp> onError)
 	{
+		// Without the war energy a node's battle spends, the player is told when more comes; the
+		// search goes ahead once it has.
+		if (!string.IsNullOrEmpty(territoryNodeId) && !RequirementChecker.EnoughEnergyForTerritoryWar(profile))
+		{
+			RequirementNotMetDialog.TryOperation(() => RequirementChecker.CanBattleForTerritoryNode(profile), null, null,
+				() => StartFindBattle(profile, territoryNodeId, collectionId, onStarted, onNoOpponent, onError), null);
+			return;
+		}
 		PlayersToAttack command = new PlayersToAttack(territoryNodeId);
 		command.onSuccess = delegate (BaseResp response)
 		{

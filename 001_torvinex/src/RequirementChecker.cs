@@ -194,6 +194,14 @@ public static class RequirementChecker
 	}
 
 	/// <summary>
+	/// A territory node's battle needs the war energy it spends.
+	/// </summary>
+	public static RequirementResult CanBattleForTerritoryNode(UserProfile profile)
+	{
+		return Result(EnoughEnergyForTerritoryWar(profile) ? null : new NotEnoughEnergyForTerritoryWarReason(profile.GetTerritoryWarTemplate(), profile));
+	}
+
+	/// <summary>
 	/// True when the player's energy covers a territory war battle; a player who never spent any
 	/// has a full store.
 	/// </summary>

@@ -422,6 +422,14 @@ public class ClanTests
 			Game.GotoHomeWorld(TransitionType.Instant);
 			fixture.WaitForHomeWorld();
 		}
+		// With the war energy spent, a node's battle is not searched and the player is told why.
+		while (RequirementChecker.EnoughEnergyForTerritoryWar(Game.profile))
+			Game.profile.SpendEnergyForWar(warId);
+		int searches = fixture.Server.State.Received.Count(r => r.type == ReqRepType.RECV_REPT_TYPE_TERRITORYWARSVC_PTA);
+		BattleHelper.StartFindBattle(Game.profile, node, null, null, null, null);
+		TopPanel<RequirementNotMetDialog>().CancelClicked();
+		Assert.EndsWith("Requirement not met: TW_NotEnoughEnergy", JBLogger.Lines.Last(l => l.Contains("Requirement not met")));
+		Assert.Equal(searches, fixture.Server.State.Received.Count(r => r.type == ReqRepType.RECV_REPT_TYPE_TERRITORYWARSVC_PTA));
 
 		// A day later (server clock) the war is over, and its end reaches the clan.
 		long day = 24 * 3600000L + 60000;
