@@ -152,6 +152,36 @@ public partial class GameServerState
 		return ok;
 	}
 
+	/// <summary>
+	/// Ends the personal tournaments whose time is up: each entered player hears the end with the
+	/// contest's rewards whose position range ("3" or "3-5") holds their place in the room.
+	/// </summary>
+	private void FinishPersonalTournaments()
+	{
+		foreach (KeyValuePair<string, List<PlayerTournamentTO>> room in tournamentRooms)
+		{
+			ContestTemplate contest = FindContest(room.Value[0].contestId);
+			if (contest == null || Now() < contest.registrationStart + contest.durationMinutes * 60000L)
+			{
+				continue;
+			}
+			List<PlayerTournamentTO> ranked = room.Value.OrderByDescending(p => p.score).ToList();
+			foreach (PlayerTournamentTO entry in ranked.Where(p => !p.rewarded))
+			{
+				int place = ranked.IndexOf(entry) + 1;
+				PersonalTournamentEndNotificationTO end = new PersonalTournamentEndNotificationTO { contestId = contest.id, tournamentRoomId = room.Key };
+				end.rewardIds.AddRange(contest.rewards.Where(r =>
+				{
+					int[] range = (r.leaderboardPositionRange ?? string.Empty).Split('-').Select(b => int.TryParse(b, out int n) ? n : 0).ToArray();
+					return range[0] > 0 && range[0] <= place && place <= range[range.Length - 1];
+				}).Select(r => r.id));
+				entry.rewarded = true;
+				entry.rewardId.AddRange(end.rewardIds);
+				Notify(entry.clide, new NotificationTO { notificationType = NotificationType.V2PERSONAL_TOURNAMENT_END, personalTournamentEnd = end });
+			}
+		}
+	}
+
 	private BaseResp EnrollAllianceContest(ServerAccount account, string contestId, BaseResp ok)
 	{
 		ContestTemplate contest = FindContest(contestId);

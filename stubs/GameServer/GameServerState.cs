@@ -149,6 +149,7 @@ public partial class GameServerState
 	{
 		BaseResp ok = new BaseResp { status = ReqRepStatus.OK };
 		FinishTerritoryWars();
+		FinishPersonalTournaments();
 		if (req.reqSyncProfile != null)
 		{
 			RespSyncProfile sync = new RespSyncProfile();

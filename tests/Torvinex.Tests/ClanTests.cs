@@ -287,6 +287,20 @@ public class ClanTests
 
 		Assert.Contains(Send(new GetTournamentRoomCommand(roomId)).respGetTournamentRoom.players, p => p.clide == Game.clide);
 		Assert.Contains(Send(new GetTournamentLeaderboardCommand(helper, 0, 10)).respGetTournamentLeaderboard.players, p => p.clide == Game.clide);
+		TopPanel<RoomLeaderboardPanel>().Close();
+
+		// Its time up (server clock), the tournament's end reaches the player's room and says so.
+		long over = helper.template.durationMinutes * 60000L;
+		Send(new DebugMoveServerTime(over));
+		try
+		{
+			Assert.True(fixture.RunUntil(() => Game.profile.activePersonalContest.rewarded, 3000), "the tournament's end did not reach the player");
+			TopPanel<BasicDialog>().OkClicked();
+		}
+		finally
+		{
+			Send(new DebugMoveServerTime(-over));
+		}
 
 		// Entry closed: the server answers a failure status and the game reports it.
 		bool failed = false;
