@@ -289,6 +289,8 @@ public partial class GameServerState
 		{
 			ProtoBuf.Extensible.AppendValue(clan.warChest, WAR_CHEST_RESOURCES_FIELD, new ResourceTO { resourceType = total.Key, amount = total.Value });
 		}
+		// The clan's members hear of the new war chest.
+		NotifyClan(clan, () => new NotificationTO { notificationType = NotificationType.ALLIANCE_CHEST_UPDATE, warchestUpdate = clan.warChest });
 		ok.respDonateWarChest = new RespDonateWarChest { result = WarChestDonationResult.WARCHESTDONATION_SUCCESS, resourceTaken = new ResourceTO { resourceType = donation.resourceType, amount = donation.amount }, latestWarChest = clan.warChest };
 		return ok;
 	}

@@ -257,6 +257,12 @@ public class ClanTests
 		// More than the player holds is refused and nothing is spent.
 		Assert.NotEqual(ReqRepStatus.OK, Send(new DonateWarChestCommand(ResourceTypes.Liquid, liquid)).status);
 		Assert.Equal(liquid - 50, Game.profile.GetResource(ResourceTypes.Liquid));
+
+		// Another member's donation reaches the player's clan through the feed.
+		ServerAccount member = OtherMember(mine.clanId);
+		string line;
+		fixture.Server.State.Handle(null, new BaseReq { authenticationTicket = member.ticket, reqDonateWarChest = new ReqDonateWarChest { resourceToDonate = new ResourceTO { resourceType = ResourceTypesUtil.ToTransferObject(ResourceTypes.Liquid), amount = 20 } } }, out line);
+		Assert.True(fixture.RunUntil(() => WarchestHelper.GetMyWarchest(ResourceTypes.Liquid) == 70, 3000), "the member's donation did not reach the clan");
 	}
 
 	// ---- J42 ----
