@@ -332,6 +332,12 @@ public class ClanTests
 		ClanHandler.GetInstance().GetTopContestClans(helper.template.id, 0, 20, list => board = list, false);
 		Assert.True(fixture.RunUntil(() => board != null));
 		Assert.Contains(board, c => c.id == mine.clanId);
+
+		// A member's entry in the next contest reaches the player's clan through the feed.
+		ContestTemplate next = ScheduleContest("warblitz");
+		string line;
+		fixture.Server.State.Handle(null, new BaseReq { authenticationTicket = OtherMember(mine.clanId).ticket, reqEnrollContest = new ReqEnrollContest { contestId = next.id } }, out line);
+		Assert.True(fixture.RunUntil(() => mine.ActiveContest.contest.contestId == next.id, 3000), "the member's entry did not reach the clan");
 	}
 
 	// ---- J45 ----
