@@ -360,6 +360,11 @@ public partial class GameServerState
 				clan.clanSettings = settings;
 			}
 		}
+		if ((change.startRecruitment != null || change.updateClanSettings != null) && manager && clans.TryGetValue(profile.clanId, out clan))
+		{
+			// The clan's members hear that its settings or recruitment changed.
+			NotifyClan(clan, () => new NotificationTO { notificationType = NotificationType.CLAN_SETTING_UPDATE });
+		}
 		// No league season runs here, so an entered player starts in the bottom league at once and
 		// hears of it by a league start notification.
 		if (change.enrollLeague != null)

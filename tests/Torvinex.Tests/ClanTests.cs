@@ -231,6 +231,15 @@ public class ClanTests
 		Assert.True(mine.GetRecruitmentExpiryUnixTime() > fixture.Server.State.Now());
 		Assert.NotNull(mine.GetStartRecruitmentError(Game.profile));
 		panel.Close();
+
+		// An admin's recruitment reaches the player's clan through the feed.
+		ServerAccount admin = OtherMember(mine.clanId);
+		SendAudit(new ChangeClanRoleCommand(admin.clide, ClanRoleTO.Admin), AuditChangeType.AUDIT_CHANGE_ROLE);
+		var recruiting = new ReqAuditChange();
+		recruiting.auditChanges.Add(new BaseAuditChange { startRecruitment = new StartRecruitmentAuditChange { message = StringUtils.ToBase64("all welcome") } });
+		string line;
+		fixture.Server.State.Handle(null, new BaseReq { authenticationTicket = admin.ticket, reqAuditChange = recruiting }, out line);
+		Assert.True(fixture.RunUntil(() => mine.ClanRecruitment.message == "all welcome", 3000), "the admin's recruitment did not reach the clan");
 	}
 
 	ClanTO ServerClan(Clan clan)
