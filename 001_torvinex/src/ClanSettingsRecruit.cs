@@ -34,6 +34,7 @@ public class ClanSettingsRecruit : MonoBehaviour
 		UIEventListener listener = UIEventListener.Get(Slider.thumb.gameObject);
 		listener.onPress += OnPressThumb;
 		RecruitButton.OnClick += RecruitClicked;
+		Slider.eventReceiver = gameObject;
 	}
 
 	public void SetClan(Clan clan)

@@ -219,6 +219,9 @@ public class ClanTests
 		GameFixture.Tap(panel.tabs[2]);
 		ClanSettingsRecruit recruit = Shown<ClanSettingsRecruit>(panel);
 		recruit.MessageInput.text = "join us";
+		// Dragging the honour slider halfway writes half the maximum honour (1000 with none set) into the box.
+		recruit.Slider.sliderValue = 0.5f;
+		Assert.Equal("500", recruit.HonorInput.text);
 		recruit.HonorInput.text = "120";
 		int before = Account.audits.Count;
 		GameFixture.Tap(recruit.RecruitButton);
