@@ -13,6 +13,8 @@ public class LeagueFinishedPanel : GameUiPanel
 	public UILabel RewardLabel;
 	public SimpleButtonSymbol OkButton;
 
+	private FeedLeagueEnded league;
+
 	public static void AddToRootUI(FeedLeagueEnded league)
 	{
 		if (league == null)
@@ -29,6 +31,7 @@ public class LeagueFinishedPanel : GameUiPanel
 
 	private void Populate(FeedLeagueEnded league)
 	{
+		this.league = league;
 		Dictionary<string, string> values = new Dictionary<string, string>
 		{
 			{ "position", league.GetPosition().ToString() },
@@ -59,8 +62,14 @@ public class LeagueFinishedPanel : GameUiPanel
 		Close();
 	}
 
+	/// <summary>
+	/// Closing the results claims the league's end, so the server stops sending it.
+	/// </summary>
 	public void Close()
 	{
-		CloseOnce();
+		if (CloseOnce())
+		{
+			new ProcessQueuedNotificationCommand(league).execute();
+		}
 	}
 }

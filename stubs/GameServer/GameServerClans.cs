@@ -373,11 +373,40 @@ public partial class GameServerState
 			LeagueTemplate bottom = config != null ? config.leagues.FirstOrDefault(l => l.isBottomLeague) : null;
 			if (string.IsNullOrEmpty(profile.currentLeagueId) && bottom != null)
 			{
-				profile.currentLeagueId = bottom.id;
-				profile.leagueRoomId = bottom.id;
-				profile.leagueStartTime = Now();
-				Notify(account.clide, new NotificationTO { notificationType = NotificationType.INDIVIDUAL_CONTEST_START, leagueStart = new LeagueStartNotificationTO { leagueId = bottom.id, leagueRoomId = bottom.id, leagueStartTime = profile.leagueStartTime } });
+				StartLeague(account, bottom);
 			}
+		}
+	}
+
+	/// <summary>
+	/// A season of the league starts for the player now, and they hear of it.
+	/// </summary>
+	private void StartLeague(ServerAccount account, LeagueTemplate league)
+	{
+		ProfileTO profile = account.Profile;
+		profile.currentLeagueId = league.id;
+		profile.leagueRoomId = league.id;
+		profile.leagueStartTime = Now();
+		Notify(account.clide, new NotificationTO { notificationType = NotificationType.INDIVIDUAL_CONTEST_START, leagueStart = new LeagueStartNotificationTO { leagueId = league.id, leagueRoomId = league.id, leagueStartTime = profile.leagueStartTime } });
+	}
+
+	/// <summary>
+	/// Ends the league seasons whose time is up: each player hears their place and league points in
+	/// their room, and the league's next season starts at once.
+	/// </summary>
+	private void FinishLeagues()
+	{
+		foreach (ServerAccount account in byClide.Values.ToList())
+		{
+			ProfileTO profile = account.Profile;
+			LeagueTemplate league = config != null ? config.leagues.FirstOrDefault(l => l.id == profile.currentLeagueId) : null;
+			if (league == null || league.durationMinutes <= 0 || Now() < profile.leagueStartTime + league.durationMinutes * 60000L)
+			{
+				continue;
+			}
+			List<PlayerTournamentTO> room = LeagueRoom(account, new BaseResp()).respGetLeagueRoom.players;
+			Notify(account.clide, new NotificationTO { notificationType = NotificationType.INDIVIDUAL_CONTEST_END, leagueEnd = new LeagueEndNotificationTO { leagueId = league.id, leagueRoomId = profile.leagueRoomId, position = room.FindIndex(p => p.clide == account.clide) + 1, score = profile.totalLeaguePoints } });
+			StartLeague(account, league);
 		}
 	}
 }

@@ -364,6 +364,20 @@ public class ClanTests
 		RespGetLeagueRoom room = Send(new GetLeagueRoomCommand()).respGetLeagueRoom;
 		Assert.Equal("league_bronze", room.leagueTemplateId);
 		Assert.Contains(room.players, p => p.clide == Game.clide);
+
+		// A week later (server clock) the season is over: its results show, and OK claims them.
+		long week = 7 * 24 * 3600000L + 60000;
+		Send(new DebugMoveServerTime(week));
+		try
+		{
+			Assert.True(fixture.RunUntil(() => RootUI.GetCurrentPanel() is LeagueFinishedPanel, 3000), "the season's end did not reach the player");
+			GameFixture.Tap(((LeagueFinishedPanel)RootUI.GetCurrentPanel()).OkButton);
+			Assert.True(fixture.RunUntil(() => !Account.notifications.Any(n => n.notificationType == NotificationType.INDIVIDUAL_CONTEST_END), 3000), "the league's results were not claimed");
+		}
+		finally
+		{
+			Send(new DebugMoveServerTime(-week));
+		}
 	}
 
 	// ---- J46 ----
