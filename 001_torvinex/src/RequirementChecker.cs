@@ -57,6 +57,18 @@ public static class RequirementChecker
 	}
 
 	/// <summary>
+	/// A shield is not bought while the player's shield lasts longer than it would; then its price.
+	/// </summary>
+	public static RequirementResult CanBuyShield(UserProfile profile, ShieldTemplate shield, Cost cost)
+	{
+		if (profile.GetShieldRemaining() > System.TimeSpan.FromMinutes(shield.shieldMinutes))
+		{
+			return Result(new HasLongerShieldReason(profile));
+		}
+		return CanPayCost(profile, cost);
+	}
+
+	/// <summary>
 	/// A building needs room under its type's cap at the command center's level, its unlock token,
 	/// the honour it asks for, a free carpenter unless it needs none, and its price.
 	/// </summary>

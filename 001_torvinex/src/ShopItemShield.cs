@@ -47,7 +47,7 @@ public class ShopItemShield : ShopItem
 		UserProfile profile = GameManager.instance.profile;
 		ShieldTemplate shield = template;
 		Cost price = cost;
-		RequirementNotMetDialog.TryOperation(() => RequirementChecker.CanPayCost(profile, price), null, null, () =>
+		RequirementNotMetDialog.TryOperation(() => RequirementChecker.CanBuyShield(profile, shield, price), null, null, () =>
 		{
 			new BuyShieldCommand(profile, shield, price).execute();
 			RefreshShop();

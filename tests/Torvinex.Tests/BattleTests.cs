@@ -256,6 +256,16 @@ public class BattleTests
 		ServerAccount rival = NewRival();
 		Profile.BuyShield(Config.shields[0], new Cost(0, ResourceTypes.Premium));
 		Assert.True(Profile.GetShieldRemaining() > TimeSpan.Zero);
+		// With two shields' time left, the shop's shield is refused: the shield lasts longer.
+		Profile.BuyShield(Config.shields[0], new Cost(0, ResourceTypes.Premium));
+		ShopPanel.CreateAndAddToUI(ShopLocation.CreateForResource(ResourceTypes.Premium));
+		fixture.RunFrames(10);
+		ShopPanel shop = (ShopPanel)UnityEngine.Object.FindObjectOfType(typeof(ShopPanel));
+		GameFixture.Tap(shop.GotoCategory("catShield").GetComponentsInChildren<ShopItemShield>(true).Single().BuyButton);
+		Assert.True(fixture.RunUntil(() => RootUI.GetCurrentPanel() is RequirementNotMetDialog));
+		Assert.EndsWith("Requirement not met: HasLongerShield", JBLogger.Lines.Last(l => l.Contains("Requirement not met")));
+		((RequirementNotMetDialog)RootUI.GetCurrentPanel()).CancelClicked();
+		shop.Close();
 		var find = new PlayersToAttack(null);
 		RespPlayersToAttack offered = null;
 		find.onSuccess = r => offered = r.respPlayersToAttack;
