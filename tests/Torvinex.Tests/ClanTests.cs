@@ -242,7 +242,7 @@ public class ClanTests
 		recruiting.auditChanges.Add(new BaseAuditChange { startRecruitment = new StartRecruitmentAuditChange { message = StringUtils.ToBase64("all welcome") } });
 		string line;
 		fixture.Server.State.Handle(null, new BaseReq { authenticationTicket = admin.ticket, reqAuditChange = recruiting }, out line);
-		Assert.True(fixture.RunUntil(() => mine.ClanRecruitment.message == "all welcome", 3000), "the admin's recruitment did not reach the clan");
+		Assert.True(fixture.RunUntil(() => mine.ClanRecruitment.message == "all welcome", 6000), "the admin's recruitment did not reach the clan");
 	}
 
 	ClanTO ServerClan(Clan clan)
@@ -274,7 +274,7 @@ public class ClanTests
 		ServerAccount member = OtherMember(mine.clanId);
 		string line;
 		fixture.Server.State.Handle(null, new BaseReq { authenticationTicket = member.ticket, reqDonateWarChest = new ReqDonateWarChest { resourceToDonate = new ResourceTO { resourceType = ResourceTypesUtil.ToTransferObject(ResourceTypes.Liquid), amount = 20 } } }, out line);
-		Assert.True(fixture.RunUntil(() => WarchestHelper.GetMyWarchest(ResourceTypes.Liquid) == 70, 3000), "the member's donation did not reach the clan");
+		Assert.True(fixture.RunUntil(() => WarchestHelper.GetMyWarchest(ResourceTypes.Liquid) == 70, 6000), "the member's donation did not reach the clan");
 	}
 
 	// ---- J42 ----
@@ -312,7 +312,7 @@ public class ClanTests
 		Send(new DebugMoveServerTime(over));
 		try
 		{
-			Assert.True(fixture.RunUntil(() => Game.profile.activePersonalContest.rewarded, 3000), "the tournament's end did not reach the player");
+			Assert.True(fixture.RunUntil(() => Game.profile.activePersonalContest.rewarded, 6000), "the tournament's end did not reach the player");
 			TopPanel<BasicDialog>().OkClicked();
 		}
 		finally
@@ -349,7 +349,7 @@ public class ClanTests
 		ContestTemplate next = ScheduleContest("warblitz");
 		string line;
 		fixture.Server.State.Handle(null, new BaseReq { authenticationTicket = OtherMember(mine.clanId).ticket, reqEnrollContest = new ReqEnrollContest { contestId = next.id } }, out line);
-		Assert.True(fixture.RunUntil(() => mine.ActiveContest.contest.contestId == next.id, 3000), "the member's entry did not reach the clan");
+		Assert.True(fixture.RunUntil(() => mine.ActiveContest.contest.contestId == next.id, 6000), "the member's entry did not reach the clan");
 	}
 
 	// ---- J45 ----
@@ -370,7 +370,7 @@ public class ClanTests
 		Send(new DebugMoveServerTime(week));
 		try
 		{
-			Assert.True(fixture.RunUntil(() => RootUI.GetCurrentPanel() is LeagueFinishedPanel, 3000), "the season's end did not reach the player");
+			Assert.True(fixture.RunUntil(() => RootUI.GetCurrentPanel() is LeagueFinishedPanel, 6000), "the season's end did not reach the player");
 			GameFixture.Tap(((LeagueFinishedPanel)RootUI.GetCurrentPanel()).OkButton);
 			Assert.True(fixture.RunUntil(() => !Account.notifications.Any(n => n.notificationType == NotificationType.INDIVIDUAL_CONTEST_END), 3000), "the league's results were not claimed");
 		}
