@@ -152,6 +152,36 @@ public partial class GameServerState
 		return ok;
 	}
 
+	/// <summary>
+	/// Ends the personal tournaments whose time is up: each entered player hears the end with the
+	/// contest's rewards whose position range ("3" or "3-5") holds their place in the room.
+	/// </summary>
+	private void FinishPersonalTournaments()
+	{
+		foreach (KeyValuePair<string, List<PlayerTournamentTO>> room in tournamentRooms)
+		{
+			ContestTemplate contest = FindContest(room.Value[0].contestId);
+			if (contest == null || Now() < contest.registrationStart + contest.durationMinutes * 60000L)
+			{
+				continue;
+			}
+			List<PlayerTournamentTO> ranked = room.Value.OrderByDescending(p => p.score).ToList();
+			foreach (PlayerTournamentTO entry in ranked.Where(p => !p.rewarded))
+			{
+				int place = ranked.IndexOf(entry) + 1;
+				PersonalTournamentEndNotificationTO end = new PersonalTournamentEndNotificationTO { contestId = contest.id, tournamentRoomId = room.Key };
+				end.rewardIds.AddRange(contest.rewards.Where(r =>
+				{
+					int[] range = (r.leaderboardPositionRange ?? string.Empty).Split('-').Select(b => int.TryParse(b, out int n) ? n : 0).ToArray();
+					return range[0] > 0 && range[0] <= place && place <= range[range.Length - 1];
+				}).Select(r => r.id));
+				entry.rewarded = true;
+				entry.rewardId.AddRange(end.rewardIds);
+				Notify(entry.clide, new NotificationTO { notificationType = NotificationType.V2PERSONAL_TOURNAMENT_END, personalTournamentEnd = end });
+			}
+		}
+	}
+
 	private BaseResp EnrollAllianceContest(ServerAccount account, string contestId, BaseResp ok)
 	{
 		ContestTemplate contest = FindContest(contestId);
@@ -172,6 +202,8 @@ public partial class GameServerState
 		if (clan.contest == null || clan.contest.contestId != contestId)
 		{
 			clan.contest = new ContestTO { contestId = contestId, enrollTime = now, endTime = contest.registrationStart + contest.durationMinutes * 60000L };
+			// The clan's members hear that it entered.
+			NotifyClan(clan, () => new NotificationTO { notificationType = NotificationType.ALLIANCE_CONTEST_START, contestStarted = clan.contest });
 		}
 		return ok;
 	}
@@ -259,6 +291,8 @@ public partial class GameServerState
 		{
 			ProtoBuf.Extensible.AppendValue(clan.warChest, WAR_CHEST_RESOURCES_FIELD, new ResourceTO { resourceType = total.Key, amount = total.Value });
 		}
+		// The clan's members hear of the new war chest.
+		NotifyClan(clan, () => new NotificationTO { notificationType = NotificationType.ALLIANCE_CHEST_UPDATE, warchestUpdate = clan.warChest });
 		ok.respDonateWarChest = new RespDonateWarChest { result = WarChestDonationResult.WARCHESTDONATION_SUCCESS, resourceTaken = new ResourceTO { resourceType = donation.resourceType, amount = donation.amount }, latestWarChest = clan.warChest };
 		return ok;
 	}
@@ -326,6 +360,11 @@ public partial class GameServerState
 				clan.clanSettings = settings;
 			}
 		}
+		if ((change.startRecruitment != null || change.updateClanSettings != null) && manager && clans.TryGetValue(profile.clanId, out clan))
+		{
+			// The clan's members hear that its settings or recruitment changed.
+			NotifyClan(clan, () => new NotificationTO { notificationType = NotificationType.CLAN_SETTING_UPDATE });
+		}
 		// No league season runs here, so an entered player starts in the bottom league at once and
 		// hears of it by a league start notification.
 		if (change.enrollLeague != null)
@@ -334,11 +373,40 @@ public partial class GameServerState
 			LeagueTemplate bottom = config != null ? config.leagues.FirstOrDefault(l => l.isBottomLeague) : null;
 			if (string.IsNullOrEmpty(profile.currentLeagueId) && bottom != null)
 			{
-				profile.currentLeagueId = bottom.id;
-				profile.leagueRoomId = bottom.id;
-				profile.leagueStartTime = Now();
-				Notify(account.clide, new NotificationTO { notificationType = NotificationType.INDIVIDUAL_CONTEST_START, leagueStart = new LeagueStartNotificationTO { leagueId = bottom.id, leagueRoomId = bottom.id, leagueStartTime = profile.leagueStartTime } });
+				StartLeague(account, bottom);
 			}
+		}
+	}
+
+	/// <summary>
+	/// A season of the league starts for the player now, and they hear of it.
+	/// </summary>
+	private void StartLeague(ServerAccount account, LeagueTemplate league)
+	{
+		ProfileTO profile = account.Profile;
+		profile.currentLeagueId = league.id;
+		profile.leagueRoomId = league.id;
+		profile.leagueStartTime = Now();
+		Notify(account.clide, new NotificationTO { notificationType = NotificationType.INDIVIDUAL_CONTEST_START, leagueStart = new LeagueStartNotificationTO { leagueId = league.id, leagueRoomId = league.id, leagueStartTime = profile.leagueStartTime } });
+	}
+
+	/// <summary>
+	/// Ends the league seasons whose time is up: each player hears their place and league points in
+	/// their room, and the league's next season starts at once.
+	/// </summary>
+	private void FinishLeagues()
+	{
+		foreach (ServerAccount account in byClide.Values.ToList())
+		{
+			ProfileTO profile = account.Profile;
+			LeagueTemplate league = config != null ? config.leagues.FirstOrDefault(l => l.id == profile.currentLeagueId) : null;
+			if (league == null || league.durationMinutes <= 0 || Now() < profile.leagueStartTime + league.durationMinutes * 60000L)
+			{
+				continue;
+			}
+			List<PlayerTournamentTO> room = LeagueRoom(account, new BaseResp()).respGetLeagueRoom.players;
+			Notify(account.clide, new NotificationTO { notificationType = NotificationType.INDIVIDUAL_CONTEST_END, leagueEnd = new LeagueEndNotificationTO { leagueId = league.id, leagueRoomId = profile.leagueRoomId, position = room.FindIndex(p => p.clide == account.clide) + 1, score = profile.totalLeaguePoints } });
+			StartLeague(account, league);
 		}
 	}
 }

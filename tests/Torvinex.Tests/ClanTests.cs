@@ -221,6 +221,9 @@ public class ClanTests
 		GameFixture.Tap(panel.tabs[2]);
 		ClanSettingsRecruit recruit = Shown<ClanSettingsRecruit>(panel);
 		recruit.MessageInput.text = "join us";
+		// Dragging the honour slider halfway writes half the maximum honour (1000 with none set) into the box.
+		recruit.Slider.sliderValue = 0.5f;
+		Assert.Equal("500", recruit.HonorInput.text);
 		recruit.HonorInput.text = "120";
 		int before = Account.audits.Count;
 		GameFixture.Tap(recruit.RecruitButton);
@@ -235,6 +238,15 @@ public class ClanTests
 		GameFixture.Tap(panel.Dialog.BackButton);
 		fixture.RunFrames(1);
 		Assert.False(panel);
+
+		// An admin's recruitment reaches the player's clan through the feed.
+		ServerAccount admin = OtherMember(mine.clanId);
+		SendAudit(new ChangeClanRoleCommand(admin.clide, ClanRoleTO.Admin), AuditChangeType.AUDIT_CHANGE_ROLE);
+		var recruiting = new ReqAuditChange();
+		recruiting.auditChanges.Add(new BaseAuditChange { startRecruitment = new StartRecruitmentAuditChange { message = StringUtils.ToBase64("all welcome") } });
+		string line;
+		fixture.Server.State.Handle(null, new BaseReq { authenticationTicket = admin.ticket, reqAuditChange = recruiting }, out line);
+		Assert.True(fixture.RunUntil(() => mine.ClanRecruitment.message == "all welcome", 6000), "the admin's recruitment did not reach the clan");
 	}
 
 	ClanTO ServerClan(Clan clan)
@@ -261,6 +273,12 @@ public class ClanTests
 		// More than the player holds is refused and nothing is spent.
 		Assert.NotEqual(ReqRepStatus.OK, Send(new DonateWarChestCommand(ResourceTypes.Liquid, liquid)).status);
 		Assert.Equal(liquid - 50, Game.profile.GetResource(ResourceTypes.Liquid));
+
+		// Another member's donation reaches the player's clan through the feed.
+		ServerAccount member = OtherMember(mine.clanId);
+		string line;
+		fixture.Server.State.Handle(null, new BaseReq { authenticationTicket = member.ticket, reqDonateWarChest = new ReqDonateWarChest { resourceToDonate = new ResourceTO { resourceType = ResourceTypesUtil.ToTransferObject(ResourceTypes.Liquid), amount = 20 } } }, out line);
+		Assert.True(fixture.RunUntil(() => WarchestHelper.GetMyWarchest(ResourceTypes.Liquid) == 70, 6000), "the member's donation did not reach the clan");
 	}
 
 	// ---- J42 ----
@@ -291,6 +309,20 @@ public class ClanTests
 
 		Assert.Contains(Send(new GetTournamentRoomCommand(roomId)).respGetTournamentRoom.players, p => p.clide == Game.clide);
 		Assert.Contains(Send(new GetTournamentLeaderboardCommand(helper, 0, 10)).respGetTournamentLeaderboard.players, p => p.clide == Game.clide);
+		TopPanel<RoomLeaderboardPanel>().Close();
+
+		// Its time up (server clock), the tournament's end reaches the player's room and says so.
+		long over = helper.template.durationMinutes * 60000L;
+		Send(new DebugMoveServerTime(over));
+		try
+		{
+			Assert.True(fixture.RunUntil(() => Game.profile.activePersonalContest.rewarded, 6000), "the tournament's end did not reach the player");
+			TopPanel<BasicDialog>().OkClicked();
+		}
+		finally
+		{
+			Send(new DebugMoveServerTime(-over));
+		}
 
 		// Entry closed: the server answers a failure status and the game reports it.
 		bool failed = false;
@@ -316,6 +348,12 @@ public class ClanTests
 		ClanHandler.GetInstance().GetTopContestClans(helper.template.id, 0, 20, list => board = list, false);
 		Assert.True(fixture.RunUntil(() => board != null));
 		Assert.Contains(board, c => c.id == mine.clanId);
+
+		// A member's entry in the next contest reaches the player's clan through the feed.
+		ContestTemplate next = ScheduleContest("warblitz");
+		string line;
+		fixture.Server.State.Handle(null, new BaseReq { authenticationTicket = OtherMember(mine.clanId).ticket, reqEnrollContest = new ReqEnrollContest { contestId = next.id } }, out line);
+		Assert.True(fixture.RunUntil(() => mine.ActiveContest.contest.contestId == next.id, 6000), "the member's entry did not reach the clan");
 	}
 
 	// ---- J45 ----
@@ -330,6 +368,20 @@ public class ClanTests
 		RespGetLeagueRoom room = Send(new GetLeagueRoomCommand()).respGetLeagueRoom;
 		Assert.Equal("league_bronze", room.leagueTemplateId);
 		Assert.Contains(room.players, p => p.clide == Game.clide);
+
+		// A week later (server clock) the season is over: its results show, and OK claims them.
+		long week = 7 * 24 * 3600000L + 60000;
+		Send(new DebugMoveServerTime(week));
+		try
+		{
+			Assert.True(fixture.RunUntil(() => RootUI.GetCurrentPanel() is LeagueFinishedPanel, 6000), "the season's end did not reach the player");
+			GameFixture.Tap(((LeagueFinishedPanel)RootUI.GetCurrentPanel()).OkButton);
+			Assert.True(fixture.RunUntil(() => !Account.notifications.Any(n => n.notificationType == NotificationType.INDIVIDUAL_CONTEST_END), 3000), "the league's results were not claimed");
+		}
+		finally
+		{
+			Send(new DebugMoveServerTime(-week));
+		}
 	}
 
 	// ---- J46 ----
@@ -426,6 +478,14 @@ public class ClanTests
 			Game.GotoHomeWorld(TransitionType.Instant);
 			fixture.WaitForHomeWorld();
 		}
+		// With the war energy spent, a node's battle is not searched and the player is told why.
+		while (RequirementChecker.EnoughEnergyForTerritoryWar(Game.profile))
+			Game.profile.SpendEnergyForWar(warId);
+		int searches = fixture.Server.State.Received.Count(r => r.type == ReqRepType.RECV_REPT_TYPE_TERRITORYWARSVC_PTA);
+		BattleHelper.StartFindBattle(Game.profile, node, null, null, null, null);
+		TopPanel<RequirementNotMetDialog>().CancelClicked();
+		Assert.EndsWith("Requirement not met: TW_NotEnoughEnergy", JBLogger.Lines.Last(l => l.Contains("Requirement not met")));
+		Assert.Equal(searches, fixture.Server.State.Received.Count(r => r.type == ReqRepType.RECV_REPT_TYPE_TERRITORYWARSVC_PTA));
 
 		// A day later (server clock) the war is over, and its end reaches the clan.
 		long day = 24 * 3600000L + 60000;
