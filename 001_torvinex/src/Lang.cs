@@ -11,7 +11,7 @@ using UnityEngine;
 /// </summary>
 public class Lang
 {
-	public const string PREF_LOCALE_KEY = "lang.localeKey";
+	public const string PREF_LOCALE_KEY = Constants.PREF_LANG;
 	public const string DEFAULT_LOCALE_KEY = "en";
 	public const string RESOURCE_FOLDER = "config/";
 
