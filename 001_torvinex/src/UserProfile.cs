@@ -1014,7 +1014,7 @@ public class UserProfile : GameProfile
 
 	public ClanWar GetClanWar()
 	{
-		return clan != null ? clan.ClanWar : null;
+		return clan != null && clan.ClanWar.IsInProgress() ? clan.ClanWar : null;
 	}
 
 	public bool isElderOrLeader()

@@ -493,6 +493,11 @@ public class ClanTests
 		try
 		{
 			Assert.True(fixture.RunUntil(() => !mine.IsInTerritoryWar, 3000), "the war's end did not reach the clan");
+			// With the war over, a node selected for a battle is not fought for and spends no energy.
+			Game.profile.TerritoryNodeSelection = node;
+			BattleStartAuditChange late = SendAudit(new BattleStartCommand(friend.clide), AuditChangeType.BATTLE_START).battleStart;
+			Assert.True(string.IsNullOrEmpty(late.territoryNodeId));
+			Assert.Null(late.energyAfter);
 		}
 		finally
 		{
