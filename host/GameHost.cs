@@ -29,6 +29,7 @@ public static class GameHost
 		PrefabScripts.Register("UI/ProfilePanelLoaded", typeof(ProfilePanelWithLoad));
 		PrefabScripts.Register("UI/RefillTrapsDialog", typeof(RefillTrapsPanel));
 		PrefabScripts.Register("UI/SkipCampCooldownDialog", typeof(RechargeCampsPanel));
+		PrefabScripts.Register("UI/ClanSearchPanel", typeof(SearchClansArea));
 		foreach (string dialog in new[] { "UI/ReqNotMet", "UI/ReqNotMetExt", "UI/ReqNotMetOneButton", "UI/ReqNotMetWithImage", "UI/CantAffordPanel", "UI/CantAffordTroop" })
 		{
 			PrefabScripts.Register(dialog, typeof(RequirementNotMetDialog));

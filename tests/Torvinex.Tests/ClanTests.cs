@@ -435,7 +435,11 @@ public class ClanTests
 		LeaderboardPanel.Show(null, LeaderboardSelection.Players);
 		LeaderboardPanel panel = TopPanel<LeaderboardPanel>();
 		GameFixture.Tap(panel.clansButton);
+		// The clans tab's bottom button opens the clan search, which loads its suggested clans.
+		GameFixture.Tap(panel.facebookButton);
+		Assert.NotNull(UnityEngine.Object.FindObjectOfType(typeof(SearchClansArea)));
 		GameFixture.Tap(panel.conquestButton);
+		Assert.True(fixture.RunUntil(() => fixture.Server.State.Received.Skip(sent).Any(r => r.type == ReqRepType.RECV_REPT_TYPE_CLANSVC_RC)));
 		Assert.True(fixture.RunUntil(() => fixture.Server.State.Received.Skip(sent).Any(r => r.type == ReqRepType.REQ_GET_CLAN_LEADERBOARD)));
 		Assert.Contains(fixture.Server.State.Received.Skip(sent), r => r.type == ReqRepType.REQ_GET_LEADERBOARD);
 		panel.Close();
