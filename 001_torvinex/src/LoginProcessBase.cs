@@ -149,9 +149,7 @@ public abstract class LoginProcessBase
 			GameManager.instance.SetGameConfig(config);
 			GameManager.instance.CacheGameConfigToLocal(array);
 			DateTime now2 = DateTime.Now;
-			// Millisecond is only the 0-999 part of each time, so this difference can be negative
-			// or miss whole seconds.
-			Logger.DebugCh("comms", "Reloading config took", now2.Millisecond - now.Millisecond);
+			Logger.DebugCh("comms", "Reloading config took", (int)(now2 - now).TotalMilliseconds);
 		}
 		else
 		{
