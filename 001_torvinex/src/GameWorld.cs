@@ -185,7 +185,7 @@ public class GameWorld
 
 	/// <summary>
 	/// Builds the world from a player's state: the owner's profile (made here unless one is set
-	/// already) and a building entity for each BuildingTO.
+	/// already), a building entity for each BuildingTO and, in the home village, its villagers.
 	/// </summary>
 	public void PopulateFromTransferObject(PlayerStateTO to, bool snapshot)
 	{
@@ -196,6 +196,27 @@ public class GameWorld
 		}
 		ownersProfile.world = this;
 		PopulateBuildings(to.world != null ? to.world.buildings : new List<BuildingTO>(), snapshot);
+		if (mode == TileWorldMode.Canvas)
+		{
+			AddVillagers();
+		}
+	}
+
+	/// <summary>
+	/// One villager for each carpenter slot, so every building under construction has its
+	/// builder, standing on free tiles near the middle of the map.
+	/// </summary>
+	private void AddVillagers()
+	{
+		TroopTemplate template = GameManager.instance.gameConfig.getTroopTemplate(Constants.VILLAGER_ID, true);
+		TilePosition centre = new TilePosition(tilemap.size.x / 2, tilemap.size.y / 2);
+		for (int i = tilemap.GetCarpenterSlots(); template != null && i > 0; i--)
+		{
+			TileEntity villager = new TileEntity(template, OwnerType.Owner_Defence, null, false);
+			villager.AddComponent(new CanvasUnitEntityComponent());
+			villager.SetTilePosition(tilemap.FindFreeTileNear(centre), false);
+			tilemap.AddEntity(villager);
+		}
 	}
 
 	/// <summary>

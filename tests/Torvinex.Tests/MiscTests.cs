@@ -512,42 +512,33 @@ public class MiscTests
 	[Fact]
 	public void J74_AVillagerWalksToTheBallThenJoinsTheCongaAtCongaSpeed()
 	{
+		// The villager the game placed in the home village, moved to open ground for the ball.
 		TileMap map = fixture.Game.activeWorld.tilemap;
-		TroopTemplate archer = fixture.Game.gameConfig.FindTroopByTypeAndLevel("archer", 1);
-		TileEntity villager = new TileEntity(archer, OwnerType.Owner_Defence, null, false);
-		CanvasUnitEntityComponent unit = new CanvasUnitEntityComponent();
-		villager.AddComponent(unit);
-		TilePosition start = map.FindFreeTileNear(new TilePosition(5, 5));
-		villager.SetTilePosition(start, false);
-		map.AddEntity(villager);
-		try
-		{
-			// Football: walk at the template's speed to the ball, then stand facing the goal.
-			Vector2 ball = villager.GetFullTilePosition() + new Vector2(2f, 0f);
-			unit.SetFootballState(TileEntityStateType.TileEntityState_Idle);
-			unit.SetFootballTarget(ball);
-			unit.SetFootballFacing(ball + new Vector2(0f, 5f));
-			unit.SetPlayingFootball(true);
-			Assert.True(fixture.RunUntil(() => villager.State == TileEntityStateType.TileEntityState_Walking));
-			Assert.Equal(archer.moveTilePerSec, villager.velocity.x, 3);
-			Assert.True(fixture.RunUntil(() => villager.State != TileEntityStateType.TileEntityState_Walking));
-			Assert.True((ball - villager.GetFullTilePosition()).sqrMagnitude <= 0.1f);
-			Assert.True(villager.velocity.magnitude < 0.01f && villager.velocity.y > 0f);
+		TileEntity villager = map.GetAllEntities().First(e => e.template.id == Constants.VILLAGER_ID);
+		CanvasUnitEntityComponent unit = villager.FindComponentType<CanvasUnitEntityComponent>();
+		villager.SetTilePosition(map.FindFreeTileNear(new TilePosition(5, 5)), false);
 
-			// Conga without a route: the slot runs along the map's left edge; a unit far behind
-			// catches up at twice the conga speed.
-			unit.SetPlayingFootball(false);
-			Assert.True(unit.JoinConga(0));
-			Assert.False(unit.JoinConga(1));
-			unit.UpdateConga(20f, false, null);
-			Assert.True(fixture.RunUntil(() => villager.State == TileEntityStateType.TileEntityState_Walking));
-			Assert.Equal(CanvasUnitEntityComponent.congaSpeed * 2, villager.velocity.magnitude, 3);
-			unit.LeaveConga();
-			Assert.True(unit.CanJoinConga());
-		}
-		finally
-		{
-			map.RemoveEntity(villager);
-		}
+		// Football: walk at the template's speed to the ball, then stand facing the goal.
+		Vector2 ball = villager.GetFullTilePosition() + new Vector2(2f, 0f);
+		unit.SetFootballState(TileEntityStateType.TileEntityState_Idle);
+		unit.SetFootballTarget(ball);
+		unit.SetFootballFacing(ball + new Vector2(0f, 5f));
+		unit.SetPlayingFootball(true);
+		Assert.True(fixture.RunUntil(() => villager.State == TileEntityStateType.TileEntityState_Walking));
+		Assert.Equal(villager.template.moveTilePerSec, villager.velocity.x, 3);
+		Assert.True(fixture.RunUntil(() => villager.State != TileEntityStateType.TileEntityState_Walking));
+		Assert.True((ball - villager.GetFullTilePosition()).sqrMagnitude <= 0.1f);
+		Assert.True(villager.velocity.magnitude < 0.01f && villager.velocity.y > 0f);
+
+		// Conga without a route: the slot runs along the map's left edge; a unit far behind
+		// catches up at twice the conga speed.
+		unit.SetPlayingFootball(false);
+		Assert.True(unit.JoinConga(0));
+		Assert.False(unit.JoinConga(1));
+		unit.UpdateConga(20f, false, null);
+		Assert.True(fixture.RunUntil(() => villager.State == TileEntityStateType.TileEntityState_Walking));
+		Assert.Equal(CanvasUnitEntityComponent.congaSpeed * 2, villager.velocity.magnitude, 3);
+		unit.LeaveConga();
+		Assert.True(unit.CanJoinConga());
 	}
 }
