@@ -627,7 +627,7 @@ public class UserProfile : GameProfile
 	}
 
 	/// <summary>
-	/// Sends the villagers to dance, one per given count, up to all of them.
+	/// Sends the villagers to celebrate at the command center when count is positive.
 	/// </summary>
 	public void TellVillagersToConga(int count)
 	{
