@@ -44,7 +44,7 @@ public partial class GameServerState
 	/// <summary>
 	/// Keeps the troops counted after the change, a troop's new level, a variation's new level and
 	/// the variation a troop type uses (in the profile's tags, as the client keeps them), a donated
-	/// troop, the recharged energy, the heroes' upgrades and healing, a gained perk (one level per type) with the skill points after
+	/// troop, the recharged energy and that a territory-war battle spent, the heroes' upgrades and healing, a gained perk (one level per type) with the skill points after
 	/// it, and a completed node's progress.
 	/// </summary>
 	private void ApplyTroopAudit(ServerAccount account, BaseAuditChange change)
@@ -88,6 +88,10 @@ public partial class GameServerState
 		if (change.rechargeEnergy != null && change.rechargeEnergy.newEnergyState != null)
 		{
 			account.Profile.energy = change.rechargeEnergy.newEnergyState;
+		}
+		if (change.battleStart != null && change.battleStart.energyAfter != null)
+		{
+			account.Profile.energy = change.battleStart.energyAfter;
 		}
 		ApplyHeroAudit(account, change);
 		if (change.gainPerk != null)

@@ -472,6 +472,8 @@ public class ClanTests
 			Assert.True(fixture.RunUntil(() => Account.audits.Skip(before).Any(a => a.type == AuditChangeType.BATTLE_START), 3000), "no battle start reached the server");
 			BattleStartAuditChange start = Account.audits.Skip(before).First(a => a.type == AuditChangeType.BATTLE_START).battleStart;
 			Assert.Equal(new[] { friend.clide, node, warId }, new[] { start.defenderClide, start.territoryNodeId, start.energyAfter.warId });
+			Assert.Equal(warId, Account.Profile.energy.warId);
+			Assert.Equal(start.energyAfter.quantity, Account.Profile.energy.quantity);
 		}
 		finally
 		{
