@@ -45,7 +45,7 @@ public partial class GameServerState
 	/// Keeps the troops counted after the change, a troop's new level, a variation's new level and
 	/// the variation a troop type uses (in the profile's tags, as the client keeps them), a donated
 	/// troop, the recharged energy and that a territory-war battle spent, the heroes' upgrades and healing, a gained perk (one level per type) with the skill points after
-	/// it, and a completed node's progress.
+	/// it, and a completed node's progress and reward token.
 	/// </summary>
 	private void ApplyTroopAudit(ServerAccount account, BaseAuditChange change)
 	{
@@ -105,6 +105,14 @@ public partial class GameServerState
 		{
 			account.state.nodeProgress.RemoveAll(p => p.nodeId == change.completeNode.nodeProgress.nodeId);
 			account.state.nodeProgress.Add(change.completeNode.nodeProgress);
+		}
+		// A completed node's reward token, or one a login found missing and refreshed, is the player's.
+		string nodeId = change.completeNode != null && change.completeNode.nodeProgress != null ? change.completeNode.nodeProgress.nodeId
+			: change.refreshNodeReward != null ? change.refreshNodeReward.nodeId : null;
+		NodeTemplate node = config != null && nodeId != null ? config.nodes.FirstOrDefault(n => n.id == nodeId) : null;
+		if (node != null && !string.IsNullOrEmpty(node.rewardTokenId) && !account.state.profileData.rewardTokenIds.Contains(node.rewardTokenId))
+		{
+			account.state.profileData.rewardTokenIds.Add(node.rewardTokenId);
 		}
 	}
 

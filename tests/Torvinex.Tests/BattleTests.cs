@@ -432,6 +432,12 @@ public class BattleTests
 			GetNodeProgress progress = new GetNodeProgress();
 			Assert.True(Run(progress));
 			Assert.Contains(progress.response.respGetNodeProgress.nodeProgress, p => p.nodeId == "node1");
+			// A login's refresh of a completed node's missing reward token is kept for the next sync.
+			string token = Config.GetNodeTemplate("node2").rewardTokenId;
+			Account.state.profileData.rewardTokenIds.Remove(token);
+			new RefreshNodeRewardCommand("node2").execute();
+			WaitForAudit(AuditChangeType.AUDIT_CHANGE_REFRESH_NODE_REWARD, skip);
+			Assert.Contains(token, Account.state.profileData.rewardTokenIds);
 		}
 		finally
 		{
