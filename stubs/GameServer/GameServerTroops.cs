@@ -44,8 +44,9 @@ public partial class GameServerState
 	/// <summary>
 	/// Keeps the troops counted after the change, a troop's new level, a variation's new level and
 	/// the variation a troop type uses (in the profile's tags, as the client keeps them), a donated
-	/// troop, the recharged energy and that a territory-war battle spent, the heroes' upgrades and healing, a gained perk (one level per type) with the skill points after
-	/// it, and a completed node's progress and reward token.
+	/// troop, the recharged energy and that a territory-war battle spent, the heroes' upgrades and
+	/// healing, a gained perk (one level per type) with the skill points after it, and a completed
+	/// node's progress and reward token (the node the player's friends see them on).
 	/// </summary>
 	private void ApplyTroopAudit(ServerAccount account, BaseAuditChange change)
 	{
@@ -105,6 +106,7 @@ public partial class GameServerState
 		{
 			account.state.nodeProgress.RemoveAll(p => p.nodeId == change.completeNode.nodeProgress.nodeId);
 			account.state.nodeProgress.Add(change.completeNode.nodeProgress);
+			account.Profile.lastActiveNodeId = change.completeNode.nodeProgress.nodeId;
 		}
 		// A completed node's reward token, or one a login found missing and refreshed, is the player's.
 		string nodeId = change.completeNode != null && change.completeNode.nodeProgress != null ? change.completeNode.nodeProgress.nodeId

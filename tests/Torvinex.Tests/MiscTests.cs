@@ -57,7 +57,11 @@ public class MiscTests
 	{
 		ServerAccount friend = NewPlayer("Friend");
 		friend.Profile.trophy = 321;
-		friend.Profile.lastActiveNodeId = "node2";
+		// The node a friend completed last is where they are seen.
+		var completed = new ReqAuditChange();
+		completed.auditChanges.Add(new BaseAuditChange { type = AuditChangeType.AUDIT_COMPLETE_NODE, completeNode = new CompleteNodeAuditChange { nodeProgress = new NodeProgressTO { nodeId = "node2", completed = true } } });
+		string line;
+		fixture.Server.State.Handle(null, new BaseReq { type = ReqRepType.REQ_AUDIT_CHANGE, authenticationTicket = friend.ticket, reqAuditChange = completed }, out line);
 		PlayerPrefs.SetString("pref.cachedFriendProfiles", JsonWrapper.Serialize(new CombinedProfileList
 		{
 			profiles = new List<CombinedProfile> { new CombinedProfile { clide = friend.clide, fbId = "fb-1", fullName = "Friend", lastNode = "node1" } }
