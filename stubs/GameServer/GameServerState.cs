@@ -703,7 +703,7 @@ public partial class GameServerState
 				switched.activeVariantId = change.switchBuildingVariant.variantId;
 			}
 		}
-		ApplyBuildingTimers(world, change);
+		ApplyBuildingTimers(profile, world, change);
 		if (change.changeHomeland != null)
 		{
 			profile.homeland = change.changeHomeland.homeland;
@@ -736,6 +736,18 @@ public partial class GameServerState
 	}
 
 	/// <summary>
+	/// Adds an amount of a resource that the change's after-snapshot does not count (gas).
+	/// </summary>
+	private static void AddUncounted(ProfileTO profile, BaseAuditChange change, ResourceTypeTO type, int amount)
+	{
+		if (!change.resourcesAfter.Exists(r => r.resourceType == type))
+		{
+			ResourceTO held = profile.resources.FirstOrDefault(r => r.resourceType == type);
+			SetResource(profile, type, (held != null ? held.amount : 0) + amount);
+		}
+	}
+
+	/// <summary>
 	/// Puts a building as the client holds it (bought, a reward, upgrading or upgraded) in the world,
 	/// in place of one with its id.
 	/// </summary>
@@ -751,10 +763,10 @@ public partial class GameServerState
 
 	/// <summary>
 	/// The timers the client runs on a building: a boost and a conversion run from the change's
-	/// time for their template's length, a skipped conversion is ready then, a claimed one and a
-	/// skipped camp cooldown are over.
+	/// time for their template's length, a skipped conversion is ready then, a claimed one (paying
+	/// its output) and a skipped camp cooldown are over.
 	/// </summary>
-	private void ApplyBuildingTimers(WorldTO world, BaseAuditChange change)
+	private void ApplyBuildingTimers(ProfileTO profile, WorldTO world, BaseAuditChange change)
 	{
 		int id = change.boostBuilding != null ? change.boostBuilding.buildingId
 			: change.StartConversion != null ? change.StartConversion.buildingId
@@ -780,6 +792,10 @@ public partial class GameServerState
 		if (change.SkipConversion != null || change.ClaimConversion != null)
 		{
 			building.conversionFinishTime = change.SkipConversion != null ? at : 0;
+		}
+		if (change.ClaimConversion != null && conversion != null)
+		{
+			AddUncounted(profile, change, ResourceTypesUtil.ToTransferObject(ResourceTypesUtil.ResourceFromString(conversion.outputResource)), conversion.outputResourceAmount);
 		}
 		if (change.skipCampCooldown != null)
 		{
