@@ -44,9 +44,10 @@ public partial class GameServerState
 	/// <summary>
 	/// Keeps the troops counted after the change, a troop's new level, a variation's new level and
 	/// the variation a troop type uses (in the profile's tags, as the client keeps them), a donated
-	/// troop, the recharged energy and that a territory-war battle spent, the heroes' upgrades and
-	/// healing, a gained perk (one level per type) with the skill points after it, and a completed
-	/// node's progress and reward token (the node the player's friends see them on).
+	/// troop, a troop deployed in a battle, the recharged energy and that a territory-war battle
+	/// spent, the heroes' upgrades and healing, a gained perk (one level per type) with the skill
+	/// points after it, and a completed node's progress and reward token (the node the player's
+	/// friends see them on).
 	/// </summary>
 	private void ApplyTroopAudit(ServerAccount account, BaseAuditChange change)
 	{
@@ -93,6 +94,19 @@ public partial class GameServerState
 		if (change.battleStart != null && change.battleStart.energyAfter != null)
 		{
 			account.Profile.energy = change.battleStart.energyAfter;
+		}
+		if (change.battleUpdate != null)
+		{
+			// A troop deployed in a battle (a free one aside) leaves the attacker's army.
+			foreach (AddUnitTO unit in change.battleUpdate.battleInputs.Where(i => i.addUnit != null && !i.addUnit.freeUnit).Select(i => i.addUnit))
+			{
+				TroopTemplateTo template = config != null ? config.troops.FirstOrDefault(t => t.entityTo != null && t.entityTo.id == unit.unitID) : null;
+				TroopTO troop = template != null ? account.state.troops.FirstOrDefault(t => t.type == template.entityTo.type) : null;
+				if (troop != null)
+				{
+					troop.count = System.Math.Max(0, troop.count - 1);
+				}
+			}
 		}
 		ApplyHeroAudit(account, change);
 		if (change.gainPerk != null)

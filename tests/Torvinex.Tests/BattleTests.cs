@@ -314,7 +314,8 @@ public class BattleTests
 	public void DeployedTroopsJoinTheBattleAndTheirInputsReachTheServer()
 	{
 		ServerAccount rival = NewRival();
-		Profile.AddTroop("archer", 3);
+		// Trained troops: the server counts them as the game does.
+		new FinishTrainingTroopCommand(7, "archer", () => Profile.AddTroop("archer", 3)).execute();
 		int archers = Profile.GetTroopTypeCount("archer"), skip = AuditCount;
 		try
 		{
@@ -335,6 +336,7 @@ public class BattleTests
 			Assert.Equal(rival.clide, AuditsSince(skip).First(a => a.type == AuditChangeType.BATTLE_UPDATE).battleUpdate.defenderClide);
 			Assert.Contains(AuditsSince(skip).Where(a => a.type == AuditChangeType.BATTLE_UPDATE).SelectMany(a => a.battleUpdate.battleInputs),
 				i => i.type == BattleInputTypeTO.ADD_UNIT && i.addUnit.unitID == "archer1" && i.addUnit.x == 2 && i.addUnit.frameNumber > 0);
+			Assert.Equal(archers - 1, Account.state.troops.Single(t => t.type == "archer").count);
 		}
 		finally
 		{
