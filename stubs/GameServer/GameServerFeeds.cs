@@ -131,8 +131,8 @@ public partial class GameServerState
 	/// <summary>
 	/// What shop and notification audits change on the server: shields bought, tokens bought,
 	/// starter pack pop-ups, and processed notifications (no longer held; a trophy adjustment
-	/// applies its trophies, a resource reward its gas, a building reward puts its building, a
-	/// building upgrade reward upgrades the building).
+	/// applies its trophies, a resource reward its gas, an admin's respec the skill points, a
+	/// building reward puts its building, a building upgrade reward upgrades the building).
 	/// </summary>
 	private void ApplyShopAudit(ServerAccount account, BaseAuditChange change)
 	{
@@ -172,6 +172,12 @@ public partial class GameServerState
 				if (processed.resourceRewardNotification != null && processed.resourceRewardNotification.resource != null)
 				{
 					AddUncounted(profile, change, processed.resourceRewardNotification.resource.resourceType, processed.resourceRewardNotification.resource.amount);
+				}
+				if (processed.notificationType == NotificationType.ADMIN_RESPEC)
+				{
+					profile.skillPointsAvailable += profile.skillPointsSpent;
+					profile.skillPointsSpent = 0;
+					account.state.personalPerks.Clear();
 				}
 			}
 			PutBuilding(account.state.world, change.processQueuedNotification.buildingAdded);

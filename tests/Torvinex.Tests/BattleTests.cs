@@ -529,10 +529,14 @@ public class BattleTests
 	[Fact]
 	public void AnAdminRespecIsAppliedAndAuditedOnlyOnceThePlayerConfirmsItAndGrantsNeedTheirFeatureFlag()
 	{
-		Profile.SkillPoints.SkillPointsAvailable = 0;
-		Profile.SkillPoints.SkillPointsSpent = 2;
+		Profile.SkillPoints.SkillPointsAvailable = Account.Profile.skillPointsAvailable = 0;
+		Profile.SkillPoints.SkillPointsSpent = Account.Profile.skillPointsSpent = 2;
 		int total = Profile.SkillPoints.GetTotalEarnedSkillPoints(), skip = AuditCount;
-		InGameNotification respec = AdminRespecNotification.PopulateFromTOCall(new NotificationTO());
+		// A respec the server sent and holds until it is processed.
+		var sent = new NotificationTO { notificationType = NotificationType.ADMIN_RESPEC, sequencedTimestamp = "respec-" + Guid.NewGuid().ToString("N") };
+		Account.notifications.Add(sent);
+		InGameNotification respec = AdminRespecNotification.PopulateFromTOCall(sent);
+		respec.PopulateBaseNotification(sent);
 		Assert.True(respec.Process(false));
 		Assert.Equal(2, Profile.SkillPoints.SkillPointsSpent);
 		respec.ShowCanvasDialog();
@@ -542,6 +546,7 @@ public class BattleTests
 		Assert.Equal(0, Profile.SkillPoints.SkillPointsSpent);
 		Assert.Equal(total, Profile.SkillPoints.SkillPointsAvailable);
 		WaitForAudit(respec.getAuditChangeType(), skip);
+		Assert.Equal(new[] { 0, total }, new[] { Account.Profile.skillPointsSpent, Account.Profile.skillPointsAvailable });
 
 		// Admin grants of skill points are off in this config: no dialog and no points.
 		Assert.False(Config.FeatureEnabled(FeatureFlags.AllowAdminGrantSkillPoints));
