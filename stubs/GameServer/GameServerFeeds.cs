@@ -131,8 +131,8 @@ public partial class GameServerState
 	/// <summary>
 	/// What shop and notification audits change on the server: shields bought, tokens bought,
 	/// starter pack pop-ups, and processed notifications (no longer held; a trophy adjustment
-	/// applies its trophies, a resource reward its gas, an admin's respec the skill points, a
-	/// building reward puts its building, a building upgrade reward upgrades the building).
+	/// applies its trophies, a resource reward its gas, an admin's respec frees the spent skill
+	/// points, a building reward puts its building, a building upgrade reward upgrades the building).
 	/// </summary>
 	private void ApplyShopAudit(ServerAccount account, BaseAuditChange change)
 	{
