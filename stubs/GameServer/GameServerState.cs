@@ -256,6 +256,8 @@ public partial class GameServerState
 		}
 		if (req.reqPlayersToAttack != null)
 		{
+			// Searching for a battle drops the attacker's shield, as the client drops it.
+			account.Profile.shieldExpiry = 0;
 			if (!string.IsNullOrEmpty(req.reqPlayersToAttack.territoryNodeId))
 			{
 				return NodeDefenders(account, req.reqPlayersToAttack.territoryNodeId, ok);
@@ -277,6 +279,7 @@ public partial class GameServerState
 			}
 			if (req.reqDebugAttackPlayer != null)
 			{
+				account.Profile.shieldExpiry = 0;
 				ok.respDebugAttackPlayer = new RespDebugAttackPlayer { playerRival = new PlayerRivalTO { playerState = target.state } };
 			}
 			return ok;

@@ -256,7 +256,7 @@ public class BattleTests
 	public void AttackingDropsTheShieldAsksForOpponentsAndPicksOrGivesUpOne()
 	{
 		ServerAccount rival = NewRival();
-		Profile.BuyShield(Config.shields[0], new Cost(0, ResourceTypes.Premium));
+		new BuyShieldCommand(Profile, Config.shields[0], new Cost(0, ResourceTypes.Premium)).execute();
 		Assert.True(Profile.GetShieldRemaining() > TimeSpan.Zero);
 		// With two shields' time left, the shop's shield is refused: the shield lasts longer.
 		Profile.BuyShield(Config.shields[0], new Cost(0, ResourceTypes.Premium));
@@ -275,6 +275,7 @@ public class BattleTests
 		Assert.Equal(TimeSpan.Zero, Profile.GetShieldRemaining());
 		Assert.True(fixture.RunUntil(() => offered != null));
 		Assert.NotEmpty(offered.otherPlayers);
+		Assert.Equal(0, Account.Profile.shieldExpiry);
 
 		Assert.True(Run(new AttackPlayerCommand(rival.clide, "1")));
 		Assert.True(fixture.Server.State.Received.Last(r => r.reqAttackPlayer != null).reqAttackPlayer.clide == rival.clide);
