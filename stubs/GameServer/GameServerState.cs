@@ -263,7 +263,8 @@ public partial class GameServerState
 				return NodeDefenders(account, req.reqPlayersToAttack.territoryNodeId, ok);
 			}
 			RespPlayersToAttack rivals = new RespPlayersToAttack();
-			foreach (ServerAccount other in Others(account).OrderBy(a => Math.Abs(a.Profile.trophy - account.Profile.trophy)).Take(3))
+			// A player under a shield is not offered.
+			foreach (ServerAccount other in Others(account).Where(a => a.Profile.shieldExpiry <= Now()).OrderBy(a => Math.Abs(a.Profile.trophy - account.Profile.trophy)).Take(3))
 			{
 				rivals.otherPlayers.Add(new PlayerRivalTO { playerState = other.state });
 			}
@@ -276,6 +277,10 @@ public partial class GameServerState
 			if (target == null || target == account)
 			{
 				return NotFound("no player to attack");
+			}
+			if (req.reqAttackPlayer != null && target.Profile.shieldExpiry > Now())
+			{
+				return Error(target.clide + " is under a shield");
 			}
 			if (req.reqDebugAttackPlayer != null)
 			{
