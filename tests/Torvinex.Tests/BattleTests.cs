@@ -256,7 +256,7 @@ public class BattleTests
 	public void AttackingDropsTheShieldAsksForOpponentsAndPicksOrGivesUpOne()
 	{
 		ServerAccount rival = NewRival();
-		Profile.BuyShield(Config.shields[0], new Cost(0, ResourceTypes.Premium));
+		new BuyShieldCommand(Profile, Config.shields[0], new Cost(0, ResourceTypes.Premium)).execute();
 		Assert.True(Profile.GetShieldRemaining() > TimeSpan.Zero);
 		// With two shields' time left, the shop's shield is refused: the shield lasts longer.
 		Profile.BuyShield(Config.shields[0], new Cost(0, ResourceTypes.Premium));
@@ -275,7 +275,12 @@ public class BattleTests
 		Assert.Equal(TimeSpan.Zero, Profile.GetShieldRemaining());
 		Assert.True(fixture.RunUntil(() => offered != null));
 		Assert.NotEmpty(offered.otherPlayers);
+		Assert.Equal(0, Account.Profile.shieldExpiry);
 
+		// A player under a shield can not be attacked.
+		rival.Profile.shieldExpiry = fixture.Server.State.Now() + 60000;
+		Assert.False(Run(new AttackPlayerCommand(rival.clide, "1")));
+		rival.Profile.shieldExpiry = 0;
 		Assert.True(Run(new AttackPlayerCommand(rival.clide, "1")));
 		Assert.True(fixture.Server.State.Received.Last(r => r.reqAttackPlayer != null).reqAttackPlayer.clide == rival.clide);
 		int skip = AuditCount;
@@ -314,7 +319,8 @@ public class BattleTests
 	public void DeployedTroopsJoinTheBattleAndTheirInputsReachTheServer()
 	{
 		ServerAccount rival = NewRival();
-		Profile.AddTroop("archer", 3);
+		// Trained troops: the server counts them as the game does.
+		new FinishTrainingTroopCommand(7, "archer", () => Profile.AddTroop("archer", 3)).execute();
 		int archers = Profile.GetTroopTypeCount("archer"), skip = AuditCount;
 		try
 		{
@@ -335,6 +341,7 @@ public class BattleTests
 			Assert.Equal(rival.clide, AuditsSince(skip).First(a => a.type == AuditChangeType.BATTLE_UPDATE).battleUpdate.defenderClide);
 			Assert.Contains(AuditsSince(skip).Where(a => a.type == AuditChangeType.BATTLE_UPDATE).SelectMany(a => a.battleUpdate.battleInputs),
 				i => i.type == BattleInputTypeTO.ADD_UNIT && i.addUnit.unitID == "archer1" && i.addUnit.x == 2 && i.addUnit.frameNumber > 0);
+			Assert.Equal(archers - 1, Account.state.troops.Single(t => t.type == "archer").count);
 		}
 		finally
 		{
@@ -432,6 +439,12 @@ public class BattleTests
 			GetNodeProgress progress = new GetNodeProgress();
 			Assert.True(Run(progress));
 			Assert.Contains(progress.response.respGetNodeProgress.nodeProgress, p => p.nodeId == "node1");
+			// A login's refresh of a completed node's missing reward token is kept for the next sync.
+			string token = Config.GetNodeTemplate("node2").rewardTokenId;
+			Account.state.profileData.rewardTokenIds.Remove(token);
+			new RefreshNodeRewardCommand("node2").execute();
+			WaitForAudit(AuditChangeType.AUDIT_CHANGE_REFRESH_NODE_REWARD, skip);
+			Assert.Contains(token, Account.state.profileData.rewardTokenIds);
 		}
 		finally
 		{
@@ -521,10 +534,14 @@ public class BattleTests
 	[Fact]
 	public void AnAdminRespecIsAppliedAndAuditedOnlyOnceThePlayerConfirmsItAndGrantsNeedTheirFeatureFlag()
 	{
-		Profile.SkillPoints.SkillPointsAvailable = 0;
-		Profile.SkillPoints.SkillPointsSpent = 2;
+		Profile.SkillPoints.SkillPointsAvailable = Account.Profile.skillPointsAvailable = 0;
+		Profile.SkillPoints.SkillPointsSpent = Account.Profile.skillPointsSpent = 2;
 		int total = Profile.SkillPoints.GetTotalEarnedSkillPoints(), skip = AuditCount;
-		InGameNotification respec = AdminRespecNotification.PopulateFromTOCall(new NotificationTO());
+		// A respec the server sent and holds until it is processed.
+		var sent = new NotificationTO { notificationType = NotificationType.ADMIN_RESPEC, sequencedTimestamp = "respec-" + Guid.NewGuid().ToString("N") };
+		Account.notifications.Add(sent);
+		InGameNotification respec = AdminRespecNotification.PopulateFromTOCall(sent);
+		respec.PopulateBaseNotification(sent);
 		Assert.True(respec.Process(false));
 		Assert.Equal(2, Profile.SkillPoints.SkillPointsSpent);
 		respec.ShowCanvasDialog();
@@ -534,6 +551,7 @@ public class BattleTests
 		Assert.Equal(0, Profile.SkillPoints.SkillPointsSpent);
 		Assert.Equal(total, Profile.SkillPoints.SkillPointsAvailable);
 		WaitForAudit(respec.getAuditChangeType(), skip);
+		Assert.Equal(new[] { 0, total }, new[] { Account.Profile.skillPointsSpent, Account.Profile.skillPointsAvailable });
 
 		// Admin grants of skill points are off in this config: no dialog and no points.
 		Assert.False(Config.FeatureEnabled(FeatureFlags.AllowAdminGrantSkillPoints));
