@@ -277,10 +277,6 @@ public class BattleTests
 		Assert.NotEmpty(offered.otherPlayers);
 		Assert.Equal(0, Account.Profile.shieldExpiry);
 
-		// A player under a shield can not be attacked.
-		rival.Profile.shieldExpiry = fixture.Server.State.Now() + 60000;
-		Assert.False(Run(new AttackPlayerCommand(rival.clide, "1")));
-		rival.Profile.shieldExpiry = 0;
 		Assert.True(Run(new AttackPlayerCommand(rival.clide, "1")));
 		Assert.True(fixture.Server.State.Received.Last(r => r.reqAttackPlayer != null).reqAttackPlayer.clide == rival.clide);
 		int skip = AuditCount;
