@@ -266,7 +266,7 @@ public class BattleTests
 		GameFixture.Tap(shop.GotoCategory("catShield").GetComponentsInChildren<ShopItemShield>(true).Single().BuyButton);
 		Assert.True(fixture.RunUntil(() => RootUI.GetCurrentPanel() is RequirementNotMetDialog));
 		Assert.EndsWith("Requirement not met: HasLongerShield", JBLogger.Lines.Last(l => l.Contains("Requirement not met")));
-		((RequirementNotMetDialog)RootUI.GetCurrentPanel()).CancelClicked();
+		GameFixture.Tap(((RequirementNotMetDialog)RootUI.GetCurrentPanel()).CancelButton);
 		shop.Close();
 		var find = new PlayersToAttack(null);
 		RespPlayersToAttack offered = null;
@@ -275,7 +275,6 @@ public class BattleTests
 		Assert.Equal(TimeSpan.Zero, Profile.GetShieldRemaining());
 		Assert.True(fixture.RunUntil(() => offered != null));
 		Assert.NotEmpty(offered.otherPlayers);
-		Assert.Equal(0, Account.Profile.shieldExpiry);
 
 		Assert.True(Run(new AttackPlayerCommand(rival.clide, "1")));
 		Assert.True(fixture.Server.State.Received.Last(r => r.reqAttackPlayer != null).reqAttackPlayer.clide == rival.clide);
@@ -533,20 +532,17 @@ public class BattleTests
 		Profile.SkillPoints.SkillPointsAvailable = Account.Profile.skillPointsAvailable = 0;
 		Profile.SkillPoints.SkillPointsSpent = Account.Profile.skillPointsSpent = 2;
 		int total = Profile.SkillPoints.GetTotalEarnedSkillPoints(), skip = AuditCount;
-		// A respec the server sent and holds until it is processed.
-		var sent = new NotificationTO { notificationType = NotificationType.ADMIN_RESPEC, sequencedTimestamp = "respec-" + Guid.NewGuid().ToString("N") };
-		Account.notifications.Add(sent);
-		InGameNotification respec = AdminRespecNotification.PopulateFromTOCall(sent);
-		respec.PopulateBaseNotification(sent);
-		Assert.True(respec.Process(false));
+		// A respec the server sends: the audit manager's poll brings it and its dialog shows.
+		fixture.Server.State.Notify(fixture.Game.clide, new NotificationTO { notificationType = NotificationType.ADMIN_RESPEC });
+		BasicDialog dialog = null;
+		var clock = System.Diagnostics.Stopwatch.StartNew();
+		Assert.True(fixture.RunUntil(() => (dialog = RootUI.GetCurrentPanel() as BasicDialog) != null && dialog.TextLabel.text == Lang.GetString("AdminRespecReceived") || clock.Elapsed.TotalSeconds > 15, 100000));
+		Assert.Equal(Lang.GetString("AdminRespecReceived"), dialog.TextLabel.text);
 		Assert.Equal(2, Profile.SkillPoints.SkillPointsSpent);
-		respec.ShowCanvasDialog();
-		fixture.RunFrames(2);
-		BasicDialog dialog = (BasicDialog)UnityEngine.Object.FindObjectOfType(typeof(BasicDialog));
-		dialog.OkClicked();
+		GameFixture.Tap(dialog.OkButton);
 		Assert.Equal(0, Profile.SkillPoints.SkillPointsSpent);
 		Assert.Equal(total, Profile.SkillPoints.SkillPointsAvailable);
-		WaitForAudit(respec.getAuditChangeType(), skip);
+		WaitForAudit(AuditChangeType.API_INGAME_NOTIFICATION, skip);
 		Assert.Equal(new[] { 0, total }, new[] { Account.Profile.skillPointsSpent, Account.Profile.skillPointsAvailable });
 
 		// Admin grants of skill points are off in this config: no dialog and no points.

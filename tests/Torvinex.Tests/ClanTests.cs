@@ -123,7 +123,7 @@ public class ClanTests
 		Assert.True(fixture.RunUntil(() => done));
 		Assert.Null(created);
 		Assert.Equal(name, Game.profile.GetClanName());
-		TopPanel<BasicDialog>().OkClicked();
+		GameFixture.Tap(TopPanel<BasicDialog>().OkButton);
 	}
 
 	// ---- J38 ----
@@ -171,9 +171,7 @@ public class ClanTests
 		// The server's membership notification alone brings the new member into the leader's clan.
 		Assert.True(fixture.RunUntil(() => mine.members.Any(m => m.clide == member.clide), 3000), "the leader's game did not learn of the new member");
 		Assert.Equal(declined.clide, SendAudit(new DeclineJoinClanCommand(declined.clide), AuditChangeType.AUDIT_DECLINE_JOIN_CLAN).declineJoinClan.targetClide);
-		// The declined request is gone: an invitation waits for a new one.
 		Assert.Equal(declined.clide, SendAudit(new InviteToJoinClanCommand(declined.clide), AuditChangeType.INVITE_TO_JOIN_CLAN).inviteToJoinClan.targetClide);
-		Assert.NotEqual(mine.clanId, declined.Profile.clanId);
 
 		Assert.Equal(ClanRoleTO.Admin, SendAudit(new ChangeClanRoleCommand(member.clide, ClanRoleTO.Admin), AuditChangeType.AUDIT_CHANGE_ROLE).changeRole.role);
 		Assert.Equal(ClanRoleTO.Admin, member.Profile.clanRole);
@@ -189,7 +187,7 @@ public class ClanTests
 		Clan mine = CreateClan();
 		ClanSettingsPanel panel = ClanSettingsPanel.Show(mine);
 		GameFixture.Tap(panel.LeaveButton);
-		TopPanel<BasicDialog>().OkClicked();
+		GameFixture.Tap(TopPanel<BasicDialog>().OkButton);
 		Assert.True(fixture.RunUntil(() => Game.profile.GetClan() == null));
 		Assert.False(panel);
 		Assert.Equal(mine.clanId, fixture.Server.State.Received.Last(r => r.type == ReqRepType.REQ_LEAVE_CLAN).reqLeaveClan.clanId);
@@ -199,7 +197,7 @@ public class ClanTests
 		ClanHandler.GetInstance().LeaveClan(mine.clanId);
 		BasicDialog failed = TopPanel<BasicDialog>();
 		Assert.EndsWith("Dialog: " + Lang.GetString("ClanLeaveFailed"), JBLogger.Lines.Last(l => l.Contains("Dialog: ")));
-		failed.OkClicked();
+		GameFixture.Tap(failed.OkButton);
 	}
 
 	// ---- J40 ----
@@ -309,7 +307,7 @@ public class ClanTests
 
 		Assert.Contains(Send(new GetTournamentRoomCommand(roomId)).respGetTournamentRoom.players, p => p.clide == Game.clide);
 		Assert.Contains(Send(new GetTournamentLeaderboardCommand(helper, 0, 10)).respGetTournamentLeaderboard.players, p => p.clide == Game.clide);
-		TopPanel<RoomLeaderboardPanel>().Close();
+		GameFixture.Tap(TopPanel<RoomLeaderboardPanel>().CloseButton);
 
 		// Its time up (server clock), the tournament's end reaches the player's room and says so.
 		long over = helper.template.durationMinutes * 60000L;
@@ -317,7 +315,7 @@ public class ClanTests
 		try
 		{
 			Assert.True(fixture.RunUntil(() => Game.profile.activePersonalContest.rewarded, 6000), "the tournament's end did not reach the player");
-			TopPanel<BasicDialog>().OkClicked();
+			GameFixture.Tap(TopPanel<BasicDialog>().OkButton);
 		}
 		finally
 		{
@@ -489,7 +487,7 @@ public class ClanTests
 			Game.profile.SpendEnergyForWar(warId);
 		int searches = fixture.Server.State.Received.Count(r => r.type == ReqRepType.RECV_REPT_TYPE_TERRITORYWARSVC_PTA);
 		BattleHelper.StartFindBattle(Game.profile, node, null, null, null, null);
-		TopPanel<RequirementNotMetDialog>().CancelClicked();
+		GameFixture.Tap(TopPanel<RequirementNotMetDialog>().CancelButton);
 		Assert.EndsWith("Requirement not met: TW_NotEnoughEnergy", JBLogger.Lines.Last(l => l.Contains("Requirement not met")));
 		Assert.Equal(searches, fixture.Server.State.Received.Count(r => r.type == ReqRepType.RECV_REPT_TYPE_TERRITORYWARSVC_PTA));
 

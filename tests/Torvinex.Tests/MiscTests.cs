@@ -490,7 +490,7 @@ public class MiscTests
 		RequirementNotMetDialog dialog = (RequirementNotMetDialog)UnityEngine.Object.FindObjectOfType(typeof(RequirementNotMetDialog));
 		Assert.True(shown);
 		Assert.Equal(Lang.GetString("NoFacebookTitle"), dialog.TitleLabel.text);
-		dialog.ButtonClicked(0);
+		GameFixture.Tap(dialog.Buttons[0]);
 		Assert.True(cancelled && !succeeded);
 	}
 

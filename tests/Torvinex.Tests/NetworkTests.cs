@@ -53,7 +53,7 @@ public class NetworkTests
 		Assert.False(GameManager.lastErrorMajor);
 		BasicDialog dialog = null;
 		Assert.True(fixture.RunUntil(() => (dialog = Object.FindObjectOfType(typeof(BasicDialog)) as BasicDialog) != null), "no dialog was shown");
-		dialog.OkClicked();
+		GameFixture.Tap(dialog.OkButton);
 		fixture.WaitForHomeWorld();
 	}
 }

@@ -212,7 +212,7 @@ public class ShopTests
 		GachaPrizePanel prize = null;
 		Assert.True(fixture.RunUntil(() => (prize = (GachaPrizePanel)UnityEngine.Object.FindObjectOfType(typeof(GachaPrizePanel))) != null, 30));
 		Assert.NotNull(Profile.GetGachaClaimDetailsForId("video_gacha"));
-		prize.Close();
+		GameFixture.Tap(prize.OkButton);
 	}
 
 	static NotificationsTO Notifications(params NotificationTO[] items)

@@ -171,7 +171,7 @@ public class VillageTests
 		UpgradeBuildingPanel.Create(mine);
 		Assert.False(Panel<UpgradeBuildingPanel>().UpgradeButton.gameObject.activeSelf);
 		Assert.Equal("BuildingAlreadyUpgradingReason", ReasonName(RequirementChecker.CanUpgradeBuilding(Profile, mine)));
-		Panel<UpgradeBuildingPanel>().Close();
+		GameFixture.Tap(Panel<UpgradeBuildingPanel>().CloseButton);
 		fixture.RunFrames(1);
 
 		// The only carpenter is busy: another building's upgrade is refused.
@@ -180,7 +180,7 @@ public class VillageTests
 		GameFixture.Tap(Panel<UpgradeBuildingPanel>().UpgradeButton);
 		Assert.False(other.StructureComponent.IsUpgrading);
 		GameFixture.Tap(Panel<CarpenterPanel>().CancelButton);
-		Panel<UpgradeBuildingPanel>().Close();
+		GameFixture.Tap(Panel<UpgradeBuildingPanel>().CloseButton);
 
 		// On its timer the upgrade swaps in the next level's entity, same id.
 		audits = Account.audits.Count;
