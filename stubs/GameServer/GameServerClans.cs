@@ -107,12 +107,20 @@ public partial class GameServerState
 	}
 
 	/// <summary>
+	/// When the contest's duration has passed from its registration start.
+	/// </summary>
+	private static long ContestEnd(ContestTemplate contest)
+	{
+		return contest.registrationStart + contest.durationMinutes * 60000L;
+	}
+
+	/// <summary>
 	/// Entry is open from registration start until registration end (or, without one, until the
 	/// contest's duration has passed).
 	/// </summary>
 	private static bool IsOpenForEntry(ContestTemplate contest, long now)
 	{
-		long end = contest.registrationEnd > 0 ? contest.registrationEnd : contest.registrationStart + contest.durationMinutes * 60000L;
+		long end = contest.registrationEnd > 0 ? contest.registrationEnd : ContestEnd(contest);
 		return contest.registrationStart <= now && now < end;
 	}
 
@@ -161,7 +169,7 @@ public partial class GameServerState
 		foreach (KeyValuePair<string, List<PlayerTournamentTO>> room in tournamentRooms)
 		{
 			ContestTemplate contest = FindContest(room.Value[0].contestId);
-			if (contest == null || Now() < contest.registrationStart + contest.durationMinutes * 60000L)
+			if (contest == null || Now() < ContestEnd(contest))
 			{
 				continue;
 			}
@@ -201,11 +209,19 @@ public partial class GameServerState
 		}
 		if (clan.contest == null || clan.contest.contestId != contestId)
 		{
-			clan.contest = new ContestTO { contestId = contestId, enrollTime = now, endTime = contest.registrationStart + contest.durationMinutes * 60000L };
+			clan.contest = new ContestTO { contestId = contestId, enrollTime = now, endTime = ContestEnd(contest) };
 			// The clan's members hear that it entered.
 			NotifyClan(clan, () => new NotificationTO { notificationType = NotificationType.ALLIANCE_CONTEST_START, contestStarted = clan.contest });
 		}
 		return ok;
+	}
+
+	/// <summary>
+	/// The league the player is in, or null.
+	/// </summary>
+	private LeagueTemplate CurrentLeague(ProfileTO profile)
+	{
+		return config != null ? config.leagues.FirstOrDefault(l => l.id == profile.currentLeagueId) : null;
 	}
 
 	/// <summary>
@@ -215,7 +231,7 @@ public partial class GameServerState
 	private BaseResp LeagueRoom(ServerAccount account, BaseResp ok)
 	{
 		ProfileTO profile = account.Profile;
-		LeagueTemplate league = config != null ? config.leagues.FirstOrDefault(l => l.id == profile.currentLeagueId) : null;
+		LeagueTemplate league = CurrentLeague(profile);
 		if (league == null)
 		{
 			return NotFound("not in a league");
@@ -399,7 +415,7 @@ public partial class GameServerState
 		foreach (ServerAccount account in byClide.Values.ToList())
 		{
 			ProfileTO profile = account.Profile;
-			LeagueTemplate league = config != null ? config.leagues.FirstOrDefault(l => l.id == profile.currentLeagueId) : null;
+			LeagueTemplate league = CurrentLeague(profile);
 			if (league == null || league.durationMinutes <= 0 || Now() < profile.leagueStartTime + league.durationMinutes * 60000L)
 			{
 				continue;
