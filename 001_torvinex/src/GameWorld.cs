@@ -204,17 +204,19 @@ public class GameWorld
 
 	/// <summary>
 	/// One villager for each carpenter slot, so every building under construction has its
-	/// builder, standing on free tiles near the middle of the map.
+	/// builder, each on its own free tile near the middle of the map (units take no tiles of the map).
 	/// </summary>
 	private void AddVillagers()
 	{
 		TroopTemplate template = GameManager.instance.gameConfig.getTroopTemplate(Constants.VILLAGER_ID, true);
 		TilePosition centre = new TilePosition(tilemap.size.x / 2, tilemap.size.y / 2);
+		List<TilePosition> taken = new List<TilePosition>();
 		for (int i = tilemap.GetCarpenterSlots(); template != null && i > 0; i--)
 		{
 			TileEntity villager = new TileEntity(template, OwnerType.Owner_Defence, null, false);
-			villager.AddComponent(new CanvasUnitEntityComponent());
-			villager.SetTilePosition(tilemap.FindFreeTileNear(centre), false);
+			villager.AddComponent(new VillagerEntityComponent());
+			taken.Add(tilemap.FindFreeTileNear(centre, 1, 1, taken));
+			villager.SetTilePosition(taken[taken.Count - 1], false);
 			tilemap.AddEntity(villager);
 		}
 	}

@@ -181,7 +181,8 @@ public static class RequirementChecker
 		foreach (TileEntity entity in profile.world.tilemap.getAllEntitiesByOwnerType(OwnerType.Owner_Defence))
 		{
 			StructureTileEntityComponent structure = entity.FindComponentType<StructureTileEntityComponent>();
-			BuildingTemplate building = entity.template as BuildingTemplate;
+			// An upgrading building holds a carpenter by the template it is becoming.
+			BuildingTemplate building = (structure != null ? structure.UpgradeTargetTemplate : null) ?? entity.template as BuildingTemplate;
 			if (structure != null && structure.IsUpgrading && building != null && building.bto.doesntNeedCarpenter == 0)
 			{
 				busy++;

@@ -8,8 +8,8 @@ using UnityEngine;
 public class ShopCategories : MonoBehaviour
 {
 	public GameObject OnShopCategoryCallbackTarget;
-	public List<SimpleButtonSymbol> CategoryButtons = new List<SimpleButtonSymbol>();
-	public List<string> CategoryKeys = new List<string> { "catArmy", "catDefence", "catResource", "catBuild", "catDeco", "catToken", "catPrem", "catShield", "catViral" };
+	public List<string> CategoryKeys = new List<string> { "catArmy", "catDefence", "catResource", "catBuild", Constants.DEFAULT_SHOP_CATEGORY, "catToken",
+		Constants.PREMIUM_SHOP_CATEGORY, Constants.SHIELD_SHOP_CATEGORY, Constants.VIRALITY_SHOP_CATEGORY };
 
 	private void Start()
 	{
@@ -18,9 +18,9 @@ public class ShopCategories : MonoBehaviour
 			GameObject go = new GameObject(key);
 			go.transform.parent = transform;
 			SimpleButtonSymbol button = go.AddComponent<SimpleButtonSymbol>();
+			button.Label = NGUITools.AddChild(go, null).AddComponent<UILabel>();
 			button.SetText(key);
 			button.OnClick += () => CategoryClicked(key);
-			CategoryButtons.Add(button);
 		}
 	}
 

@@ -47,16 +47,17 @@ public class ShopItemBuilding : ShopItem
 		}
 		BuildingTemplate chosen = template;
 		UserProfile profile = GameManager.instance.profile;
+		// The free area is looked up first, so that nothing is asked or charged when there is none.
+		TileEntity placeholder = chosen.createEntity(OwnerType.Owner_Defence, null, true);
+		TileMap map = profile.world.tilemap;
+		placeholder.SetTilePosition(map.FindFreeTileNear(new TilePosition(map.size.x / 2, map.size.y / 2), placeholder.Width, placeholder.Height), false);
+		if (!map.IsAreaFree(placeholder.GetTilePos(), placeholder.Width, placeholder.Height))
+		{
+			Logger.InfoCh("Shop", "No free area for " + chosen.id);
+			return;
+		}
 		RequirementNotMetDialog.TryOperation(() => RequirementChecker.CanBuyBuilding(profile, chosen), null, null, () =>
 		{
-			TileEntity placeholder = chosen.createEntity(OwnerType.Owner_Defence, null, true);
-			TileMap map = profile.world.tilemap;
-			placeholder.SetTilePosition(map.FindFreeTileNear(new TilePosition(map.size.x / 2, map.size.y / 2), placeholder.Width, placeholder.Height), false);
-			if (!map.IsAreaFree(placeholder.GetTilePos(), placeholder.Width, placeholder.Height))
-			{
-				Logger.InfoCh("Shop", "No free area for " + chosen.id);
-				return;
-			}
 			Logger.InfoCh("Shop", "Building bought: " + chosen.id);
 			new BuyBuildingCommand(profile, chosen, placeholder, true).execute();
 			CloseShop();

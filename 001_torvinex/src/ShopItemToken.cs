@@ -55,10 +55,15 @@ public class ShopItemToken : ShopItem
 		}
 		if (template.purchasePrice > 0)
 		{
-			if (RequirementsHelper.BuyToken(template))
+			RewardTokenTemplate token = template;
+			Cost price = new Cost(token.purchasePrice, ResourceTypesUtil.ResourceFromString(token.purchaseResource));
+			RequirementNotMetDialog.TryOperation(() => RequirementChecker.CanPayCost(GameManager.instance.profile, price), null, null, () =>
 			{
-				RefreshShop();
-			}
+				if (RequirementsHelper.BuyToken(token))
+				{
+					RefreshShop();
+				}
+			}, null);
 		}
 		else
 		{

@@ -187,9 +187,9 @@ public class TileMap
 
 	/// <summary>
 	/// The free tile nearest pos (pos itself when free), searched ring by ring; with a size, the
-	/// nearest corner of a free area of that size. pos when there is none.
+	/// nearest corner of a free area of that size; never a corner in taken. pos when there is none.
 	/// </summary>
-	public TilePosition FindFreeTileNear(TilePosition pos, int width = 1, int height = 1)
+	public TilePosition FindFreeTileNear(TilePosition pos, int width = 1, int height = 1, List<TilePosition> taken = null)
 	{
 		pos.x = Mathf.Clamp(pos.x, 0, size.x - 1);
 		pos.y = Mathf.Clamp(pos.y, 0, size.y - 1);
@@ -200,7 +200,7 @@ public class TileMap
 				for (int dy = -ring; dy <= ring; dy++)
 				{
 					TilePosition p = new TilePosition(pos.x + dx, pos.y + dy);
-					if (Mathf.Max(Mathf.Abs(dx), Mathf.Abs(dy)) == ring && IsAreaFree(p, width, height))
+					if (Mathf.Max(Mathf.Abs(dx), Mathf.Abs(dy)) == ring && IsAreaFree(p, width, height) && (taken == null || !taken.Contains(p)))
 					{
 						return p;
 					}
