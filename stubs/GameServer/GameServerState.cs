@@ -161,15 +161,16 @@ public partial class GameServerState
 			{
 				sync.gameContent = new GameContentTO { rawGameConfig = rawGameConfig };
 			}
-			if (!string.IsNullOrEmpty(req.reqSyncProfile.localeKey))
+			// The profile keeps the locale the player chose; the client's is taken when it has none.
+			if (string.IsNullOrEmpty(account.Profile.localeKey))
 			{
 				account.Profile.localeKey = req.reqSyncProfile.localeKey;
-				// The locale goes along when the client's copy is not the current one.
-				LocaleTO locale = LoadLocale(req.reqSyncProfile.localeKey);
-				if (locale != null && locale.version != req.reqSyncProfile.localeVersion)
-				{
-					sync.locale = locale;
-				}
+			}
+			// The locale goes along when the client's key or copy is not the current one.
+			LocaleTO locale = LoadLocale(account.Profile.localeKey);
+			if (locale != null && (locale.localeKey != req.reqSyncProfile.localeKey || locale.version != req.reqSyncProfile.localeVersion))
+			{
+				sync.locale = locale;
 			}
 			account.Profile.lastLoginTime = sync.serverTime;
 			ok.respSyncProfile = sync;

@@ -290,6 +290,12 @@ public class MiscTests
 		SetLanguageCommand bad = Answered(new SetLanguageCommand("xx"));
 		Assert.NotEqual(ReqRepStatus.OK, bad.response.status);
 		Assert.Null(SetLanguageCommand.LoadLocaleByKey("xx"));
+
+		// The chosen language comes back at the next login, also to a client on another one.
+		Lang.SoftSetLanguageKey("xx");
+		fixture.Game.GotoLogin();
+		fixture.WaitForHomeWorld();
+		Assert.Equal("en", Lang.GetSelectedLocaleKey());
 	}
 
 	[Fact]
