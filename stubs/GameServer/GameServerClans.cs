@@ -345,7 +345,7 @@ public partial class GameServerState
 		{
 			if (joinRequests.Remove(request) && member != null)
 			{
-				Notify(member.clide, new NotificationTO { notificationType = NotificationType.CLAN_JOIN_REQUEST_RESULT });
+				NotifyMembership(clans[profile.clanId], member, MembershipStatus.rejected);
 			}
 		}
 		else if (manager && member != null && (change.inviteToJoinClan != null || (change.approveJoinClan != null && joinRequests.Contains(request))))

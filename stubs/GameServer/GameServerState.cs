@@ -909,10 +909,17 @@ public partial class GameServerState
 	}
 
 	/// <summary>
-	/// The clan's members hear that the player joined or left it.
+	/// The clan's members hear that the player joined or left it (or was declined); the player
+	/// concerned hears a change of status too, as one they claim once handled, so that no later
+	/// login replays it (a clan's founder, its only member, has it from the creation's answer).
 	/// </summary>
 	private void NotifyMembership(ClanTO clan, ServerAccount account, MembershipStatus status)
 	{
-		NotifyClan(clan, () => new NotificationTO { notificationType = NotificationType.MEMBERSHIP_UPDATE, membershipChange = new MembershipTO { membershipID = clan.id + "/" + account.clide, timestamp = Now(), clanId = clan.id, clanName = clan.name, clide = account.clide, status = status } });
+		Func<NotificationType, NotificationTO> change = type => new NotificationTO { notificationType = type, membershipChange = new MembershipTO { membershipID = clan.id + "/" + account.clide, timestamp = Now(), clanId = clan.id, clanName = clan.name, clide = account.clide, status = status } };
+		NotifyClan(clan, () => change(NotificationType.MEMBERSHIP_UPDATE));
+		if (status != MembershipStatus.UnknownMembershipStatus && clan.members.Count > 0)
+		{
+			Notify(account.clide, change(NotificationType.V2_MEMBERSHIP_UPDATE));
+		}
 	}
 }

@@ -179,6 +179,17 @@ public class ClanTests
 		Assert.Equal(ClanRoleTO.None, member.Profile.clanRole);
 		SendAudit(new KickFromClanCommand(member.clide), AuditChangeType.KICK_FROM_CLAN);
 		Assert.Null(member.Profile.clanId);
+
+		// A leader the player named kicks them on the server: the game's poll brings the change,
+		// the player leaves the clan and is told.
+		ServerAccount leader = OtherMember(mine.clanId);
+		SendAudit(new ApproveJoinClanCommand(leader.clide), AuditChangeType.APPROVE_JOIN_CLAN);
+		SendAudit(new ChangeClanRoleCommand(leader.clide, ClanRoleTO.ClanLeader), AuditChangeType.AUDIT_CHANGE_ROLE);
+		var kick = new ReqAuditChange();
+		kick.auditChanges.Add(new BaseAuditChange { kickFronmClan = new KickFromClan { targetClide = Game.clide } });
+		string line, toast = "Toast: " + Lang.GetString("VotedOutOfClanAlert", new Dictionary<string, string> { { "clanname", mine.clanName } });
+		fixture.Server.State.Handle(null, new BaseReq { authenticationTicket = leader.ticket, reqAuditChange = kick }, out line);
+		Assert.True(fixture.RunUntil(() => Game.profile.GetClan() == null && JBLogger.Lines.Any(l => l.EndsWith(toast)), 6000), "the kick did not reach the game");
 	}
 
 	[Fact]
