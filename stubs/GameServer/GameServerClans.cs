@@ -334,10 +334,15 @@ public partial class GameServerState
 			{
 				LeaveClan(member, MembershipStatus.voted_out);
 			}
-			else if ((change.changeRole != null && profile.clanRole == ClanRoleTO.ClanLeader) || (change.demoteFromElder != null && member.Profile.clanRole == ClanRoleTO.Admin))
+			else if (change.changeRole != null && profile.clanRole == ClanRoleTO.ClanLeader)
 			{
-				member.Profile.clanRole = change.changeRole != null ? change.changeRole.role : ClanRoleTO.None;
-				NotifyClan(clans[profile.clanId], () => new NotificationTO { notificationType = NotificationType.CLAN_ROLE_CHANGE });
+				member.Profile.clanRole = change.changeRole.role;
+				Notify(member.clide, new NotificationTO { notificationType = NotificationType.CLAN_ROLE_CHANGE });
+			}
+			else if (change.demoteFromElder != null && member.Profile.clanRole == ClanRoleTO.Admin)
+			{
+				member.Profile.clanRole = ClanRoleTO.None;
+				Notify(member.clide, new NotificationTO { notificationType = NotificationType.CLAN_ROLE_CHANGE });
 			}
 		}
 		string request = profile.clanId + "/" + target;
