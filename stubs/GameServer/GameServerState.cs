@@ -161,15 +161,16 @@ public partial class GameServerState
 			{
 				sync.gameContent = new GameContentTO { rawGameConfig = rawGameConfig };
 			}
-			if (!string.IsNullOrEmpty(req.reqSyncProfile.localeKey))
+			// The profile keeps the locale the player chose; the client's is taken when it has none.
+			if (string.IsNullOrEmpty(account.Profile.localeKey))
 			{
 				account.Profile.localeKey = req.reqSyncProfile.localeKey;
-				// The locale goes along when the client's copy is not the current one.
-				LocaleTO locale = LoadLocale(req.reqSyncProfile.localeKey);
-				if (locale != null && locale.version != req.reqSyncProfile.localeVersion)
-				{
-					sync.locale = locale;
-				}
+			}
+			// The locale goes along when the client's key or copy is not the current one.
+			LocaleTO locale = LoadLocale(account.Profile.localeKey);
+			if (locale != null && (locale.localeKey != req.reqSyncProfile.localeKey || locale.version != req.reqSyncProfile.localeVersion))
+			{
+				sync.locale = locale;
 			}
 			account.Profile.lastLoginTime = sync.serverTime;
 			ok.respSyncProfile = sync;
@@ -908,10 +909,17 @@ public partial class GameServerState
 	}
 
 	/// <summary>
-	/// The clan's members hear that the player joined or left it.
+	/// The clan's members hear that the player joined or left it (or was declined); the player
+	/// concerned hears a change of status too, as one they claim once handled, so that no later
+	/// login replays it (a clan's founder, its only member, has it from the creation's answer).
 	/// </summary>
 	private void NotifyMembership(ClanTO clan, ServerAccount account, MembershipStatus status)
 	{
-		NotifyClan(clan, () => new NotificationTO { notificationType = NotificationType.MEMBERSHIP_UPDATE, membershipChange = new MembershipTO { membershipID = clan.id + "/" + account.clide, timestamp = Now(), clanId = clan.id, clanName = clan.name, clide = account.clide, status = status } });
+		Func<NotificationType, NotificationTO> change = type => new NotificationTO { notificationType = type, membershipChange = new MembershipTO { membershipID = clan.id + "/" + account.clide, timestamp = Now(), clanId = clan.id, clanName = clan.name, clide = account.clide, status = status } };
+		NotifyClan(clan, () => change(NotificationType.MEMBERSHIP_UPDATE));
+		if (status != MembershipStatus.UnknownMembershipStatus && clan.members.Count > 0)
+		{
+			Notify(account.clide, change(NotificationType.V2_MEMBERSHIP_UPDATE));
+		}
 	}
 }
