@@ -1,6 +1,6 @@
 // The short example that plays the Unity player's part: it registers the game's scenes and the
 // scripts of the prefabs not named after them, loads Login and runs the frame loop, about 30
-// frames a second, until the game quits.
+// frames a second, until the game quits. Esc typed on its console is the back key.
 // Usage: Host [persistent-data folder] [seconds to run]
 using System;
 using System.Diagnostics;
@@ -47,6 +47,11 @@ public static class GameHost
 		Stopwatch clock = Stopwatch.StartNew();
 		while (!EngineLoop.HasQuit && clock.Elapsed.TotalSeconds < seconds)
 		{
+			// Esc typed on the console (when it is a terminal) is the back key.
+			while (!Console.IsInputRedirected && Console.KeyAvailable)
+			{
+				if (Console.ReadKey(true).Key == ConsoleKey.Escape) Input.PressKey(KeyCode.Escape);
+			}
 			EngineLoop.Step(1f / 30f);
 			Thread.Sleep(33);
 		}

@@ -9,7 +9,7 @@
 // Time.fixedDeltaTime), Update, coroutines, LateUpdate, end-of-frame coroutines, the
 // destroys of the frame and a level load asked for during it.
 // EngineLoop.SendApplicationPause/Quit send the application messages;
-// EngineLoop.Reset() (for tests) destroys every object and clears scenes, time and cached state.
+// EngineLoop.Reset() (for tests) destroys every object and clears scenes, time, keys and cached state.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -94,6 +94,7 @@ namespace UnityEngine
             Application.loadedLevelName = null;
             SceneRegistry.Clear();
             Time.Reset();
+            Input.Reset();
             PlayerPrefs.DropCache();
             Resources.ClearCache();
         }

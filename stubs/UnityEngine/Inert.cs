@@ -1,6 +1,7 @@
 // Part of the stand-in for the Unity engine: rendering, audio, animation, particles, input, screen,
 // clipboard and device information. Nothing is drawn or played; values are plain and settable.
 using System;
+using System.Collections.Generic;
 
 namespace UnityEngine
 {
@@ -120,12 +121,19 @@ namespace UnityEngine
 
     public enum KeyCode { Escape = 27 }
 
-    // No keyboard, mouse or touch in the stand-in.
+    // No mouse or touch in the stand-in. A key pressed through PressKey (the host's console, a
+    // test) is down during the next frame only.
     public static class Input
     {
+        static readonly Dictionary<KeyCode, int> downFrame = new Dictionary<KeyCode, int>();
+
         public static bool anyKey { get { return false; } }
-        public static bool GetKeyDown(KeyCode key) { return false; }
+        public static bool GetKeyDown(KeyCode key) { int frame; return downFrame.TryGetValue(key, out frame) && frame == Time.frameCount; }
         public static bool GetMouseButton(int button) { return false; }
+
+        public static void PressKey(KeyCode key) { downFrame[key] = Time.frameCount + 1; }
+
+        internal static void Reset() { downFrame.Clear(); }
     }
 
     public enum ScreenOrientation { LandscapeLeft = 3, AutoRotation = 5 }
