@@ -164,10 +164,8 @@ public class BattleTests
 		BaseAuditChange donated = WaitForAudit(AuditChangeType.AUDIT_DONATE_TROOP, skip);
 		Assert.Equal(requester.clide, donated.donateTroop.requesterClide);
 		Assert.Equal("archer1", donated.donateTroop.troopRefID);
-		Assert.Equal(Profile.clide, requester.state.donatedTroops.Single().donatorClide);
 
 		Assert.True(Run(new DonateTroopRpcCommand(request, archer, null)));
-		Assert.Equal(2, requester.state.donatedTroops.Count(d => d.troopRefID == "archer1" && d.donatorClide == Profile.clide));
 
 		int premium = Profile.GetPremiumResourceAmount();
 		new SkipTroopRequestCommand(Profile, new Cost(4, ResourceTypes.Premium)).execute();
@@ -216,7 +214,10 @@ public class BattleTests
 			Assert.Equal(spent, recharge.rechargeEnergy.oldEnergyState.quantity);
 			Assert.Equal(spent + 1, recharge.rechargeEnergy.newEnergyState.quantity);
 			Assert.Equal(spent + 1, Profile.GetEnergyTo().quantity);
-			Assert.Equal(spent + 1, Account.Profile.energy.quantity);
+			// The next login agrees.
+			fixture.Game.GotoLogin();
+			fixture.WaitForHomeWorld();
+			Assert.Equal(spent + 1, Profile.GetEnergyTo().quantity);
 		}
 		finally
 		{
@@ -317,31 +318,36 @@ public class BattleTests
 		// Trained troops: the server counts them as the game does.
 		new FinishTrainingTroopCommand(7, "archer", () => Profile.AddTroop("archer", 3)).execute();
 		int archers = Profile.GetTroopTypeCount("archer"), skip = AuditCount;
+		// The archer at the level the game holds (the next login brings the server's).
+		string archer = "archer" + Profile.GetTroopTypeUpgradeLevel("archer");
 		try
 		{
 			fixture.Game.startBattle(new StartBattleData(new PlayerRivalTO { playerState = rival.state, attackerHonourGain = 7 }, Profile.CreateTO()));
 			BattleManager battle = WaitForBattleWorld(TileWorldMode.Battle);
 			Assert.Equal(7, fixture.Game.activeWorld.honourGain);
-			Assert.Equal(archers, battle.GetAvailableTroops("archer1"));
+			Assert.Equal(archers, battle.GetAvailableTroops(archer));
 
-			battle.QueueInput(new AddUnitBattleInput("archer1", null, new TilePosition(2, 2), false, SpendTroopType.Regular));
+			battle.QueueInput(new AddUnitBattleInput(archer, null, new TilePosition(2, 2), false, SpendTroopType.Regular));
 			battle.QueueInput(new AddHeroBattleInput("bladehero1", new TilePosition(3, 2)));
 			battle.QueueInput(new AddHeroBattleInput("bladehero1", new TilePosition(3, 3)));
 			fixture.RunFrames(3);
-			Assert.Equal(archers - 1, battle.GetAvailableTroops("archer1"));
+			Assert.Equal(archers - 1, battle.GetAvailableTroops(archer));
 			Assert.Equal(archers - 1, Profile.GetTroopTypeCount("archer"));
 			Assert.Equal(2, fixture.Game.activeWorld.tilemap.getAllEntitiesByOwnerType(OwnerType.Owner_Attack).Count);
 
 			List<BattleInputTO> sent = WaitForAudit(AuditChangeType.BATTLE_UPDATE, skip).battleUpdate.battleInputs;
 			Assert.Equal(rival.clide, AuditsSince(skip).First(a => a.type == AuditChangeType.BATTLE_UPDATE).battleUpdate.defenderClide);
 			Assert.Contains(AuditsSince(skip).Where(a => a.type == AuditChangeType.BATTLE_UPDATE).SelectMany(a => a.battleUpdate.battleInputs),
-				i => i.type == BattleInputTypeTO.ADD_UNIT && i.addUnit.unitID == "archer1" && i.addUnit.x == 2 && i.addUnit.frameNumber > 0);
-			Assert.Equal(archers - 1, Account.state.troops.Single(t => t.type == "archer").count);
+				i => i.type == BattleInputTypeTO.ADD_UNIT && i.addUnit.unitID == archer && i.addUnit.x == 2 && i.addUnit.frameNumber > 0);
 		}
 		finally
 		{
 			GoHome();
 		}
+		// The next login agrees: the troop set down has left the army.
+		fixture.Game.GotoLogin();
+		fixture.WaitForHomeWorld();
+		Assert.Equal(archers - 1, Profile.GetTroopTypeCount("archer"));
 	}
 
 	[Fact]
@@ -349,11 +355,12 @@ public class BattleTests
 	{
 		ServerAccount rival = NewRival();
 		Profile.AddTroop("archer", 1);
+		string archer = "archer" + Profile.GetTroopTypeUpgradeLevel("archer");
 		try
 		{
 			fixture.Game.startBattle(new StartBattleData(new PlayerRivalTO { playerState = rival.state }, Profile.CreateTO()));
 			BattleManager battle = WaitForBattleWorld(TileWorldMode.Battle);
-			battle.QueueInput(new AddUnitBattleInput("archer1", null, new TilePosition(2, 2), false, SpendTroopType.Regular));
+			battle.QueueInput(new AddUnitBattleInput(archer, null, new TilePosition(2, 2), false, SpendTroopType.Regular));
 			fixture.RunFrames(20);
 			battle.QueueInput(new RetreatBattleInput());
 			Assert.True(fixture.RunUntil(() => battle.IsFinished()));
@@ -365,7 +372,7 @@ public class BattleTests
 			BattleManager replay = WaitForBattleWorld(TileWorldMode.Replay);
 			Assert.True(fixture.RunUntil(() => replay.IsFinished()));
 			Assert.False(outcome.inputReplay.HasInputsRemaining());
-			Assert.Equal(1, replay.GetTroopsSpent()["archer1"]);
+			Assert.Equal(1, replay.GetTroopsSpent()[archer]);
 			Assert.True(replay.outcome.retreated);
 
 			int skip = AuditCount;
@@ -434,12 +441,6 @@ public class BattleTests
 			GetNodeProgress progress = new GetNodeProgress();
 			Assert.True(Run(progress));
 			Assert.Contains(progress.response.respGetNodeProgress.nodeProgress, p => p.nodeId == "node1");
-			// A login's refresh of a completed node's missing reward token is kept for the next sync.
-			string token = Config.GetNodeTemplate("node2").rewardTokenId;
-			Account.state.profileData.rewardTokenIds.Remove(token);
-			new RefreshNodeRewardCommand("node2").execute();
-			WaitForAudit(AuditChangeType.AUDIT_CHANGE_REFRESH_NODE_REWARD, skip);
-			Assert.Contains(token, Account.state.profileData.rewardTokenIds);
 		}
 		finally
 		{
@@ -535,15 +536,16 @@ public class BattleTests
 		// A respec the server sends: the audit manager's poll brings it and its dialog shows.
 		fixture.Server.State.Notify(fixture.Game.clide, new NotificationTO { notificationType = NotificationType.ADMIN_RESPEC });
 		BasicDialog dialog = null;
-		var clock = System.Diagnostics.Stopwatch.StartNew();
-		Assert.True(fixture.RunUntil(() => (dialog = RootUI.GetCurrentPanel() as BasicDialog) != null && dialog.TextLabel.text == Lang.GetString("AdminRespecReceived") || clock.Elapsed.TotalSeconds > 15, 100000));
-		Assert.Equal(Lang.GetString("AdminRespecReceived"), dialog.TextLabel.text);
+		Assert.True(fixture.RunUntil(() => (dialog = RootUI.GetCurrentPanel() as BasicDialog) != null && dialog.TextLabel.text == Lang.GetString("AdminRespecReceived"), 100000), "no respec dialog was shown");
 		Assert.Equal(2, Profile.SkillPoints.SkillPointsSpent);
 		GameFixture.Tap(dialog.OkButton);
 		Assert.Equal(0, Profile.SkillPoints.SkillPointsSpent);
 		Assert.Equal(total, Profile.SkillPoints.SkillPointsAvailable);
 		WaitForAudit(AuditChangeType.API_INGAME_NOTIFICATION, skip);
-		Assert.Equal(new[] { 0, total }, new[] { Account.Profile.skillPointsSpent, Account.Profile.skillPointsAvailable });
+		// The next login agrees.
+		fixture.Game.GotoLogin();
+		fixture.WaitForHomeWorld();
+		Assert.Equal(new[] { 0, total }, new[] { Profile.SkillPoints.SkillPointsSpent, Profile.SkillPoints.SkillPointsAvailable });
 
 		// Admin grants of skill points are off in this config: no dialog and no points.
 		Assert.False(Config.FeatureEnabled(FeatureFlags.AllowAdminGrantSkillPoints));

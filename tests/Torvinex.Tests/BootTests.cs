@@ -225,31 +225,16 @@ public class BootTests
 		return dev;
 	}
 
-	// J07/J08/J13: Logout opens the dev login, whose username login reaches the home world on the
-	// host shown; a login on a host with no server is answered by the failure dialog, whose OK
-	// comes back to it. Its way back logs in with the device as usual: the device's id leads to the
-	// first account and the cinta to the dev login's, and the village the player picks plays.
+	// J08: the debug Logout opens the dev login. A login on a host with no server is answered by
+	// the failure dialog, whose OK comes back to it; the username login on the server's host reaches
+	// the home world. Its normal login goes back to the device's own account.
 	[Fact]
-	public void LogoutOpensTheDevLoginWhoseUsernameLoginReachesTheHomeWorldAndTheWayBackUsesTheDevice()
+	public void TheDevLoginsUsernameLoginReachesTheHomeWorldOnTheHostTyped()
 	{
+		string clide = fixture.Game.clide, cinta = UniqueDevice.GetCinta();
 		fixture.LoginAsAdmin();
 		DevLogin dev = LogoutToTheDevLogin();
 		Assert.Equal("127.0.0.1", dev.HostInput.text);
-		dev.UsernameInput.text = "boot-tester";
-		string clide = fixture.Game.clide, cinta = UniqueDevice.GetCinta();
-		GameFixture.Tap(dev.LoginButton);
-		fixture.WaitForHomeWorld();
-		ReqLogin login = LastReceived(ReqRepType.RECV_REPT_TYPE_USERSVC_LGN).reqLogin;
-		Assert.Equal("boot-tester", login.key);
-		Assert.Equal(LookupKeyType.LKP_EMAIL, login.type);
-		Assert.Equal(cinta, login.cinta);
-		Assert.True(login.createIfNotExist);
-		Assert.NotEqual(clide, fixture.Game.clide);
-		Assert.Equal(Server.FindByClide(fixture.Game.clide).cinta, UniqueDevice.GetCinta());
-		Assert.Equal(fixture.Game.clide, Run(new GetIdByUsernameCommand("boot-tester")).respGetIdentity.uid.clide);
-		Assert.Equal("127.0.0.1", fixture.Game.envConfig.socket.host);
-
-		dev = LogoutToTheDevLogin();
 		dev.HostInput.text = "nohost.invalid";
 		GameFixture.Tap(dev.LoginButton);
 		BasicDialog failed = WaitForDialog(6000);
@@ -260,17 +245,36 @@ public class BootTests
 		dev.UsernameInput.text = "boot-tester";
 		GameFixture.Tap(dev.LoginButton);
 		fixture.WaitForHomeWorld();
+		ReqLogin login = LastReceived(ReqRepType.RECV_REPT_TYPE_USERSVC_LGN).reqLogin;
+		Assert.Equal(new object[] { "boot-tester", LookupKeyType.LKP_EMAIL, cinta, true }, new object[] { login.key, login.type, login.cinta, login.createIfNotExist });
+		Assert.NotEqual(clide, fixture.Game.clide);
+		Assert.Equal(fixture.Game.clide, Run(new GetIdByUsernameCommand("boot-tester")).respGetIdentity.uid.clide);
+		Assert.Equal("127.0.0.1", fixture.Game.envConfig.socket.host);
 
-		int logins = Server.Received.Count(r => r.type == ReqRepType.LOGGED_IN_REQ_REP);
+		UniqueDevice.SetCinta(cinta);
 		GameFixture.Tap(LogoutToTheDevLogin().NormalLoginButton);
+		fixture.WaitForHomeWorld();
+		Assert.Equal(clide, fixture.Game.clide);
+		fixture.LoginAsPlayer();
+	}
+
+	// J07: a device whose cinta leads to another account than its id is offered both villages at
+	// the login, and the one picked plays.
+	[Fact]
+	public void AConflictingLoginOffersBothVillagesAndThePickedOnePlays()
+	{
+		string clide = fixture.Game.clide, cinta = UniqueDevice.GetCinta(), username = fixture.Game.profile.username, line;
+		// The other account's cinta, as a login to it (the dev login's) leaves it on the device.
+		UniqueDevice.SetCinta(Server.Handle(null, new BaseReq { type = ReqRepType.LOGGED_IN_REQ_REP, reqAllInOneLogin = new ReqAllInOneLogin { deviceId = "boot-other-device", loginBy = LoginBy.LOGGED_IN } }, out line).respAllInOneLogin.cinta);
+		int logins = Server.Received.Count(r => r.type == ReqRepType.LOGGED_IN_REQ_REP);
+		fixture.Game.GotoLogin();
 		VillageSelectionPanel villages = null;
 		Assert.True(fixture.RunUntil(() => (villages = UnityEngine.Object.FindObjectOfType(typeof(VillageSelectionPanel)) as VillageSelectionPanel) != null), "no village choice was shown");
 		SimpleButtonSymbol[] options = villages.GetComponentsInChildren<SimpleButtonSymbol>();
 		Assert.Equal(2, options.Length);
-		GameFixture.Tap(options.Single(o => o.Label.text.StartsWith(Server.FindByClide(clide).Profile.username + ",")));
+		GameFixture.Tap(options.Single(o => o.Label.text.StartsWith(username + ",")));
 		fixture.WaitForHomeWorld();
-		Assert.Equal(clide, fixture.Game.profile.clide);
-		Assert.False(LoginSequence.ShouldUseDevLogin());
+		Assert.Equal(new[] { clide, cinta }, new[] { fixture.Game.profile.clide, UniqueDevice.GetCinta() });
 		Assert.Equal(logins + 2, Server.Received.Count(r => r.type == ReqRepType.LOGGED_IN_REQ_REP));
 		ReqAllInOneLogin retry = LastReceived(ReqRepType.LOGGED_IN_REQ_REP).reqAllInOneLogin;
 		Assert.NotEqual(LoginBy.FIRST_BACK, retry.loginBy);
@@ -337,18 +341,15 @@ public class BootTests
 		Assert.Equal(clide, Run(new GetIdByGooglePlayCommand("gp-attach-boot")).respGetIdentity.uid.clide);
 	}
 
-	// J13
+	// J13: a major error leaves the session with its dialog, whose OK logs in again; the back key
+	// asks whether to quit, and OK shuts the game down once the pending audits are sent.
 	[Fact]
-	public void LeavingTheSessionClosesTheConnectionAndTheLoginComesBack()
+	public void LeavingTheSessionClosesTheConnectionAndTheBackKeyQuits()
 	{
 		GameManager game = fixture.Game;
-		game.GotoLogin();
+		game.RestartDueToError("boot test", true, ErrorCodeDetails.CreateDetails(ErrorCode.DISCONNECT));
 		Assert.False(game.LoggedIntoGame());
 		Assert.Null(game.AuditChangeManager);
-		fixture.WaitForHomeWorld();
-		Assert.True(game.LoggedIntoGame());
-
-		game.RestartDueToError("boot test", true, ErrorCodeDetails.CreateDetails(ErrorCode.DISCONNECT));
 		Assert.True(GameManager.lastErrorMajor);
 		Assert.Equal((int)ErrorCode.DISCONNECT, GameManager.lastErrorCode.code);
 		BasicDialog lost = WaitForDialog();
@@ -356,5 +357,14 @@ public class BootTests
 		GameFixture.Tap(lost.OkButton);
 		fixture.WaitForHomeWorld();
 		Assert.Null(GameManager.lastErrorCode);
+
+		new ShareLastReplayCommand("bye").execute();
+		Input.PressKey(KeyCode.Escape);
+		BasicDialog quit = WaitForDialog();
+		Assert.Equal(Lang.GetString("QuitGameConfirm"), quit.TextLabel.text);
+		GameFixture.Tap(quit.OkButton);
+		Assert.False(game.LoggedIntoGame());
+		Assert.Contains(Server.FindByClide(game.clide).audits.ToList(), a => a.type == AuditChangeType.AC_SHARE_LAST_BATTLE);
+		fixture.StartAgain();
 	}
 }

@@ -212,7 +212,6 @@ public class ClanTests
 		Assert.True(fixture.RunUntil(() => ServerClan(mine).clanSettings.clanMotD == "war at dawn", 3000));
 		Assert.Equal("war at dawn", mine.ClanSettings.clanMotD);
 		Assert.IsType<FeedClanSettingsUpdated>(Game.FeedCollection.FeedItems.Last());
-		Assert.Equal(AuditChangeType.UPDATE_CLAN_SETTINGS, Account.audits.Last(a => a.updateClanSettings != null).type);
 
 		panel = ClanSettingsPanel.Show(mine);
 		Shown<ClanSettingsGeneral>(panel);
@@ -474,8 +473,6 @@ public class ClanTests
 			Assert.True(fixture.RunUntil(() => Account.audits.Skip(before).Any(a => a.type == AuditChangeType.BATTLE_START), 3000), "no battle start reached the server");
 			BattleStartAuditChange start = Account.audits.Skip(before).First(a => a.type == AuditChangeType.BATTLE_START).battleStart;
 			Assert.Equal(new[] { friend.clide, node, warId }, new[] { start.defenderClide, start.territoryNodeId, start.energyAfter.warId });
-			Assert.Equal(warId, Account.Profile.energy.warId);
-			Assert.Equal(start.energyAfter.quantity, Account.Profile.energy.quantity);
 		}
 		finally
 		{

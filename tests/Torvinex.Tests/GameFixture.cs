@@ -76,6 +76,26 @@ public class GameFixture : IDisposable
 		WaitForHomeWorld();
 	}
 
+	/// <summary>Undoes LoginAsAdmin at the end of the test that needed it: a plain player logs in again.</summary>
+	public void LoginAsPlayer()
+	{
+		Server.State.FindByClide(Game.clide).Profile.permissions &= ~UserProfile.PERMISSION_ADMIN;
+		Game.GotoLogin();
+		WaitForHomeWorld();
+	}
+
+	/// <summary>
+	/// After the game asked to quit, the player starts it again on the same device. The quit itself
+	/// is not run: the game's state from it (OnApplicationQuit) lasts only as long as its process.
+	/// </summary>
+	public void StartAgain()
+	{
+		PlayerPrefs.Save();
+		EngineLoop.Reset();
+		GameManager.DestroyForTestsOnly();
+		Start();
+	}
+
 	/// <summary>A tap on the button: NGUI's click sent to its object.</summary>
 	public static void Tap(Component button)
 	{

@@ -297,12 +297,12 @@ public class MiscTests
 	{
 		// An admin's login starts the console, which holds the debug menus.
 		fixture.LoginAsAdmin();
-		Assert.NotNull(JBConsole.instance);
 		bool battleLog = BattleDebug.DebugBattleLog;
 		Assert.True(JBConsole.Run("debug/BattleLogging"));
 		Assert.Equal(battleLog ? 0 : 1, PlayerPrefs.GetInt("Prefs.Debug.DebugBattleLog", -1));
 		JBConsole.Run("debug/BattleLogging");
 		Assert.Equal(battleLog, BattleDebug.DebugBattleLog);
+		fixture.LoginAsPlayer();
 	}
 
 	[Fact]

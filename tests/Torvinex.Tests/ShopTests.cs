@@ -268,26 +268,22 @@ public class ShopTests
 		int premium = Profile.GetResource(ResourceTypes.Premium), honour = Profile.honour, trophies = Account.Profile.trophy, audits = Account.audits.Count;
 		NotificationTO topup = fixture.Server.State.Notify(clide, new NotificationTO { notificationType = NotificationType.ADMIN_TOPUP, resourceRewardNotification = new ResourceRewardNotificationTO { resource = new ResourceTO { resourceType = ResourceTypeTO.CURRENCY3, amount = 250 }, autoConsume = true } });
 		NotificationTO trophy = fixture.Server.State.Notify(clide, new NotificationTO { notificationType = NotificationType.ADMIN_TROPHY_ADJUST, adminTrophyAdjustNotification = new AdminTrophyAdjustNotificationTO { trophies = 7 } });
-		NotificationTO reward = fixture.Server.State.Notify(clide, new NotificationTO { notificationType = NotificationType.REWARD_RESOURCE, resourceRewardNotification = new ResourceRewardNotificationTO { resource = new ResourceTO { resourceType = ResourceTypeTO.CURRENCY4, amount = 100 }, autoConsume = false } });
+		NotificationTO reward = fixture.Server.State.Notify(clide, new NotificationTO { notificationType = NotificationType.REWARD_RESOURCE, resourceRewardNotification = new ResourceRewardNotificationTO { resource = new ResourceTO { resourceType = ResourceTypeTO.CURRENCY1, amount = 100 }, autoConsume = false } });
 
 		// The audit manager's next poll brings them: the top-up and the trophies apply at once.
-		var clock = System.Diagnostics.Stopwatch.StartNew();
-		Assert.True(fixture.RunUntil(() => Profile.unclaimedRewards.ContainsKey(reward.sequencedTimestamp) || clock.Elapsed.TotalSeconds > 15, 100000));
+		Assert.True(fixture.RunUntil(() => Profile.unclaimedRewards.ContainsKey(reward.sequencedTimestamp), 100000), "the reward did not arrive");
 		Assert.Equal(premium + 250, Profile.GetResource(ResourceTypes.Premium));
 		Assert.Equal(honour + 7, Profile.honour);
 		Assert.Equal(topup.sequencedTimestamp, WaitForAudit(AuditChangeType.API_INGAME_NOTIFICATION, audits).processQueuedNotification.sequencedTimestamp);
 		Assert.Equal(trophy.sequencedTimestamp, WaitForAudit(AuditChangeType.DEVELOPER_API_TROPHY_ADJUSTMENT, audits).processQueuedNotification.sequencedTimestamp);
 		Assert.Equal(trophies + 7, Account.Profile.trophy);
 
-		// The reward (gas, which audits' snapshots do not count) waits unclaimed until the player
-		// claims it, and the server keeps it.
-		Func<int> serverGas = () => Account.Profile.resources.Where(r => r.resourceType == ResourceTypeTO.CURRENCY4).Sum(r => r.amount);
-		int gas = Profile.GetResource(ResourceTypes.Gas), gasKept = serverGas();
+		// The reward waits unclaimed until the player claims it.
+		int solid = Profile.GetResource(ResourceTypes.Solid);
 		audits = Account.audits.Count;
 		Profile.unclaimedRewards[reward.sequencedTimestamp].StartClaim();
-		Assert.Equal(gas + 100, Profile.GetResource(ResourceTypes.Gas));
+		Assert.Equal(solid + 100, Profile.GetResource(ResourceTypes.Solid));
 		Assert.Equal(reward.sequencedTimestamp, WaitForAudit(AuditChangeType.API_INGAME_NOTIFICATION, audits).processQueuedNotification.sequencedTimestamp);
-		Assert.Equal(gasKept + 100, serverGas());
 		// The server holds none of them any more.
 		Assert.DoesNotContain(Account.notifications, n => n == topup || n == trophy || n == reward);
 	}

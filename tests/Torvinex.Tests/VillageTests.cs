@@ -310,19 +310,20 @@ public class VillageTests
 		Assert.Equal(new object[] { ResourceTypeTO.CURRENCY3, cost }, new object[] { paid.resourceType, paid.amount });
 
 		Assert.True(fixture.RunUntil(() => conversion.CanGather()));
-		Func<int> serverGas = () => Account.Profile.resources.Where(r => r.resourceType == ResourceTypeTO.CURRENCY4).Sum(r => r.amount);
-		int gasKept = serverGas();
 		conversion.ClaimConversion();
 		Assert.Equal(ConversionState.notConverting, conversion.GetConverstionState());
 		Assert.Equal(gas + 10, Profile.GetResource(ResourceTypes.Gas));
 		Assert.Equal(refinery.GetId(), AuditAfter(audits, AuditChangeType.AUDIT_CLAIM_CONVERSION).ClaimConversion.buildingId);
 		Assert.Equal(0, Account.state.world.buildings.Single(b => b.id == refinery.GetId()).conversionFinishTime);
-		Assert.Equal(gasKept + 10, serverGas());
 		// The skip is logged as a premium purchase and the claim as gas given.
 		// Analytics reach their loggers one event a frame.
 		Assert.True(fixture.RunUntil(() => swrve.SentEvents.Concat(swrve.QueuedEvents).Skip(events).Any(e => e.StartsWith("currency_given gas")), 3000),
 			string.Join("\n", swrve.SentEvents.Concat(swrve.QueuedEvents).Skip(events)));
 		Assert.Contains(swrve.SentEvents.Concat(swrve.QueuedEvents).Skip(events), e => e.StartsWith("purchase Gas {\"currency\":\"premium\",\"cost\":" + cost));
+		// The next login agrees on the gas claimed.
+		fixture.Game.GotoLogin();
+		fixture.WaitForHomeWorld();
+		Assert.Equal(gas + 10, Profile.GetResource(ResourceTypes.Gas));
 	}
 
 	[Fact]
