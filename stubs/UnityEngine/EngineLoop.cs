@@ -8,7 +8,7 @@
 // EngineLoop.Step(dt) runs one frame: pending level load, Start, FixedUpdate (in steps of
 // Time.fixedDeltaTime), Update, coroutines, LateUpdate, end-of-frame coroutines, the
 // destroys of the frame and a level load asked for during it.
-// EngineLoop.SendApplicationPause/Quit send the application messages;
+// EngineLoop.SendApplicationPause/Quit send the application messages (a pause with the focus's);
 // EngineLoop.Reset() (for tests) destroys every object and clears scenes, time, keys and cached state.
 using System;
 using System.Collections;
@@ -60,9 +60,12 @@ namespace UnityEngine
             if (quitRequested) Quit();
         }
 
+        // As on a phone, the app loses focus before it pauses and gains it after it resumes.
         public static void SendApplicationPause(bool paused)
         {
+            if (paused) SendToAll("OnApplicationFocus", false, false);
             SendToAll("OnApplicationPause", paused, false);
+            if (!paused) SendToAll("OnApplicationFocus", true, false);
         }
 
         // OnApplicationQuit to every live behaviour, saves PlayerPrefs, then destroys everything.
