@@ -127,7 +127,7 @@ namespace UnityEngine
     {
         static readonly Dictionary<KeyCode, int> downFrame = new Dictionary<KeyCode, int>();
 
-        public static bool anyKey { get { return false; } }
+        public static bool anyKey { get { return downFrame.ContainsValue(Time.frameCount); } }
         public static bool GetKeyDown(KeyCode key) { int frame; return downFrame.TryGetValue(key, out frame) && frame == Time.frameCount; }
         public static bool GetMouseButton(int button) { return false; }
 
