@@ -259,6 +259,8 @@ public abstract class LoginProcessBase
 		GameManager.instance.GotoHomeWorld(TransitionType.Instant, delegate
 		{
 			AnalyticsTimer.End("Perf.LoadProfile");
+			// A purchase the store still holds from an earlier run goes to the server now.
+			BuyPremiumCurrencyHelper.GetInstance().DoQueuedValidations();
 		});
 	}
 
