@@ -23,6 +23,8 @@ public class BattleHelper
 				() => StartFindBattle(profile, territoryNodeId, collectionId, onStarted, onNoOpponent, onError), null);
 			return;
 		}
+		// Ended when the battle's world is entered (GameManager.startBattle).
+		AnalyticsTimer.Start(Analytics.PERF_TOTAL_PLAYER_TO_ATTACK_EVENT);
 		PlayersToAttack command = new PlayersToAttack(territoryNodeId);
 		command.onSuccess = delegate (BaseResp response)
 		{
@@ -30,6 +32,7 @@ public class BattleHelper
 			if (resp == null || resp.otherPlayers.Count == 0 || resp.otherPlayers[0].playerState == null)
 			{
 				Logger.InfoCh("battle", "No opponent found");
+				AnalyticsTimer.Cancel(Analytics.PERF_TOTAL_PLAYER_TO_ATTACK_EVENT);
 				if (onNoOpponent != null)
 				{
 					onNoOpponent();
@@ -49,6 +52,7 @@ public class BattleHelper
 		command.onError = delegate (BaseResp response)
 		{
 			Logger.WarnCh("battle", "Finding an opponent failed");
+			AnalyticsTimer.Cancel(Analytics.PERF_TOTAL_PLAYER_TO_ATTACK_EVENT);
 			if (onError != null)
 			{
 				onError(response);
