@@ -200,6 +200,15 @@ public class UserProfile : GameProfile
 		{
 			clan = ClanHandler.GetInstance().FindOrCreateClan(p.clanId, p.clanName);
 		}
+		// The clan's running war and territory war come with the player's state.
+		if (clan != null && to.clanWar != null)
+		{
+			clan.ClanWar.UpdateFromTO(to.clanWar);
+		}
+		if (clan != null && to.territoryWarTO != null)
+		{
+			clan.territoryWar = to.territoryWarTO;
+		}
 
 		activePersonalContest = null;
 		PlayerTournamentTO tournament = to.playerTournamentTO;

@@ -154,6 +154,10 @@ public partial class GameServerState
 		if (req.reqSyncProfile != null)
 		{
 			RespSyncProfile sync = new RespSyncProfile();
+			// The territory war the player's clan is in comes with their state.
+			TerritoryWar war = WarOf(account.Profile.clanId);
+			account.state.clanWar = war != null ? war.clanWar : null;
+			account.state.territoryWarTO = war != null ? war.state : null;
 			sync.playerState = account.state;
 			sync.serverTime = Now();
 			sync.historicNotifications = LoginHistory(account);
