@@ -154,10 +154,6 @@ public partial class GameServerState
 		if (req.reqSyncProfile != null)
 		{
 			RespSyncProfile sync = new RespSyncProfile();
-			// The territory war the player's clan is in comes with their state.
-			TerritoryWar war = WarOf(account.Profile.clanId);
-			account.state.clanWar = war != null ? war.clanWar : null;
-			account.state.territoryWarTO = war != null ? war.state : null;
 			sync.playerState = account.state;
 			sync.serverTime = Now();
 			sync.historicNotifications = LoginHistory(account);
@@ -886,6 +882,7 @@ public partial class GameServerState
 		profile.clanRole = role;
 		profile.clanJoinTime = Now();
 		account.state.clan = clan;
+		ShowTerritoryWar(account);
 	}
 
 	/// <summary>
@@ -910,6 +907,7 @@ public partial class GameServerState
 		profile.clanName = null;
 		profile.clanRole = ClanRoleTO.None;
 		account.state.clan = null;
+		ShowTerritoryWar(account);
 	}
 
 	/// <summary>

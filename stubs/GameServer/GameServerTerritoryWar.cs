@@ -39,6 +39,16 @@ public partial class GameServerState
 	}
 
 	/// <summary>
+	/// The player's state carries the territory war their clan is in (none when it is in none).
+	/// </summary>
+	private void ShowTerritoryWar(ServerAccount account)
+	{
+		TerritoryWar war = WarOf(account.Profile.clanId);
+		account.state.clanWar = war != null ? war.clanWar : null;
+		account.state.territoryWarTO = war != null ? war.state : null;
+	}
+
+	/// <summary>
 	/// The answer to a war weapon placement, or null for another request.
 	/// </summary>
 	private BaseResp HandleTerritoryWar(ServerAccount account, BaseReq req, BaseResp ok)
@@ -90,6 +100,10 @@ public partial class GameServerState
 			territoryWars.Add(war);
 		}
 		war.clanIds.Add(clan.id);
+		foreach (ClanMemberTO member in clan.members)
+		{
+			ShowTerritoryWar(FindByClide(member.clide));
+		}
 		NotifyClan(clan, () => new NotificationTO { notificationType = NotificationType.TERRITORY_WAR_START, territoryWarStarted = new TerritoryWarStartNotificationTO { clanWar = war.clanWar, territoryWar = war.state } });
 	}
 
@@ -160,6 +174,10 @@ public partial class GameServerState
 		foreach (TerritoryWar war in territoryWars.Where(w => Now() >= w.clanWar.endtime).ToList())
 		{
 			territoryWars.Remove(war);
+			foreach (ServerAccount member in byClide.Values.Where(a => war.clanIds.Contains(a.Profile.clanId)))
+			{
+				ShowTerritoryWar(member);
+			}
 			TerritoryWarFinishedResultsTO results = new TerritoryWarFinishedResultsTO { maxTerritoryPoints = war.state.nodes.Sum(n => NodePoints(n.nodeId)) };
 			List<ClanTO> fought = war.clanIds.Where(clans.ContainsKey).Select(id => clans[id]).ToList();
 			results.clanResults.AddRange(fought.Select(c => new TerritoryWarFinishedClanResultTO { clanId = c.id, territoryPoints = war.state.nodes.Where(n => n.ownedClanId == c.id).Sum(n => NodePoints(n.nodeId)) }).OrderByDescending(r => r.territoryPoints));
