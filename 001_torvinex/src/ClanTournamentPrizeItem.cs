@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// One row of the prize popup: a resource prize (its amount and icon) or a named reward.
+/// One row of the prize popup: a resource prize (its amount and icon) or a reward shown by the
+/// text of its name key.
 /// </summary>
 public class ClanTournamentPrizeItem : MonoBehaviour
 {
@@ -24,7 +25,7 @@ public class ClanTournamentPrizeItem : MonoBehaviour
 		if (RewardLabel != null)
 		{
 			RewardLabel.gameObject.SetActive(true);
-			RewardLabel.text = text;
+			RewardLabel.text = Lang.GetString(text);
 		}
 	}
 }
