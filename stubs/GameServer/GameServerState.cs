@@ -882,6 +882,7 @@ public partial class GameServerState
 		profile.clanRole = role;
 		profile.clanJoinTime = Now();
 		account.state.clan = clan;
+		ShowTerritoryWar(account);
 	}
 
 	/// <summary>
@@ -906,6 +907,7 @@ public partial class GameServerState
 		profile.clanName = null;
 		profile.clanRole = ClanRoleTO.None;
 		account.state.clan = null;
+		ShowTerritoryWar(account);
 	}
 
 	/// <summary>
