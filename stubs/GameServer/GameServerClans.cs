@@ -17,6 +17,8 @@ public partial class GameServerState
 	// Join requests held on clans and the clans' invitations, as "clanId/clide".
 	private readonly HashSet<string> joinRequests = new HashSet<string>();
 	private readonly HashSet<string> invitations = new HashSet<string>();
+	// The clans' ended alliance contest entries, kept for their contests' final standings.
+	private readonly List<KeyValuePair<ClanTO, ContestTO>> endedContests = new List<KeyValuePair<ClanTO, ContestTO>>();
 
 	/// <summary>
 	/// The bundled game config the server runs its contests and leagues from (null without one).
@@ -69,9 +71,10 @@ public partial class GameServerState
 			{
 				return NotFound("no contest " + board.contestId);
 			}
-			IEnumerable<ClanTO> entered = clans.Values.Where(c => c.contest != null && c.contest.contestId == board.contestId).OrderByDescending(c => c.contest.score);
+			IEnumerable<KeyValuePair<ClanTO, ContestTO>> entered = clans.Values.Where(c => c.contest != null).Select(c => new KeyValuePair<ClanTO, ContestTO>(c, c.contest)).Concat(endedContests)
+				.Where(e => e.Value.contestId == board.contestId).OrderByDescending(e => e.Value.score);
 			ok.respGetContestLeaderboard = new RespGetContestLeaderboard();
-			ok.respGetContestLeaderboard.topClans.AddRange(Page(entered.Select(c => new ClanLeaderboardTO { id = c.id, name = c.name, score = c.contest.score, clanSettings = c.clanSettings, finishAt = c.contest.endTime }), board.startIndex, board.numOfClans));
+			ok.respGetContestLeaderboard.topClans.AddRange(Page(entered.Select(e => new ClanLeaderboardTO { id = e.Key.id, name = e.Key.name, score = e.Value.score, clanSettings = e.Key.clanSettings, finishAt = e.Value.endTime }), board.startIndex, board.numOfClans));
 			return ok;
 		}
 		if (req.reqGetLeagueRoom != null)
@@ -214,6 +217,21 @@ public partial class GameServerState
 			NotifyClan(clan, () => new NotificationTO { notificationType = NotificationType.ALLIANCE_CONTEST_START, contestStarted = clan.contest });
 		}
 		return ok;
+	}
+
+	/// <summary>
+	/// Ends the clans' alliance contests whose time is up: each clan leaves its contest (which keeps
+	/// its final standing) and its members hear the end with the clan's score.
+	/// </summary>
+	private void FinishAllianceContests()
+	{
+		foreach (ClanTO clan in clans.Values.Where(c => c.contest != null && Now() >= c.contest.endTime))
+		{
+			ContestTO ended = clan.contest;
+			endedContests.Add(new KeyValuePair<ClanTO, ContestTO>(clan, ended));
+			clan.contest = null;
+			NotifyClan(clan, () => new NotificationTO { notificationType = NotificationType.ALLIANCE_CONTEST_END, contestFinished = ended });
+		}
 	}
 
 	/// <summary>

@@ -150,6 +150,7 @@ public partial class GameServerState
 		BaseResp ok = new BaseResp { status = ReqRepStatus.OK };
 		FinishTerritoryWars();
 		FinishPersonalTournaments();
+		FinishAllianceContests();
 		FinishLeagues();
 		if (req.reqSyncProfile != null)
 		{
