@@ -128,6 +128,8 @@ public partial class GameServerState
 		}
 		if (change.declareWar != null && change.declareWar.declareType == DeclareTypeTO.DECLARE_RESTRICTED_WAR)
 		{
+			// The clan's members hear who declared, then that the war started.
+			NotifyClan(clan, () => new NotificationTO { notificationType = NotificationType.CLAN_WAR_DECLARED, warDeclared = new ClanWarDeclaredTO { initiatorClide = account.clide, initiatorName = account.Profile.username, declaredTime = Now(), declareType = change.declareWar.declareType } });
 			EnterTerritoryWar(clan);
 		}
 		TerritoryWar war = WarOf(clan.id);
