@@ -212,7 +212,7 @@ public partial class GameServerState
 		}
 		if (clan.contest == null || clan.contest.contestId != contestId)
 		{
-			clan.contest = new ContestTO { contestId = contestId, enrollTime = now, endTime = ContestEnd(contest) };
+			clan.contest = new ContestTO { contestId = contestId, enrollTime = now, endTime = now + contest.durationMinutes * 60000L };
 			// The clan's members hear that it entered.
 			NotifyClan(clan, () => new NotificationTO { notificationType = NotificationType.ALLIANCE_CONTEST_START, contestStarted = clan.contest });
 		}
