@@ -42,9 +42,7 @@ public class StartTests
 		// The frame loop keeps ticking the world and the audit manager, which polls the server
 		// after 10 s without a send.
 		int received = fixture.Server.State.Received.Count;
-		var clock = System.Diagnostics.Stopwatch.StartNew();
-		Assert.True(fixture.RunUntil(() => fixture.Server.State.Received.Count > received || clock.Elapsed.TotalSeconds > 15, 100000)
-			&& fixture.Server.State.Received.Last().type == ReqRepType.REQ_AUDIT_CHANGE, "no audit poll reached the server");
+		Assert.True(fixture.RunUntil(() => fixture.Server.State.Received.Skip(received).Any(r => r.type == ReqRepType.REQ_AUDIT_CHANGE), 7500), "no audit poll reached the server");
 
 		// Run again as the host on the same folder, while the server still runs: the same account.
 		EngineLoop.SendApplicationPause(true);
