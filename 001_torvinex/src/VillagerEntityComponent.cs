@@ -45,12 +45,13 @@ public class VillagerEntityComponent : CanvasUnitEntityComponent
 		TileEntityMoveResult result = payload as TileEntityMoveResult;
 		if (msg == TileEntityMessageType.ArrivedAtTile && result != null && result.success)
 		{
-			if (DistanceToTarget() >= nearest)
+			float distance = DistanceToTarget();
+			if (distance >= nearest)
 			{
 				parent.velocity = Vector2.zero;
 				return;
 			}
-			nearest = DistanceToTarget();
+			nearest = distance;
 		}
 		else if (msg == TileEntityMessageType.ArrivedAtTile && result != null)
 		{
