@@ -36,8 +36,13 @@ public class VillagerEntityComponent : CanvasUnitEntityComponent
 	/// </summary>
 	private float DistanceToTarget()
 	{
-		WalkCostNode node = parent.parentTileMap.GetNodeAtPosition(new TilePosition(Mathf.FloorToInt(targetPos.x), Mathf.FloorToInt(targetPos.y)));
-		return node != null && node.containedEntity != null ? parent.DistanceToFootprint(node.containedEntity) : (targetPos - parent.GetFullTilePositionForCentre()).magnitude;
+		TilePosition targetTile = new TilePosition(Mathf.FloorToInt(targetPos.x), Mathf.FloorToInt(targetPos.y));
+		WalkCostNode node = parent.parentTileMap.GetNodeAtPosition(targetTile);
+		if (node != null && node.containedEntity != null)
+		{
+			return parent.DistanceToFootprint(node.containedEntity);
+		}
+		return (targetPos - parent.GetFullTilePositionForCentre()).magnitude;
 	}
 
 	public override void HandleMessage(TileEntityMessageType msg, object payload)
@@ -58,9 +63,23 @@ public class VillagerEntityComponent : CanvasUnitEntityComponent
 			// A diagonal step that clips a blocked tile goes on by the free tile on its other side;
 			// with none the errand ends where the villager stands.
 			TilePosition here = parent.GetTilePos();
-			TilePosition side = result.newTile.x != here.x ? new TilePosition(here.x, here.y + System.Math.Sign(parent.velocity.y)) : new TilePosition(here.x + System.Math.Sign(parent.velocity.x), here.y);
-			bool free = side != here && !parent.parentTileMap.IsPositionBlocked(side);
-			parent.velocity = free ? (side.ToVector2() + new Vector2(0.5f, 0.5f) - parent.GetFullTilePosition()).normalized * speed : Vector2.zero;
+			TilePosition side;
+			if (result.newTile.x != here.x)
+			{
+				side = new TilePosition(here.x, here.y + System.Math.Sign(parent.velocity.y));
+			}
+			else
+			{
+				side = new TilePosition(here.x + System.Math.Sign(parent.velocity.x), here.y);
+			}
+			if (side != here && !parent.parentTileMap.IsPositionBlocked(side))
+			{
+				parent.velocity = (side.ToVector2() + new Vector2(0.5f, 0.5f) - parent.GetFullTilePosition()).normalized * speed;
+			}
+			else
+			{
+				parent.velocity = Vector2.zero;
+			}
 		}
 		base.HandleMessage(msg, payload);
 	}

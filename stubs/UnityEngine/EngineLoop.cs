@@ -8,7 +8,8 @@
 // EngineLoop.Step(dt) runs one frame: pending level load, Start, FixedUpdate (in steps of
 // Time.fixedDeltaTime), Update, coroutines, LateUpdate, end-of-frame coroutines, the
 // destroys of the frame and a level load asked for during it.
-// EngineLoop.SendApplicationPause/Quit send the application messages (a pause with the focus's);
+// EngineLoop.SendApplicationPause/Quit send the application messages (a pause with the focus's;
+// a behaviour gets the focus once after its Start too);
 // EngineLoop.Reset() (for tests) destroys every object and clears scenes, time, keys and cached state.
 using System;
 using System.Collections;
@@ -130,6 +131,8 @@ namespace UnityEngine
                 next.started = true;
                 IEnumerator routine = Messages.Send(next, "Start", null) as IEnumerator;
                 if (routine != null && next.isActiveAndEnabled) next.StartCoroutineNamed(routine, "Start");
+                // As the engine does, a behaviour hears the app's focus once it has started.
+                if (!next.destroyed) Messages.Send(next, "OnApplicationFocus", true);
             }
         }
 

@@ -17,6 +17,8 @@ public class GameFixture : IDisposable
 	public readonly GameServer Server = new GameServer();
 	public readonly string DataPath = Path.Combine(Path.GetTempPath(), "torvinex-tests-" + Guid.NewGuid().ToString("N"));
 	readonly string localEnv = Path.Combine(AppContext.BaseDirectory, "Resources", "envconfig.local.json");
+	// J01: the start, before any pause, enabled immersive mode (the log is short-lived, so it is read here).
+	public readonly bool ImmersiveAtStart;
 
 	public GameFixture()
 	{
@@ -24,6 +26,7 @@ public class GameFixture : IDisposable
 		Server.Start(0);
 		File.WriteAllText(localEnv, "{\"socket\":{\"host\":\"127.0.0.1\",\"port\":" + Server.Port + ",\"useSsl\":false}}");
 		Start();
+		ImmersiveAtStart = JBLogger.Lines.Contains("DEBUG default: Enabling immersive mode.");
 	}
 
 	public GameManager Game { get { return GameManager.instance; } }

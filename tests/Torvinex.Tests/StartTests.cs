@@ -21,7 +21,7 @@ public class StartTests
 		ServerAccount account = fixture.Server.State.FindByClide(game.clide);
 		Assert.NotNull(account);
 		// The first login sends the device and keeps the server's identity; the sync sends the
-		// locale; the loading sequence's crash mark is cleared.
+		// locale; the loading sequence's crash mark is cleared; the app's first focus enabled immersive mode.
 		ReqAllInOneLogin login = fixture.Server.State.Received.ToList().First(r => r.type == ReqRepType.LOGGED_IN_REQ_REP).reqAllInOneLogin;
 		Assert.Equal(LoginBy.FIRST_BACK, login.loginBy);
 		Assert.Equal(UniqueDevice.Id, login.deviceId);
@@ -29,6 +29,7 @@ public class StartTests
 		Assert.Equal(game.clide, PlayerPrefs.GetString(Constants.PREF_CACHED_CLIDE));
 		Assert.Equal(Lang.DEFAULT_LOCALE_KEY, fixture.Server.State.Received.ToList().First(r => r.type == ReqRepType.RT_REQ_SYNC_PROFILE).reqSyncProfile.localeKey);
 		Assert.Equal(0, PlayerPrefs.GetInt("LoadingSequence", -1));
+		Assert.True(fixture.ImmersiveAtStart, "immersive mode was not enabled at start");
 
 		// The home world holds the player's village as the server sent it.
 		Assert.Equal(TileWorldMode.Normal, game.activeWorld.mode);
