@@ -28,16 +28,6 @@ public class BattleTests
 
 	int AuditCount { get { lock (Account.audits) { return Account.audits.Count; } } }
 
-	/// <summary>Steps frames until the server has recorded an audit of the type after the first skip ones.</summary>
-	BaseAuditChange WaitForAudit(AuditChangeType type, int skip)
-	{
-		BaseAuditChange found = null;
-		var clock = System.Diagnostics.Stopwatch.StartNew();
-		fixture.RunUntil(() => (found = AuditsSince(skip).LastOrDefault(a => a.type == type)) != null || clock.Elapsed.TotalSeconds > 5, 100000);
-		Assert.True(found != null, "no " + type + " audit reached the server");
-		return found;
-	}
-
 	List<BaseAuditChange> AuditsSince(int skip)
 	{
 		lock (Account.audits) { return Account.audits.Skip(skip).ToList(); }
@@ -109,15 +99,15 @@ public class BattleTests
 		new PayToSkipSharedProductionQueueCommand(new List<PayToSkipProduction> { new PayToSkipProduction { productionBuildingId = 7, timeToSkip = 30 } }, 3).execute();
 		Assert.Equal(premium - 5, Profile.GetPremiumResourceAmount());
 
-		BaseAuditChange start = WaitForAudit(AuditChangeType.AC_START_TRAINING_TROOP, skip);
+		BaseAuditChange start = fixture.WaitForAudit(AuditChangeType.AC_START_TRAINING_TROOP, skip);
 		Assert.Equal("archer", start.startTrainingTroop.troopType);
 		Assert.Equal(1234, start.startTrainingTroop.startTime);
-		Assert.Equal(7, WaitForAudit(AuditChangeType.AUDIT_CHANGE_REMOVE_ITEM_FROM_PRODUCTION_QUEUE, skip).RemoveItemFromProductionQueue.productionBuildingId);
-		BaseAuditChange finish = WaitForAudit(AuditChangeType.FINISH_TRAINING_TROOP, skip);
+		Assert.Equal(7, fixture.WaitForAudit(AuditChangeType.AUDIT_CHANGE_REMOVE_ITEM_FROM_PRODUCTION_QUEUE, skip).RemoveItemFromProductionQueue.productionBuildingId);
+		BaseAuditChange finish = fixture.WaitForAudit(AuditChangeType.FINISH_TRAINING_TROOP, skip);
 		Assert.Equal(archers + 1, finish.troopsAfter.Single(t => t.type == "archer").count);
 		Assert.Equal(archers + 1, Account.state.troops.Single(t => t.type == "archer").count);
-		Assert.Equal(2, WaitForAudit(AuditChangeType.AUDIT_CHANGE_PAY_TO_SKIP_PRODUCTION_QUEUE, skip).payToSkipProductionQueue.premiumSpend);
-		Assert.Equal(3, WaitForAudit(AuditChangeType.AUDIT_CHANGE_PAY_TO_SKIP_SHARED_PRODUCTION_QUEUE, skip).payToSkipSharedProductionQueue.premiumSpend);
+		Assert.Equal(2, fixture.WaitForAudit(AuditChangeType.AUDIT_CHANGE_PAY_TO_SKIP_PRODUCTION_QUEUE, skip).payToSkipProductionQueue.premiumSpend);
+		Assert.Equal(3, fixture.WaitForAudit(AuditChangeType.AUDIT_CHANGE_PAY_TO_SKIP_SHARED_PRODUCTION_QUEUE, skip).payToSkipSharedProductionQueue.premiumSpend);
 	}
 
 	[Fact]
@@ -133,13 +123,13 @@ public class BattleTests
 		new FinishUpgradingTroopCommand("nosuchvariation", 9).execute();
 		new FinishUpgradingTroopCommand("firearrow", 9).execute();
 
-		BaseAuditChange start = WaitForAudit(AuditChangeType.AC_START_UPGRADING_TROOP, skip);
+		BaseAuditChange start = fixture.WaitForAudit(AuditChangeType.AC_START_UPGRADING_TROOP, skip);
 		Assert.Equal("archer", start.startUpgradingTroop.targetRefType);
 		var finishes = AuditsSince(skip).Where(a => a.type == AuditChangeType.FINISH_UPGRADING_TROOP).Select(a => a.finishUpgradeTroop).ToList();
 		Assert.Contains(finishes, f => f.upgradeType == UpgradeType.TROOP && f.targetRefType == "archer" && f.newLevel == 2);
 		Assert.Contains(finishes, f => f.upgradeType == UpgradeType.TROOP_VARIATION && f.targetRefType == "firearrow");
 		Assert.DoesNotContain(finishes, f => f.targetRefType == "nosuchvariation");
-		BaseAuditChange switched = WaitForAudit(AuditChangeType.AC_SWITCH_TROOP_VARIANT, skip);
+		BaseAuditChange switched = fixture.WaitForAudit(AuditChangeType.AC_SWITCH_TROOP_VARIANT, skip);
 		Assert.Equal("archer", switched.switchTroopVariant.troopType);
 		Assert.Equal("firearrow1", switched.switchTroopVariant.variantId);
 		Assert.Equal("firearrow1", Profile.GetCurrentTroopVariationByType("firearrow").id);
@@ -161,7 +151,7 @@ public class BattleTests
 		Assert.Equal(archers - 1, Profile.GetTroopTypeCount("archer"));
 		Assert.True(Profile.Level.XP > xp);
 		Assert.Equal(Profile.clide, request.Donations.Single().DonatorClide);
-		BaseAuditChange donated = WaitForAudit(AuditChangeType.AUDIT_DONATE_TROOP, skip);
+		BaseAuditChange donated = fixture.WaitForAudit(AuditChangeType.AUDIT_DONATE_TROOP, skip);
 		Assert.Equal(requester.clide, donated.donateTroop.requesterClide);
 		Assert.Equal("archer1", donated.donateTroop.troopRefID);
 
@@ -170,7 +160,7 @@ public class BattleTests
 		int premium = Profile.GetPremiumResourceAmount();
 		new SkipTroopRequestCommand(Profile, new Cost(4, ResourceTypes.Premium)).execute();
 		Assert.Equal(premium - 4, Profile.GetPremiumResourceAmount());
-		Assert.Equal(4, WaitForAudit(AuditChangeType.AC_SKIP_TROOP_REQUEST, skip).skipTroopRequest.premiumSpent);
+		Assert.Equal(4, fixture.WaitForAudit(AuditChangeType.AC_SKIP_TROOP_REQUEST, skip).skipTroopRequest.premiumSpent);
 	}
 
 	// ---- J28-J30 heroes, energy, perks ----
@@ -190,10 +180,10 @@ public class BattleTests
 		Assert.Equal(0, hero.rechargeFinishTime);
 		new FinishUpgradingHeroCommand(hero).execute();
 
-		Assert.Equal("bladehero", WaitForAudit(AuditChangeType.AC_START_UPGRADING_HERO, skip).startUpgradingHero.heroType);
-		Assert.Equal(2, WaitForAudit(AuditChangeType.AC_SKIP_UPGRADING_HERO, skip).skipUpgradingHero.costToSkip.amount);
-		Assert.Equal("bladehero2", WaitForAudit(AuditChangeType.AC_SKIP_HERO_RECHARGE, skip).skipHeroRecharge.heroId);
-		Assert.Equal("bladehero", WaitForAudit(AuditChangeType.FINISH_UPGRADING_HERO, skip).finishUpgradingHero.heroType);
+		Assert.Equal("bladehero", fixture.WaitForAudit(AuditChangeType.AC_START_UPGRADING_HERO, skip).startUpgradingHero.heroType);
+		Assert.Equal(2, fixture.WaitForAudit(AuditChangeType.AC_SKIP_UPGRADING_HERO, skip).skipUpgradingHero.costToSkip.amount);
+		Assert.Equal("bladehero2", fixture.WaitForAudit(AuditChangeType.AC_SKIP_HERO_RECHARGE, skip).skipHeroRecharge.heroId);
+		Assert.Equal("bladehero", fixture.WaitForAudit(AuditChangeType.FINISH_UPGRADING_HERO, skip).finishUpgradingHero.heroType);
 		Assert.Equal(2, Account.state.heroes.Single(h => h.type == "bladehero").level);
 	}
 
@@ -206,11 +196,11 @@ public class BattleTests
 			Profile.SpendEnergyForWar("war1");
 			int spent = Profile.GetEnergyTo().quantity, skip = AuditCount;
 			fixture.RunFrames(10);
-			Assert.Empty(AuditsSince(skip).Where(a => a.type == AuditChangeType.AUDIT_CHANGE_RECHARGE_ENERGY_TYPE));
+			Assert.Equal(spent, Profile.GetEnergyTo().quantity);
 
 			// An hour and a bit later (server clock) one period's energy comes back.
 			ServerTime.GetInstance().SetCurrentTime(fixture.Server.State.Now() + 3700 * 1000L);
-			BaseAuditChange recharge = WaitForAudit(AuditChangeType.AUDIT_CHANGE_RECHARGE_ENERGY_TYPE, skip);
+			BaseAuditChange recharge = fixture.WaitForAudit(AuditChangeType.AUDIT_CHANGE_RECHARGE_ENERGY_TYPE, skip);
 			Assert.Equal(spent, recharge.rechargeEnergy.oldEnergyState.quantity);
 			Assert.Equal(spent + 1, recharge.rechargeEnergy.newEnergyState.quantity);
 			Assert.Equal(spent + 1, Profile.GetEnergyTo().quantity);
@@ -235,7 +225,7 @@ public class BattleTests
 		new GainPerkCommand(Profile, "ATTACK", 1).execute();
 		Assert.Single(Profile.PerkRepository.GetPerkDiffTemplates(), p => p.id == "attack1");
 		Assert.Equal(available - 1, Profile.SkillPoints.SkillPointsAvailable);
-		GainPerkAuditChange gain = WaitForAudit(AuditChangeType.GAIN_PERK, skip).gainPerk;
+		GainPerkAuditChange gain = fixture.WaitForAudit(AuditChangeType.GAIN_PERK, skip).gainPerk;
 		Assert.Equal(available, gain.skillPointsAvailableBefore);
 		Assert.Equal(available - 1, gain.skillPointsAvailableAfter);
 
@@ -281,11 +271,11 @@ public class BattleTests
 		Assert.True(fixture.Server.State.Received.Last(r => r.reqAttackPlayer != null).reqAttackPlayer.clide == rival.clide);
 		int skip = AuditCount;
 		new GiveUpPickedDefenderCommand(rival.clide).execute();
-		Assert.Equal(rival.clide, WaitForAudit(AuditChangeType.GIVE_UP_PICKED_DEFENDER, skip).giveUpPickedDefender.defenderClide);
+		Assert.Equal(rival.clide, fixture.WaitForAudit(AuditChangeType.GIVE_UP_PICKED_DEFENDER, skip).giveUpPickedDefender.defenderClide);
 		var pay = new PayForBattleCommand();
 		pay.PayForBattle(Profile, null, new List<string> { rival.clide });
 		pay.execute();
-		Assert.Equal(rival.clide, WaitForAudit(AuditChangeType.AUDIT_CHANGE_PAY_FOR_BATTLE, skip).payForBattle.defendersToRelease.Single());
+		Assert.Equal(rival.clide, fixture.WaitForAudit(AuditChangeType.AUDIT_CHANGE_PAY_FOR_BATTLE, skip).payForBattle.defendersToRelease.Single());
 	}
 
 	[Fact]
@@ -303,7 +293,7 @@ public class BattleTests
 			Assert.NotEqual(Profile.clide, world.ownersProfile.clide);
 			Assert.Equal(Profile.clide, world.attackerProfile.clide);
 			Assert.Contains(world.tilemap.GetAllEntities(), e => e.template.type == "castle");
-			Assert.Equal(world.ownersProfile.clide, WaitForAudit(AuditChangeType.BATTLE_START, skip).battleStart.defenderClide);
+			Assert.Equal(world.ownersProfile.clide, fixture.WaitForAudit(AuditChangeType.BATTLE_START, skip).battleStart.defenderClide);
 		}
 		finally
 		{
@@ -335,7 +325,7 @@ public class BattleTests
 			Assert.Equal(archers - 1, Profile.GetTroopTypeCount("archer"));
 			Assert.Equal(2, fixture.Game.activeWorld.tilemap.getAllEntitiesByOwnerType(OwnerType.Owner_Attack).Count);
 
-			List<BattleInputTO> sent = WaitForAudit(AuditChangeType.BATTLE_UPDATE, skip).battleUpdate.battleInputs;
+			List<BattleInputTO> sent = fixture.WaitForAudit(AuditChangeType.BATTLE_UPDATE, skip).battleUpdate.battleInputs;
 			Assert.Equal(rival.clide, AuditsSince(skip).First(a => a.type == AuditChangeType.BATTLE_UPDATE).battleUpdate.defenderClide);
 			Assert.Contains(AuditsSince(skip).Where(a => a.type == AuditChangeType.BATTLE_UPDATE).SelectMany(a => a.battleUpdate.battleInputs),
 				i => i.type == BattleInputTypeTO.ADD_UNIT && i.addUnit.unitID == archer && i.addUnit.x == 2 && i.addUnit.frameNumber > 0);
@@ -377,7 +367,7 @@ public class BattleTests
 
 			int skip = AuditCount;
 			new ShareLastReplayCommand("look at this").execute();
-			Assert.Equal(Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes("look at this")), WaitForAudit(AuditChangeType.AC_SHARE_LAST_BATTLE, skip).shareLastBattle.message);
+			Assert.Equal(Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes("look at this")), fixture.WaitForAudit(AuditChangeType.AC_SHARE_LAST_BATTLE, skip).shareLastBattle.message);
 		}
 		finally
 		{
@@ -434,7 +424,7 @@ public class BattleTests
 				battle.QueueInput(new AddUnitBattleInput("swordsman1", null, new TilePosition(16 + i, 16), false, SpendTroopType.Regular));
 			Assert.True(fixture.RunUntil(() => battle.IsFinished(), 5000));
 			Assert.True(battle.outcome.stars > 0);
-			CompleteNodeAuditChange complete = WaitForAudit(AuditChangeType.AUDIT_COMPLETE_NODE, skip).completeNode;
+			CompleteNodeAuditChange complete = fixture.WaitForAudit(AuditChangeType.AUDIT_COMPLETE_NODE, skip).completeNode;
 			Assert.Equal("node1", complete.nodeProgress.nodeId);
 			Assert.True(Profile.NodeProgression.HasCompletedNode("node1"));
 			Assert.Equal(xp + node1.XPReward, Profile.Level.XP);
@@ -541,7 +531,7 @@ public class BattleTests
 		GameFixture.Tap(dialog.OkButton);
 		Assert.Equal(0, Profile.SkillPoints.SkillPointsSpent);
 		Assert.Equal(total, Profile.SkillPoints.SkillPointsAvailable);
-		WaitForAudit(AuditChangeType.API_INGAME_NOTIFICATION, skip);
+		fixture.WaitForAudit(AuditChangeType.API_INGAME_NOTIFICATION, skip);
 		// The next login agrees.
 		fixture.Game.GotoLogin();
 		fixture.WaitForHomeWorld();

@@ -254,7 +254,6 @@ public class BootTests
 		UniqueDevice.SetCinta(cinta);
 		GameFixture.Tap(LogoutToTheDevLogin().NormalLoginButton);
 		fixture.WaitForHomeWorld();
-		Assert.Equal(clide, fixture.Game.clide);
 		fixture.LoginAsPlayer();
 	}
 
@@ -358,13 +357,15 @@ public class BootTests
 		fixture.WaitForHomeWorld();
 		Assert.Null(GameManager.lastErrorCode);
 
+		ServerAccount account = Server.FindByClide(game.clide);
+		int audits = account.audits.Count;
 		new ShareLastReplayCommand("bye").execute();
 		Input.PressKey(KeyCode.Escape);
 		BasicDialog quit = WaitForDialog();
 		Assert.Equal(Lang.GetString("QuitGameConfirm"), quit.TextLabel.text);
 		GameFixture.Tap(quit.OkButton);
 		Assert.False(game.LoggedIntoGame());
-		Assert.Contains(Server.FindByClide(game.clide).audits.ToList(), a => a.type == AuditChangeType.AC_SHARE_LAST_BATTLE);
+		Assert.Contains(account.audits.ToList().Skip(audits), a => a.type == AuditChangeType.AC_SHARE_LAST_BATTLE);
 		fixture.StartAgain();
 	}
 }

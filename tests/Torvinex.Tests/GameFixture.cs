@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using com.torvinex.panda.proto;
 using UnityEngine;
 using Xunit;
 
@@ -69,6 +70,16 @@ public class GameFixture : IDisposable
 	public void RunFrames(int frames)
 	{
 		RunUntil(() => false, frames);
+	}
+
+	/// <summary>Steps frames until the server has recorded an audit of the type after the player's first skip ones; returns the last.</summary>
+	public BaseAuditChange WaitForAudit(AuditChangeType type, int skip)
+	{
+		var audits = Server.State.FindByClide(Game.clide).audits;
+		BaseAuditChange found = null;
+		RunUntil(() => { lock (audits) found = audits.Skip(skip).LastOrDefault(a => a.type == type); return found != null; }, 3000);
+		Assert.True(found != null, "no " + type + " audit reached the server");
+		return found;
 	}
 
 	/// <summary>The server makes the player an admin and the game logs in again, which starts the in-game console.</summary>

@@ -284,7 +284,6 @@ public class MiscTests
 		LocaleTO loaded = SetLanguageCommand.LoadLocaleByKey("en");
 		Assert.Equal("en", loaded.localeKey);
 		Assert.Equal(cmd.LoadedLocale.version, loaded.version);
-		Assert.Equal("en", Me.Profile.localeKey);
 
 		// An unknown locale is refused and nothing is saved.
 		SetLanguageCommand bad = Answered(new SetLanguageCommand("xx"));

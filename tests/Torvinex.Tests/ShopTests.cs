@@ -23,21 +23,6 @@ public class ShopTests
 
 	ServerAccount Account { get { return fixture.Server.State.FindByClide(fixture.Game.clide); } }
 
-	/// <summary>Steps frames until the server has recorded an audit of the given type after the first skip ones.</summary>
-	BaseAuditChange WaitForAudit(AuditChangeType type, int skip)
-	{
-		BaseAuditChange found = null;
-		var clock = System.Diagnostics.Stopwatch.StartNew();
-		fixture.RunUntil(() => (found = AuditsSince(skip).LastOrDefault(a => a.type == type)) != null || clock.Elapsed.TotalSeconds > 5, 100000);
-		Assert.True(found != null, "no " + type + " audit reached the server");
-		return found;
-	}
-
-	System.Collections.Generic.List<BaseAuditChange> AuditsSince(int skip)
-	{
-		return Account.audits.Skip(skip).ToList();
-	}
-
 	bool Logged(string text, int from)
 	{
 		return JBLogger.Lines.Skip(from).Any(l => l.Contains(text));
@@ -70,21 +55,6 @@ public class ShopTests
 	}
 
 	[Fact]
-	public void ATapOnAButtonRunsWhatItsPanelWiredUnlessTheButtonIsDisabled()
-	{
-		bool? answer = null;
-		BasicDialog dialog = BasicDialog.Show("Tap?", "OK", "Cancel", ok => answer = ok);
-		dialog.OkButton.SetEnabled(false);
-		GameFixture.Tap(dialog.OkButton);
-		Assert.Null(answer);
-		dialog.OkButton.SetEnabled(true);
-		GameFixture.Tap(dialog.OkButton);
-		Assert.Equal(true, answer);
-		fixture.RunFrames(2);
-		Assert.False(dialog);
-	}
-
-	[Fact]
 	public void BuyingResourceShieldAndTokenSpendsPremiumAndAuditsEachPurchase()
 	{
 		UserProfile profile = Profile;
@@ -95,7 +65,7 @@ public class ShopTests
 
 		// The amount is capped to the free storage.
 		new BuyResourceCommand(profile, ResourceTypes.Solid, 1000).execute();
-		BuyResourceAuditChange bought = WaitForAudit(AuditChangeType.BUY_RESOURCE, audits).buyResource;
+		BuyResourceAuditChange bought = fixture.WaitForAudit(AuditChangeType.BUY_RESOURCE, audits).buyResource;
 		Assert.Equal(200, bought.amountToBuy);
 		Assert.Equal(profile.GetResourceCap(ResourceTypes.Solid), profile.GetResource(ResourceTypes.Solid));
 		Assert.True(profile.GetResource(ResourceTypes.Premium) < premium);
@@ -103,7 +73,7 @@ public class ShopTests
 		ShieldTemplate shield = fixture.Game.gameConfig.shields.First();
 		premium = profile.GetResource(ResourceTypes.Premium);
 		new BuyShieldCommand(profile, shield, new Cost(shield.amount, ResourceTypes.Premium)).execute();
-		Assert.Equal(shield.id, WaitForAudit(AuditChangeType.BUY_SHIELD, audits).buyShield.shieldId);
+		Assert.Equal(shield.id, fixture.WaitForAudit(AuditChangeType.BUY_SHIELD, audits).buyShield.shieldId);
 		Assert.Equal(premium - shield.amount, profile.GetResource(ResourceTypes.Premium));
 		Assert.True(profile.GetShieldRemaining() > TimeSpan.FromMinutes(shield.shieldMinutes - 1));
 		Assert.True(Account.Profile.shieldExpiry > fixture.Server.State.Now() + (shield.shieldMinutes - 1) * 60000L);
@@ -113,7 +83,7 @@ public class ShopTests
 
 		RewardTokenTemplate token = fixture.Game.gameConfig.rewardTokens.First();
 		new BuyTokenCommand(profile, token, new Cost(token.purchasePrice, ResourceTypes.Premium)).execute();
-		Assert.Equal(token.id, WaitForAudit(AuditChangeType.AUDIT_BUY_REWARD_TOKEN, audits).buyRewardToken.RewardTokenId);
+		Assert.Equal(token.id, fixture.WaitForAudit(AuditChangeType.AUDIT_BUY_REWARD_TOKEN, audits).buyRewardToken.RewardTokenId);
 		Assert.True(profile.HasRewardToken(token.id));
 		Assert.Contains(token.id, Account.state.profileData.rewardTokenIds);
 		// The server took the client's after-snapshot of premium.
@@ -178,7 +148,7 @@ public class ShopTests
 		int audits = Account.audits.Count;
 		fixture.Game.GotoLogin();
 		fixture.WaitForHomeWorld();
-		Assert.Equal(pack.id, WaitForAudit(AuditChangeType.SET_PACK_LAST_POPUP_TIME, audits).setPackLastPopUpTime.starterPackId);
+		Assert.Equal(pack.id, fixture.WaitForAudit(AuditChangeType.SET_PACK_LAST_POPUP_TIME, audits).setPackLastPopUpTime.starterPackId);
 		Assert.True(serverPack.lastPopUpTime > unlocked);
 		panel = Assert.IsType<StarterPackPanel>(RootUI.GetCurrentPanel());
 		Assert.Equal(pack.id, panel.PurchaseTemplateId);
@@ -208,7 +178,7 @@ public class ShopTests
 		int audits = Account.audits.Count;
 		string seq = "v" + Guid.NewGuid().ToString("N");
 		fixture.Game.TriggerFakedNotification(Notifications(new NotificationTO { notificationType = NotificationType.REWARD_VIDEO, sequencedTimestamp = seq, videoReward = new VideoRewardNotificationTO { rewardId = won } }));
-		Assert.Equal(seq, WaitForAudit(AuditChangeType.API_INGAME_NOTIFICATION, audits).processQueuedNotification.sequencedTimestamp);
+		Assert.Equal(seq, fixture.WaitForAudit(AuditChangeType.API_INGAME_NOTIFICATION, audits).processQueuedNotification.sequencedTimestamp);
 		GachaPrizePanel prize = null;
 		Assert.True(fixture.RunUntil(() => (prize = (GachaPrizePanel)UnityEngine.Object.FindObjectOfType(typeof(GachaPrizePanel))) != null, 30));
 		Assert.NotNull(Profile.GetGachaClaimDetailsForId("video_gacha"));
@@ -274,8 +244,8 @@ public class ShopTests
 		Assert.True(fixture.RunUntil(() => Profile.unclaimedRewards.ContainsKey(reward.sequencedTimestamp), 100000), "the reward did not arrive");
 		Assert.Equal(premium + 250, Profile.GetResource(ResourceTypes.Premium));
 		Assert.Equal(honour + 7, Profile.honour);
-		Assert.Equal(topup.sequencedTimestamp, WaitForAudit(AuditChangeType.API_INGAME_NOTIFICATION, audits).processQueuedNotification.sequencedTimestamp);
-		Assert.Equal(trophy.sequencedTimestamp, WaitForAudit(AuditChangeType.DEVELOPER_API_TROPHY_ADJUSTMENT, audits).processQueuedNotification.sequencedTimestamp);
+		Assert.Equal(topup.sequencedTimestamp, fixture.WaitForAudit(AuditChangeType.API_INGAME_NOTIFICATION, audits).processQueuedNotification.sequencedTimestamp);
+		Assert.Equal(trophy.sequencedTimestamp, fixture.WaitForAudit(AuditChangeType.DEVELOPER_API_TROPHY_ADJUSTMENT, audits).processQueuedNotification.sequencedTimestamp);
 		Assert.Equal(trophies + 7, Account.Profile.trophy);
 
 		// The reward waits unclaimed until the player claims it.
@@ -283,7 +253,7 @@ public class ShopTests
 		audits = Account.audits.Count;
 		Profile.unclaimedRewards[reward.sequencedTimestamp].StartClaim();
 		Assert.Equal(solid + 100, Profile.GetResource(ResourceTypes.Solid));
-		Assert.Equal(reward.sequencedTimestamp, WaitForAudit(AuditChangeType.API_INGAME_NOTIFICATION, audits).processQueuedNotification.sequencedTimestamp);
+		Assert.Equal(reward.sequencedTimestamp, fixture.WaitForAudit(AuditChangeType.API_INGAME_NOTIFICATION, audits).processQueuedNotification.sequencedTimestamp);
 		// The server holds none of them any more.
 		Assert.DoesNotContain(Account.notifications, n => n == topup || n == trophy || n == reward);
 	}

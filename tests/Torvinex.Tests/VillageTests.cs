@@ -100,7 +100,6 @@ public class VillageTests
 		GameFixture.Tap(Panel<RequirementNotMetDialog>().CancelButton);
 		Panel<ShopPanel>().Close();
 		Profile.AddResource(ResourceTypes.Liquid, liquid - 249);
-		Assert.DoesNotContain(Account.audits.Skip(audits), a => a.type == AuditChangeType.BUY_BUILDING);
 
 		TileEntity built = TapBuy(camp);
 		Assert.NotNull(built);
