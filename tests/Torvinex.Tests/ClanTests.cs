@@ -219,8 +219,9 @@ public class ClanTests
 		Clan mine = CreateClan();
 		ClanSettingsPanel panel = ClanSettingsPanel.Show(mine);
 		Shown<ClanSettingsGeneral>(panel).MotdInput.text = "war at dawn";
+		int before = Account.audits.Count;
 		GameFixture.Tap(panel.SaveButton);
-		Assert.True(fixture.RunUntil(() => ServerClan(mine).clanSettings.clanMotD == "war at dawn", 3000));
+		Assert.True(fixture.RunUntil(() => Account.audits.Skip(before).Any(a => a.type == AuditChangeType.UPDATE_CLAN_SETTINGS), 3000));
 		Assert.Equal("war at dawn", mine.ClanSettings.clanMotD);
 		Assert.IsType<FeedClanSettingsUpdated>(Game.FeedCollection.FeedItems.Last());
 
@@ -233,7 +234,7 @@ public class ClanTests
 		recruit.Slider.sliderValue = 0.5f;
 		Assert.Equal("500", recruit.HonorInput.text);
 		recruit.HonorInput.text = "120";
-		int before = Account.audits.Count;
+		before = Account.audits.Count;
 		GameFixture.Tap(recruit.RecruitButton);
 		Assert.True(fixture.RunUntil(() => Account.audits.Skip(before).Any(a => a.type == AuditChangeType.AC_CREATE_ALLIANCE), 3000));
 		BaseAuditChange audit = Account.audits.Last(a => a.type == AuditChangeType.AC_CREATE_ALLIANCE);
@@ -362,6 +363,18 @@ public class ClanTests
 		string line;
 		fixture.Server.State.Handle(null, new BaseReq { authenticationTicket = OtherMember(mine.clanId).ticket, reqEnrollContest = new ReqEnrollContest { contestId = next.id } }, out line);
 		Assert.True(fixture.RunUntil(() => mine.ActiveContest.contest.contestId == next.id, 6000), "the member's entry did not reach the clan");
+
+		// Its time up (server clock), the contest's end reaches the clan, which leaves it.
+		long over = next.durationMinutes * 60000L + 60000;
+		Send(new DebugMoveServerTime(over));
+		try
+		{
+			Assert.True(fixture.RunUntil(() => mine.ActiveContest == null, 6000), "the contest's end did not reach the clan");
+		}
+		finally
+		{
+			Send(new DebugMoveServerTime(-over));
+		}
 	}
 
 	// ---- J45 ----
@@ -408,6 +421,9 @@ public class ClanTests
 		string building = Account.state.world.buildings[0].refID;
 		PrizeInformationWindow window = PrizeInformationWindow.AddToRootUI(Vector3.zero, new ClanTournamentRewardTemplate { rewardPremium = 5, rewardLiquid = 100, buildingIds = building + " , no-such-building" });
 		Assert.Equal(3, window.prizeTable.transform.Cast<Transform>().Count());
+		// A building's row shows the text of its name, not the name's key.
+		string name = Lang.GetString(Game.gameConfig.getBuildingTemplate(building, true).GetNameKey());
+		Assert.Contains(window.prizeTable.GetComponentsInChildren<ClanTournamentPrizeItem>(true), r => r.RewardLabel.text == name);
 		PrizeInformationWindow.RemoveInstance();
 		fixture.RunFrames(1);
 		Assert.False(window);
@@ -487,9 +503,12 @@ public class ClanTests
 		}
 		finally
 		{
-			Game.GotoHomeWorld(TransitionType.Instant);
+			Game.GotoLogin();
 			fixture.WaitForHomeWorld();
 		}
+		// Logged in again, the game holds the clan's running war.
+		mine = Game.profile.GetClan();
+		Assert.True(mine.IsInTerritoryWar && mine.ClanWar.id == warId, "the war did not come back with the login");
 		// With the war energy spent, a node's battle is not searched and the player is told why.
 		while (RequirementChecker.EnoughEnergyForTerritoryWar(Game.profile))
 			Game.profile.SpendEnergyForWar(warId);
