@@ -221,7 +221,7 @@ public class ClanTests
 		Shown<ClanSettingsGeneral>(panel).MotdInput.text = "war at dawn";
 		int before = Account.audits.Count;
 		GameFixture.Tap(panel.SaveButton);
-		Assert.True(fixture.RunUntil(() => Account.audits.Skip(before).Any(a => a.type == AuditChangeType.UPDATE_CLAN_SETTINGS), 3000));
+		fixture.WaitForAudit(AuditChangeType.UPDATE_CLAN_SETTINGS, before);
 		Assert.Equal("war at dawn", mine.ClanSettings.clanMotD);
 		Assert.IsType<FeedClanSettingsUpdated>(Game.FeedCollection.FeedItems.Last());
 

@@ -23,13 +23,6 @@ public class VillageTests
 	UserProfile Profile { get { return fixture.Game.profile; } }
 	ServerAccount Account { get { return fixture.Server.State.FindByClide(fixture.Game.clide); } }
 
-	/// <summary>Steps frames until the server holds a new audit of the type; returns the last one.</summary>
-	BaseAuditChange AuditAfter(int before, AuditChangeType type)
-	{
-		Assert.True(fixture.RunUntil(() => Account.audits.Skip(before).Any(a => a.type == type), 3000), "no " + type + " audit reached the server");
-		return Account.audits.Skip(before).Last(a => a.type == type);
-	}
-
 	/// <summary>Buys a building from the shop, its price given and the requirement checks off (the
 	/// debug menu's switch); returns the new entity.</summary>
 	TileEntity Buy(string id)
@@ -112,7 +105,7 @@ public class VillageTests
 		Assert.Equal(liquid - 250, Profile.GetResource(ResourceTypes.Liquid));
 
 		// Solid, Liquid and Premium travel as CURRENCY1..3 and come back the same on the server.
-		BaseAuditChange audit = AuditAfter(audits, AuditChangeType.BUY_BUILDING);
+		BaseAuditChange audit = fixture.WaitForAudit(AuditChangeType.BUY_BUILDING, audits);
 		Assert.Equal("camp1", audit.buyBuilding.building.refID);
 		Assert.Equal(built.GetId(), audit.buyBuilding.building.id);
 		Assert.Equal(liquid, Amount(audit.resourcesBefore, ResourceTypeTO.CURRENCY2));
@@ -133,7 +126,7 @@ public class VillageTests
 
 		Assert.Equal(target.x, wall.GetTilePos().x);
 		Assert.Equal(target.y, wall.GetTilePos().y);
-		BaseAuditChange audit = AuditAfter(audits, AuditChangeType.AUDIT_CHANGE_MOVE_BUILDING);
+		BaseAuditChange audit = fixture.WaitForAudit(AuditChangeType.AUDIT_CHANGE_MOVE_BUILDING, audits);
 		Assert.Equal(wall.GetId(), audit.moveBuilding.buildingId);
 		BuildingTO onServer = Account.state.world.buildings.Single(b => b.id == wall.GetId());
 		Assert.Equal(new[] { target.x, target.y }, new[] { onServer.x, onServer.y });
@@ -146,7 +139,7 @@ public class VillageTests
 		TileEntity mine = Buy("solidmine1");
 		int xp = Profile.Level.XP, audits = Account.audits.Count;
 		mine.StructureComponent.buildFinishTime = ServerTime.GetInstance().GetCurrentTime().AddSeconds(-1);
-		BaseAuditChange built = AuditAfter(audits, AuditChangeType.FINISH_UPGRADING_BUILDING);
+		BaseAuditChange built = fixture.WaitForAudit(AuditChangeType.FINISH_UPGRADING_BUILDING, audits);
 		Assert.Equal(TileEntityStateType.TileEntityState_Idle, mine.State);
 		Assert.True(built.finishUpgradeBuilding.buildingBefore.isBeingBuilt);
 		Assert.False(built.finishUpgradeBuilding.buildingAfter.isBeingBuilt);
@@ -162,7 +155,7 @@ public class VillageTests
 		Assert.Equal(liquid - 300, Profile.GetResource(ResourceTypes.Liquid));
 		Assert.True(mine.StructureComponent.IsUpgradingLevel);
 		Assert.InRange((mine.StructureComponent.buildFinishTime - ServerTime.GetInstance().GetCurrentTime()).TotalSeconds, 290, 300);
-		BuildingTO started = AuditAfter(audits, AuditChangeType.UPGRADE_BUILDING).upgradeBuilding.building;
+		BuildingTO started = fixture.WaitForAudit(AuditChangeType.UPGRADE_BUILDING, audits).upgradeBuilding.building;
 		BuildingTO onServer = Account.state.world.buildings.Single(b => b.id == mine.GetId());
 		Assert.Equal(new object[] { "solidmine2", started.buildFinishTime }, new object[] { onServer.upgradeId, onServer.buildFinishTime });
 
@@ -184,7 +177,7 @@ public class VillageTests
 		// On its timer the upgrade swaps in the next level's entity, same id.
 		audits = Account.audits.Count;
 		mine.StructureComponent.buildFinishTime = ServerTime.GetInstance().GetCurrentTime().AddSeconds(-1);
-		BaseAuditChange upgraded = AuditAfter(audits, AuditChangeType.FINISH_UPGRADING_BUILDING);
+		BaseAuditChange upgraded = fixture.WaitForAudit(AuditChangeType.FINISH_UPGRADING_BUILDING, audits);
 		Assert.Equal("solidmine1", upgraded.finishUpgradeBuilding.buildingBefore.refID);
 		Assert.Equal("solidmine2", upgraded.finishUpgradeBuilding.buildingAfter.refID);
 		TileEntity now = Profile.world.tilemap.GetAllEntities().Single(e => e.GetId() == mine.GetId() && !e.isDestroyed);
@@ -208,7 +201,7 @@ public class VillageTests
 		Assert.True(done);
 		Assert.Equal(TileEntityStateType.TileEntityState_Idle, barracks.State);
 		Assert.Equal(premium - cost, Profile.GetResource(ResourceTypes.Premium));
-		BaseAuditChange audit = AuditAfter(audits, AuditChangeType.AUDIT_CHANGE_PAY_TO_SKIP);
+		BaseAuditChange audit = fixture.WaitForAudit(AuditChangeType.AUDIT_CHANGE_PAY_TO_SKIP, audits);
 		Assert.Equal(cost, audit.payToSkipBuilding.premiumSpend);
 		Assert.False(audit.payToSkipBuilding.buildingAfterPay.isBeingBuilt);
 		Assert.False(Account.state.world.buildings.Single(b => b.id == barracks.GetId()).isBeingBuilt);
@@ -220,7 +213,7 @@ public class VillageTests
 		TileEntity tree = Profile.world.tilemap.GetAllEntities().First(e => e.entityType == EntityType.EntityType_Obstacle && !e.isDestroyed);
 		int audits = Account.audits.Count;
 		new StartRemovingObstacleCommand(tree).execute();
-		BaseAuditChange start = AuditAfter(audits, AuditChangeType.AC_START_REMOVING_OBSTACLE);
+		BaseAuditChange start = fixture.WaitForAudit(AuditChangeType.AC_START_REMOVING_OBSTACLE, audits);
 		Assert.Equal(tree.GetId(), start.startRemovingObstacle.buildingId);
 		Assert.True(tree.StructureComponent.IsRemovingObstacle);
 
@@ -230,7 +223,7 @@ public class VillageTests
 		int held = Profile.GetResource(reward.resource);
 		audits = Account.audits.Count;
 		tree.StructureComponent.buildingDestroyTime = ServerTime.GetInstance().GetCurrentTime().AddSeconds(-1);
-		Assert.Equal(tree.GetId(), AuditAfter(audits, AuditChangeType.AUDIT_CHANGE_REMOVE_OBSTACLE).removeObstacle.buildingId);
+		Assert.Equal(tree.GetId(), fixture.WaitForAudit(AuditChangeType.AUDIT_CHANGE_REMOVE_OBSTACLE, audits).removeObstacle.buildingId);
 		Assert.Equal(held + reward.amount, Profile.GetResource(reward.resource));
 		Assert.DoesNotContain(Profile.world.tilemap.GetAllEntities(), e => e.GetId() == tree.GetId() && !e.isDestroyed);
 		Assert.DoesNotContain(Account.state.world.buildings, b => b.id == tree.GetId());
@@ -238,7 +231,7 @@ public class VillageTests
 		TileEntity wall = Buy("wall1");
 		audits = Account.audits.Count;
 		wall.StructureComponent.SetExpireTimeInMillisFromNow(-1000);
-		Assert.Equal(wall.GetId(), AuditAfter(audits, AuditChangeType.DESTROY_BUILDING).destroyBuilding.buildingToDestroy.id);
+		Assert.Equal(wall.GetId(), fixture.WaitForAudit(AuditChangeType.DESTROY_BUILDING, audits).destroyBuilding.buildingToDestroy.id);
 		Assert.DoesNotContain(Account.state.world.buildings, b => b.id == wall.GetId());
 	}
 
@@ -255,7 +248,7 @@ public class VillageTests
 		Assert.Equal(premium - cost.amount, Profile.GetResource(ResourceTypes.Premium));
 		Assert.True(mine.StructureComponent.HasActiveCanvasBoost());
 		Assert.InRange(mine.StructureComponent.GetActiveBoostRemaining().TotalSeconds, 3590, 3600);
-		Assert.Equal(mine.GetId(), AuditAfter(audits, AuditChangeType.BOOST_BUILDING).boostBuilding.buildingId);
+		Assert.Equal(mine.GetId(), fixture.WaitForAudit(AuditChangeType.BOOST_BUILDING, audits).boostBuilding.buildingId);
 		long boostEnd = DateUtils.DateTimeToUnixMSTimestamp(mine.StructureComponent.GetBoostEndTime());
 		Assert.InRange(Account.state.world.buildings.Single(b => b.id == mine.GetId()).boostFinishTime, boostEnd - 2000, boostEnd + 2000);
 	}
@@ -270,7 +263,7 @@ public class VillageTests
 		int audits = Account.audits.Count;
 		barracks.StructureComponent.SwitchToVariant(owned);
 		Assert.Same(owned, barracks.Variation);
-		BaseAuditChange audit = AuditAfter(audits, AuditChangeType.AC_SWITCH_PRODUCTION_BUILDING_VARIANT);
+		BaseAuditChange audit = fixture.WaitForAudit(AuditChangeType.AC_SWITCH_PRODUCTION_BUILDING_VARIANT, audits);
 		Assert.Equal(new object[] { barracks.GetId(), "redbanner1" }, new object[] { audit.switchBuildingVariant.buildingId, audit.switchBuildingVariant.variantId });
 		Assert.Equal("redbanner1", Account.state.world.buildings.Single(b => b.id == barracks.GetId()).activeVariantId);
 
@@ -299,20 +292,20 @@ public class VillageTests
 		Assert.Equal(ConversionState.conversionInProgress, conversion.GetConverstionState());
 		Assert.InRange(conversion.GetSecondsRemaining(), 3590, 3600);
 		Assert.Equal(liquid - 1000, Profile.GetResource(ResourceTypes.Liquid));
-		Assert.Equal(refinery.GetId(), AuditAfter(audits, AuditChangeType.AC_START_CONVERSION).StartConversion.buildingId);
+		Assert.Equal(refinery.GetId(), fixture.WaitForAudit(AuditChangeType.AC_START_CONVERSION, audits).StartConversion.buildingId);
 		Assert.InRange(Account.state.world.buildings.Single(b => b.id == refinery.GetId()).conversionFinishTime - fixture.Server.State.Now(), 3580000, 3600000);
 
 		int cost = conversion.GetCostToSkip().amount;
 		conversion.SkipConversion();
 		Assert.Equal(premium - cost, Profile.GetResource(ResourceTypes.Premium));
-		ResourceTO paid = AuditAfter(audits, AuditChangeType.AC_SKIP_CONVERSIONS).SkipConversion.costToSkip;
+		ResourceTO paid = fixture.WaitForAudit(AuditChangeType.AC_SKIP_CONVERSIONS, audits).SkipConversion.costToSkip;
 		Assert.Equal(new object[] { ResourceTypeTO.CURRENCY3, cost }, new object[] { paid.resourceType, paid.amount });
 
 		Assert.True(fixture.RunUntil(() => conversion.CanGather()));
 		conversion.ClaimConversion();
 		Assert.Equal(ConversionState.notConverting, conversion.GetConverstionState());
 		Assert.Equal(gas + 10, Profile.GetResource(ResourceTypes.Gas));
-		Assert.Equal(refinery.GetId(), AuditAfter(audits, AuditChangeType.AUDIT_CLAIM_CONVERSION).ClaimConversion.buildingId);
+		Assert.Equal(refinery.GetId(), fixture.WaitForAudit(AuditChangeType.AUDIT_CLAIM_CONVERSION, audits).ClaimConversion.buildingId);
 		Assert.Equal(0, Account.state.world.buildings.Single(b => b.id == refinery.GetId()).conversionFinishTime);
 		// The skip is logged as a premium purchase and the claim as gas given.
 		// Analytics reach their loggers one event a frame.
@@ -341,7 +334,7 @@ public class VillageTests
 		Assert.True(closed);
 		Assert.Equal(1, trap.trapChargesAvailable);
 		Assert.Equal(held - cost.amount, Profile.GetResource(cost.resource));
-		RefillTrapAuditChange refill = AuditAfter(audits, AuditChangeType.AUDIT_CHANGE_REFILL_TRAP).refillTrap;
+		RefillTrapAuditChange refill = fixture.WaitForAudit(AuditChangeType.AUDIT_CHANGE_REFILL_TRAP, audits).refillTrap;
 		Assert.Equal(new object[] { trap.GetId(), "trap1", 0, 1 }, new object[] { refill.trapId, refill.trapRefId, refill.trapChargesRemainingBefore, refill.trapChargesRemainingAfter });
 		Assert.Equal(1, Account.state.world.buildings.Single(b => b.id == trap.GetId()).trapChargesRemaining);
 	}
@@ -354,7 +347,7 @@ public class VillageTests
 		TroopCampComponent cooldown = camp.FindComponentType<TroopCampComponent>();
 		cooldown.StartCooldown();
 		// The server holds the cooldown as a battle that spent the camp would leave it.
-		AuditAfter(bought, AuditChangeType.BUY_BUILDING);
+		fixture.WaitForAudit(AuditChangeType.BUY_BUILDING, bought);
 		Account.state.world.buildings.Single(b => b.id == camp.GetId()).cooldownFinishTime = DateUtils.DateTimeToUnixMSTimestamp(cooldown.cooldownFinishTime);
 		Cost cost = cooldown.GetCostForTimeSkipCooldown();
 		Assert.Equal(20, cost.amount); // an hour
@@ -366,7 +359,7 @@ public class VillageTests
 
 		Assert.Equal(DateTime.MinValue, cooldown.cooldownFinishTime);
 		Assert.Equal(premium - 20, Profile.GetResource(ResourceTypes.Premium));
-		SkipCampCooldownAuditChange skip = AuditAfter(audits, AuditChangeType.AC_SKIP_CAMP_COOLDOWN).skipCampCooldown;
+		SkipCampCooldownAuditChange skip = fixture.WaitForAudit(AuditChangeType.AC_SKIP_CAMP_COOLDOWN, audits).skipCampCooldown;
 		Assert.Equal(new object[] { camp.GetId(), ResourceTypeTO.CURRENCY3, 20 }, new object[] { skip.buildingId, skip.costToSkip.resourceType, skip.costToSkip.amount });
 		Assert.Equal(0, Account.state.world.buildings.Single(b => b.id == camp.GetId()).cooldownFinishTime);
 	}
@@ -385,20 +378,20 @@ public class VillageTests
 		int audits = Account.audits.Count;
 		new ClaimCollectableGroupRewardCommand(Profile, new CollectableGroup { id = "gems" }, placed).execute();
 		Assert.DoesNotContain("gem_red", Profile.Collectables.GetCollectableIds());
-		ClaimCollectionRewardAuditChange claim = AuditAfter(audits, AuditChangeType.CLAIM_COLLECTABLE_REWARD).claimCollectionReward;
+		ClaimCollectionRewardAuditChange claim = fixture.WaitForAudit(AuditChangeType.CLAIM_COLLECTABLE_REWARD, audits).claimCollectionReward;
 		Assert.Equal(new object[] { "gems", placed.GetId() }, new object[] { claim.collectionId, claim.buildingAdded.id });
 		Assert.Contains(Account.state.world.buildings, b => b.id == placed.GetId());
 		Assert.DoesNotContain("gem_red", Account.Profile.collectableItemIDs);
 
 		new ChangeHomelandCommand("forest").execute();
-		Assert.Equal("forest", AuditAfter(audits, AuditChangeType.AUDIT_CHANGE_HOMELAND).changeHomeland.homeland);
+		Assert.Equal("forest", fixture.WaitForAudit(AuditChangeType.AUDIT_CHANGE_HOMELAND, audits).changeHomeland.homeland);
 		Assert.Equal("forest", Account.Profile.homeland);
 
 		// Levelling up spends the next level's XP requirement; the rest is sent as initialXP.
 		int level = Profile.Level.Level, xp = Profile.Level.XP;
 		Profile.Level.AddXP(fixture.Game.gameConfig.FindXPLevel(level + 1).xpRequired);
 		new LevelUpCommand(Profile).execute();
-		BaseAuditChange up = AuditAfter(audits, AuditChangeType.LEVEL_UP);
+		BaseAuditChange up = fixture.WaitForAudit(AuditChangeType.LEVEL_UP, audits);
 		Assert.Equal(new[] { level + 1, xp, xp }, new[] { Profile.Level.Level, Profile.Level.XP, up.levelUp.initialXP });
 		Assert.Equal(level + 1, Account.Profile.level);
 	}
