@@ -218,6 +218,7 @@ public class Achievements
 
     private AchievementProgressList progress;
     private List<IAchievement> achievementList = null;
+    private bool unlockRetryPending = false;
 
     private Achievements()
     {
@@ -347,13 +348,19 @@ public class Achievements
     private void onUnlockAchievementFail(string googlePlayUserId, string message)
     {
         Logger.InfoCh("achievements", "unlock achievement fail: ", googlePlayUserId, message);
-        // An unlock failure reruns reconciliation against the remote state and then saves.
-        OnLoggedIn();
+        // An unlock failure reruns reconciliation against the remote state and then saves, once
+        // until an unlock succeeds again.
+        if (!unlockRetryPending)
+        {
+            unlockRetryPending = true;
+            OnLoggedIn();
+        }
     }
 
     private void unlockAchievementSucceededEvent(string googlePlayUserId, bool firstTime)
     {
         Logger.WarnCh("achievements", "unlock achievement success: ", googlePlayUserId);
+        unlockRetryPending = false;
     }
 
     private void onIncrementAchievementFailedEvent(string googlePlayUserId, string message)
