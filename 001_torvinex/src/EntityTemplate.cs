@@ -23,9 +23,9 @@ public class EntityTemplate
     public string sheet { get { return to.sheet; } }
     public string groundSheet { get { return to.groundSheet; } }
     /// <summary>
-    /// This returns to.tileHeight, the same value as tileHeight below.
+    /// This returns to.tileWidth.
     /// </summary>
-    public int tileWidth { get { return to.tileHeight; } }
+    public int tileWidth { get { return to.tileWidth; } }
     public int tileHeight { get { return to.tileHeight; } }
     public float scoreValue { get { return to.scoreValue; } }
     public int HP { get { return to.HP; } }
