@@ -269,10 +269,21 @@ public class FacebookHandler
 				clideList.Add(fbclide.clide);
 			}
 		}
-		// When no friend has a clide the chain stops here, so waiting callbacks are not called and
-		// stay queued for the next fetch.
+		// When no friend has a clide the chain stops here, and waiting callbacks receive an empty
+		// list.
 		if (clideList.Count > 0) {
 			new GetFriendsCommand(clideList){onSuccess = OnGotFriends}.execute();
+		}
+		else
+		{
+			cachedProfiles = new CombinedProfileList();
+			cachedProfiles.profiles = new List<CombinedProfile>();
+			if(activeCallback != null)
+			{
+				activeCallback(cachedProfiles.profiles);
+				activeCallback = null;
+			}
+			SaveCachedProfilesLocally();
 		}
 	}
 
