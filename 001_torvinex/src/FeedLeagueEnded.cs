@@ -15,10 +15,9 @@ public class FeedLeagueEnded : BaseFeedItem, QueuedNotification
 
     public override bool Process(bool isHistoric)
     {
-        // This line dereferences leagueEndTo before the null check below, so a notification
-        // without leagueEnd fails here.
-        Logger.DebugCh("Leagues", "Ending League 'id: " + leagueEndTo.leagueId + ", roomId:" + leagueEndTo.leagueRoomId +
-        ", rewardId:" + leagueEndTo.rewardId);
+        // A notification without leagueEnd logs empty values here.
+        Logger.DebugCh("Leagues", "Ending League 'id: " + leagueEndTo?.leagueId + ", roomId:" + leagueEndTo?.leagueRoomId +
+        ", rewardId:" + leagueEndTo?.rewardId);
         base.Process(isHistoric);
 
         // no matter if it's historic
