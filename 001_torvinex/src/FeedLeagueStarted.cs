@@ -17,10 +17,12 @@ public class FeedLeagueStarted : BaseMessageNotificationItem
     {
         if (!isHistoric)
         {
-            // This dereferences leagueStart before its null check below, so a missing leagueStart
-            // fails here.
-            Logger.DebugCh("Leagues", "Starting League 'id: " + leagueStart.leagueId + ", roomId:" + leagueStart.leagueRoomId +
-            ", startTime:" + DateUtils.UnixTimeStampToDateTime(leagueStart.leagueStartTime) + ", isHistoric:" + isHistoric);
+            // The start is logged only when leagueStart is present.
+            if (leagueStart != null)
+            {
+                Logger.DebugCh("Leagues", "Starting League 'id: " + leagueStart.leagueId + ", roomId:" + leagueStart.leagueRoomId +
+                ", startTime:" + DateUtils.UnixTimeStampToDateTime(leagueStart.leagueStartTime) + ", isHistoric:" + isHistoric);
+            }
 
             GameManager.instance.profile.OnEnrollLeagueNotification(leagueStart);
 
@@ -52,8 +54,11 @@ public class FeedLeagueStarted : BaseMessageNotificationItem
         }
         else
         {
-            Logger.DebugCh("Leagues", "Skipping historic start League 'id: " + leagueStart.leagueId + ", roomId:" + leagueStart.leagueRoomId +
-            ", startTime:" + DateUtils.UnixTimeStampToDateTime(leagueStart.leagueStartTime) + ", isHistoric:" + isHistoric);
+            if (leagueStart != null)
+            {
+                Logger.DebugCh("Leagues", "Skipping historic start League 'id: " + leagueStart.leagueId + ", roomId:" + leagueStart.leagueRoomId +
+                ", startTime:" + DateUtils.UnixTimeStampToDateTime(leagueStart.leagueStartTime) + ", isHistoric:" + isHistoric);
+            }
         }
         // The claim is started for both live and historic items.
         StartClaim();
