@@ -537,12 +537,16 @@ public class LeaderboardPanel : GameUiPanel
 			}
 		}
 		// The contest table is set up only once per panel. Once hasInitedContest is true,
-		// returning to the Contest tab skips the set-up and also skips contestPaginator.OnShow
-		// here. Any contest set up earlier is kept even if GetLeaderboardEvent later returns null.
+		// returning to the Contest tab skips the set-up but still calls contestPaginator.OnShow
+		// when a contest exists. Any contest set up earlier is kept even if GetLeaderboardEvent later returns null.
 		if (selectedTab == LeaderboardSelection.Contest)
 		{
 			if (hasInitedContest)
 			{
+				if (contest != null && contestPaginator != null)
+				{
+					contestPaginator.OnShow();
+				}
 				return;
 			}
 			hasInitedContest = true;
