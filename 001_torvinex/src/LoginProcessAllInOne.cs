@@ -160,7 +160,7 @@ public class LoginProcessAllInOne : LoginProcessBase
 		{
 			Logger.DebugCh("Login", "Selected " + paneLoginBy);
 			loginBy = paneLoginBy;
-			UnityEngine.Object.Destroy(paneUi);
+			UnityEngine.Object.Destroy(paneGameObject);
 			LoadingPanel.Show(string.Empty, null, false);
 			AnalyticsTimer.Cancel("Perf.LoadProfile");
 			// Stops every coroutine on the helper, including this one, before restarting login

@@ -272,6 +272,8 @@ public class BootTests
 		SimpleButtonSymbol[] options = villages.GetComponentsInChildren<SimpleButtonSymbol>();
 		Assert.Equal(2, options.Length);
 		GameFixture.Tap(options.Single(o => o.Label.text.StartsWith(username + ",")));
+		fixture.RunFrames(1);
+		Assert.True(!villages, "the village choice stayed after the pick");
 		fixture.WaitForHomeWorld();
 		Assert.Equal(new[] { clide, cinta }, new[] { fixture.Game.profile.clide, UniqueDevice.GetCinta() });
 		Assert.Equal(logins + 2, Server.Received.Count(r => r.type == ReqRepType.LOGGED_IN_REQ_REP));
