@@ -113,7 +113,7 @@ public class LoginSequence : MonoBehaviour, CoroutineHelper
 
             // Android Intent.FLAG_ACTIVITY_CLEAR_TOP, so the restart replaces the existing
             // activities instead of stacking on them.
-            int FLAG_ACTIVITY_CLEAR_TOP = 0x00010000;
+            int FLAG_ACTIVITY_CLEAR_TOP = 0x04000000;
             gameRestartIntent.Call<AndroidJavaObject>("addFlags", FLAG_ACTIVITY_CLEAR_TOP);
 
             //Have the OBB downloader restart the game ater checking all the required files
