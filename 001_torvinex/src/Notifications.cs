@@ -183,14 +183,14 @@ public static class Notifications
 
     static private void scheduleConfigNotifications()
     {
-        // Each split-test id in the pipe-separated setting starts out in the set, so Add returns
-        // false for those ids and returns true only for ids not listed, which are then added.
+        // Each split-test id in the pipe-separated setting is in the set, and only notifications
+        // whose id is listed there are scheduled.
         HashSet<string> ActiveSplitTestIds = new HashSet<string>(GameManager.instance.gameConfig.globalSettings.splitTestLocalNotifications.Split('|'));
         foreach(Notification entry in notifications)
         {
             string splitTest = entry.getSplitTestId();
             // Notifications with no split-test id are always scheduled.
-            if(string.IsNullOrEmpty(splitTest) || ActiveSplitTestIds.Add(splitTest))
+            if(string.IsNullOrEmpty(splitTest) || ActiveSplitTestIds.Contains(splitTest))
             {
                 entry.schedule();
             }
