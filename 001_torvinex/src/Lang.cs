@@ -6,14 +6,14 @@ using UnityEngine;
 /// <summary>
 /// The game's texts by key, from the selected locale (a LocaleTO: key, version, LangText list).
 /// A locale comes from the copy the server sent last (saved by SetLanguageCommand.SaveLocale), else
-/// from the bundled Resources "config/&lt;localeKey&gt;" (LocaleTO as JSON). Replacements fill
+/// from the bundled Resources "locale/&lt;localeKey&gt;" (LocaleTO as JSON). Replacements fill
 /// "{name}" placeholders. A missing key gives the fallback if one is passed, else the key.
 /// </summary>
 public class Lang
 {
 	public const string PREF_LOCALE_KEY = Constants.PREF_LANG;
 	public const string DEFAULT_LOCALE_KEY = "en";
-	public const string RESOURCE_FOLDER = "config/";
+	public const string RESOURCE_FOLDER = "locale/";
 
 	private static Dictionary<string, string> texts = new Dictionary<string, string>();
 	private static string selectedLocaleKey = DEFAULT_LOCALE_KEY;

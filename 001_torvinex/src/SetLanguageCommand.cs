@@ -103,6 +103,6 @@ public class SetLanguageCommand : RpcCommand
 
     public static string GetResourcePath(string langKey)
     {
-        return "Assets/Resources/config/" + langKey;
+        return "config/" + langKey;
     }
 }

@@ -56,7 +56,7 @@ public partial class GameServerState
 		{
 			Console.Error.WriteLine("GameServer: no game config at " + configPath + "; profile sync sends none");
 		}
-		localeDirectory = Path.Combine(baseDirectory, "Resources", "config");
+		localeDirectory = Path.Combine(baseDirectory, "Resources", "locale");
 		JObject data = JObject.Parse(File.ReadAllText(Path.Combine(baseDirectory, "serverData.json")));
 		startingVillageJson = data["startingVillage"].ToString();
 		nodeVillages = data["nodeVillages"].ToObject<List<VillageTO>>();
@@ -432,7 +432,7 @@ public partial class GameServerState
 	}
 
 	/// <summary>
-	/// The bundled locale file Resources/config/KEY.json (a LocaleTO), or null.
+	/// The bundled locale file Resources/locale/KEY.json (a LocaleTO), or null.
 	/// </summary>
 	private LocaleTO LoadLocale(string key)
 	{
