@@ -30,6 +30,7 @@ public class ShopPanelItems : MonoBehaviour
     private int refreshCountDown =0;
     public Action OnFinishBuildingShop;
     private bool IsShopBuilding = false;
+    private Coroutine buildingCoroutine = null;
 
     void Start()
     {
@@ -185,10 +186,14 @@ public class ShopPanelItems : MonoBehaviour
             return p1.purchaseCost.amount - p2.purchaseCost.amount;
         });
 
+        if (this.buildingCoroutine != null)
+        {
+            StopCoroutine(this.buildingCoroutine);
+        }
         // Set before StartCoroutine because the coroutine may finish synchronously when instant is
         // true.
         this.IsShopBuilding = true;
-        StartCoroutine(this.AddBuildingsCoroutine(templates, instant));
+        this.buildingCoroutine = StartCoroutine(this.AddBuildingsCoroutine(templates, instant));
 
     }
 

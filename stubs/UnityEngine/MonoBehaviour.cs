@@ -47,6 +47,11 @@ namespace UnityEngine
                 if (c.owner == this && c.methodName == methodName) c.Stop();
         }
 
+        public void StopCoroutine(Coroutine routine)
+        {
+            if (routine != null && routine.owner == this) routine.Stop();
+        }
+
         public void StopAllCoroutines()
         {
             foreach (Coroutine c in EngineLoop.coroutines.ToArray())
