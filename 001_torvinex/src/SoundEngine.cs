@@ -90,6 +90,7 @@ public class SoundEngine
 		try {
 			// The enable check comes before initialisation, so muted sfx never loads the audio
 			// prefab.
+			InitListener();
 			if(!sfxEnabled)
 			{
 				return;
@@ -212,6 +213,7 @@ public class SoundEngine
 		try {
 			string eventName = "Music_"+music;
 			Logger.InfoCh("asset","StartMusic: " + music);
+			InitListener();
 			if(musicEnabled)
 			{
 				EnsureInitialized();
@@ -356,13 +358,15 @@ public class SoundEngine
 	{
 		if(!string.IsNullOrEmpty(lastMusic))
 		{
-            Fabric.EventManager.Instance.PostEvent(lastMusic, Fabric.EventAction.PlaySound);
+			string music = lastMusic.Substring("Music_".Length);
+			lastMusic = null;
+			StartMusic(music);
 		}
 	}
 
 	private static void PauseMusic()
 	{
-		if(!string.IsNullOrEmpty(lastMusic))
+		if(!string.IsNullOrEmpty(lastMusic) && Fabric.EventManager.Instance != null)
 		{
             Fabric.EventManager.Instance.PostEvent(lastMusic, Fabric.EventAction.StopSound);
 		}
