@@ -204,6 +204,8 @@ public class StarterPackUIManager : MonoBehaviour
 			else
 			{
 				specialOfferTemplate = userProfile != null ? userProfile.GetActivePackTemplate() : null;
+				validUntil = System.DateTime.MinValue;
+				expiryPopAt = System.DateTime.MinValue;
 				SpecialOfferButton.gameObject.SetActive(null != specialOfferTemplate);
 			}
 		}
