@@ -53,7 +53,7 @@ public class MiscTests
 	}
 
 	[Fact]
-	public void J58_FacebookAnswersNotSignedInAndCachedFriendsProgressComesFromTheServer()
+	public void FacebookAnswersNotSignedInAndCachedFriendsProgressComesFromTheServer()
 	{
 		ServerAccount friend = NewPlayer("Friend");
 		friend.Profile.trophy = 321;
@@ -91,14 +91,14 @@ public class MiscTests
 	}
 
 	[Fact]
-	public void J59_ShareOffAndroidOnlyLogsThatItIsAStub()
+	public void ShareOffAndroidOnlyLogsThatItIsAStub()
 	{
 		string output = CaptureConsole(() => TorviNexShare.Instance.ShareText("Look at my village"));
 		Assert.Contains("TorviNexNativeStub.ShareText(\"Look at my village\") - is a stub and this call has been ignored.", output);
 	}
 
 	[Fact]
-	public void J60_PushRegistrationFailsWithoutAServiceAndARegisteredTokenReachesTheServer()
+	public void PushRegistrationFailsWithoutAServiceAndARegisteredTokenReachesTheServer()
 	{
 		// The home world registered for push once; the stand-in has no push service.
 		Assert.Contains(fixture.Game.envConfig.gcmSenderID, Prime31.GoogleCloudMessaging.RegisteredSenderIds);
@@ -113,7 +113,7 @@ public class MiscTests
 	}
 
 	[Fact]
-	public void J61_LocalNotificationsAreScheduledFromTheConfigByTheFrameLoopAndRescheduledAfresh()
+	public void LocalNotificationsAreScheduledFromTheConfigByTheFrameLoopAndRescheduledAfresh()
 	{
 		List<NotificationTemplate> templates = fixture.Game.gameConfig.gameConfigTo.notifications;
 		NotificationTemplate active = new NotificationTemplate { id = "test_active", scheduleEvent = "active", scheduleOffset = "02:00:00",
@@ -150,7 +150,7 @@ public class MiscTests
 	}
 
 	[Fact]
-	public void J62_AchievementProgressAccumulatesAndIsSaved()
+	public void AchievementProgressAccumulatesAndIsSaved()
 	{
 		// ach_castle2: "upgradeBuilding" with parameter "castle", quantity 2, not cumulative.
 		Achievements.TrackEvent("UpgradeBuilding", "tower");
@@ -166,7 +166,7 @@ public class MiscTests
 	}
 
 	[Fact]
-	public void J63_AnalyticsEventsReachSwrveWithStandardParametersAndFirstTimeOnlyOnce()
+	public void AnalyticsEventsReachSwrveWithStandardParametersAndFirstTimeOnlyOnce()
 	{
 		SwrveComponent swrve = (SwrveComponent)UnityEngine.Object.FindObjectOfType(typeof(SwrveComponent));
 		Assert.NotNull(swrve);
@@ -194,7 +194,7 @@ public class MiscTests
 	}
 
 	[Fact]
-	public void J64_MetricsGoAsGraphiteLinesOverUdp()
+	public void MetricsGoAsGraphiteLinesOverUdp()
 	{
 		using (UdpClient listener = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
 		{
@@ -233,7 +233,7 @@ public class MiscTests
 	}
 
 	[Fact]
-	public void J65_DeepLinkQueriesAreParsedAndUnescaped()
+	public void DeepLinkQueriesAreParsedAndUnescaped()
 	{
 		DeepLinkingParser parser = new DeepLinkingParser();
 		Dictionary<string, string> parsed = parser.ParseUrl("torvinex://open?macro=x%3Dy%26z&macro=second&broken&a=b=c&other=1");
@@ -247,7 +247,7 @@ public class MiscTests
 	}
 
 	[Fact]
-	public void J66_SoundSettingsPersistAndMutedSfxPostsNothing()
+	public void SoundSettingsPersistAndMutedSfxPostsNothing()
 	{
 		bool music = SoundEngine.MusicEnabled, sfx = SoundEngine.SfxEnabled;
 		try
@@ -275,7 +275,7 @@ public class MiscTests
 	}
 
 	[Fact]
-	public void J67_SetLanguageAsksTheServerAndKeepsTheLocaleOnDisk()
+	public void SetLanguageAsksTheServerAndKeepsTheLocaleOnDisk()
 	{
 		SetLanguageCommand cmd = Answered(new SetLanguageCommand("en"));
 		Assert.Equal(ReqRepStatus.OK, cmd.response.status);
@@ -298,7 +298,7 @@ public class MiscTests
 	}
 
 	[Fact]
-	public void J68_DebugConsoleMenusRunByPath()
+	public void DebugConsoleMenusRunByPath()
 	{
 		// An admin's login starts the console, which holds the debug menus.
 		fixture.LoginAsAdmin();
@@ -311,7 +311,7 @@ public class MiscTests
 	}
 
 	[Fact]
-	public void J69_DebugServerCommandsCloakAttackAndDeleteAnotherPlayer()
+	public void DebugServerCommandsCloakAttackAndDeleteAnotherPlayer()
 	{
 		ServerAccount other = NewPlayer("Target");
 		long expiry = fixture.Server.State.Now() + 3600000;
@@ -328,7 +328,7 @@ public class MiscTests
 	}
 
 	[Fact]
-	public void J70_FakeVillagesArePostedToTheDevServerGiven()
+	public void FakeVillagesArePostedToTheDevServerGiven()
 	{
 		HttpListener http = new HttpListener();
 		http.Prefixes.Add("http://127.0.0.1:8020/");
@@ -372,7 +372,7 @@ public class MiscTests
 	}
 
 	[Fact]
-	public void J71_MockedCommsAnswerOfflineAndStateSavesAndLoads()
+	public void MockedCommsAnswerOfflineAndStateSavesAndLoads()
 	{
 		GameManager game = fixture.Game;
 		int received = fixture.Server.State.Received.Count;
@@ -416,7 +416,7 @@ public class MiscTests
 	}
 
 	[Fact]
-	public void J72_ProfilePanelLoadsAnotherPlayersProfile()
+	public void ProfilePanelLoadsAnotherPlayersProfile()
 	{
 		ServerAccount other = NewPlayer("Visited");
 		ProfilePanelWithLoad.Show(other.clide);
@@ -454,7 +454,7 @@ public class MiscTests
 	}
 
 	[Fact]
-	public void J73_TabPanelShowsOnlyTheSelectedTab()
+	public void TabPanelShowsOnlyTheSelectedTab()
 	{
 		GameObject root = new GameObject("MiscTabs");
 		TabPanel tabs = root.AddComponent<TabPanel>();
@@ -487,7 +487,7 @@ public class MiscTests
 	}
 
 	[Fact]
-	public void J75_AnUnmetRequirementShowsItsReasonAndItsButtonCancelsTheOperation()
+	public void AnUnmetRequirementShowsItsReasonAndItsButtonCancelsTheOperation()
 	{
 		// Facebook needs a session, which the stand-in never has.
 		bool shown = false, cancelled = false, succeeded = false;
@@ -519,7 +519,7 @@ public class MiscTests
 	}
 
 	[Fact]
-	public void J74_AVillagerWalksToTheBallThenJoinsTheCongaAtCongaSpeed()
+	public void AVillagerWalksToTheBallThenJoinsTheCongaAtCongaSpeed()
 	{
 		// The villager the game placed in the home village, moved to open ground for the ball.
 		TileMap map = fixture.Game.activeWorld.tilemap;

@@ -74,7 +74,7 @@ public class VillageTests
 	}
 
 	[Fact]
-	public void J14_TappingABuildingInTheShopBuysItNearTheCentreAndTheServerRecordsBuildingAndResources()
+	public void TappingABuildingInTheShopBuysItNearTheCentreAndTheServerRecordsBuildingAndResources()
 	{
 		// A camp (250 Liquid, a carpenter's work): none is bought elsewhere, so one is under the cap.
 		BuildingTemplate camp = fixture.Game.gameConfig.getBuildingTemplate("camp1", true);
@@ -117,7 +117,7 @@ public class VillageTests
 	}
 
 	[Fact]
-	public void J15_MovingABuildingSetsItsTileAndTheServerMovesIt()
+	public void MovingABuildingSetsItsTileAndTheServerMovesIt()
 	{
 		int audits = Account.audits.Count;
 		TileEntity wall = Buy("wall1");
@@ -133,7 +133,7 @@ public class VillageTests
 	}
 
 	[Fact]
-	public void J16_BuildAndAnUpgradeStartedFromThePanelFinishOnTheirTimerWithXpAndTheUpgradedBuilding()
+	public void BuildAndAnUpgradeStartedFromThePanelFinishOnTheirTimerWithXpAndTheUpgradedBuilding()
 	{
 		FinishConstructions();
 		TileEntity mine = Buy("solidmine1");
@@ -187,7 +187,7 @@ public class VillageTests
 	}
 
 	[Fact]
-	public void J17_PayingToSkipAsksForConfirmationThenFinishesTheBuildingForPremium()
+	public void PayingToSkipAsksForConfirmationThenFinishesTheBuildingForPremium()
 	{
 		TileEntity barracks = Buy("barracks1");
 		StructureTileEntityComponent structure = barracks.StructureComponent;
@@ -208,7 +208,7 @@ public class VillageTests
 	}
 
 	[Fact]
-	public void J18_AnObstacleIsClearedForItsRewardAndAnExpiredBuildingIsDestroyed()
+	public void AnObstacleIsClearedForItsRewardAndAnExpiredBuildingIsDestroyed()
 	{
 		TileEntity tree = Profile.world.tilemap.GetAllEntities().First(e => e.entityType == EntityType.EntityType_Obstacle && !e.isDestroyed);
 		int audits = Account.audits.Count;
@@ -236,7 +236,7 @@ public class VillageTests
 	}
 
 	[Fact]
-	public void J19_BoostingABuildingChargesItsBoostCostAndRunsForTheBoostTime()
+	public void BoostingABuildingChargesItsBoostCostAndRunsForTheBoostTime()
 	{
 		TileEntity mine = Profile.world.tilemap.GetAllEntities().First(e => e.template.id == "solidmine1" && !e.isDestroyed && !e.StructureComponent.HasActiveCanvasBoost());
 		Cost cost = mine.GetCostToBoostBuilding();
@@ -254,7 +254,7 @@ public class VillageTests
 	}
 
 	[Fact]
-	public void J20_SwitchingToAnOwnedVariantIsRecordedWhileAnUnownedOneIsOnlyAPreview()
+	public void SwitchingToAnOwnedVariantIsRecordedWhileAnUnownedOneIsOnlyAPreview()
 	{
 		TileEntity barracks = Buy("barracks1");
 		EntityVariationTemplateWrapper owned = fixture.Game.gameConfig.GetBuildingVariation("redbanner1");
@@ -275,7 +275,7 @@ public class VillageTests
 	}
 
 	[Fact]
-	public void J21_AConversionStartsForItsInputIsSkippedForPremiumAndClaimedForItsOutput()
+	public void AConversionStartsForItsInputIsSkippedForPremiumAndClaimedForItsOutput()
 	{
 		TileEntity refinery = Buy("gasrefinery1");
 		refinery.StructureComponent.buildFinishTime = ServerTime.GetInstance().GetCurrentTime().AddSeconds(-1);
@@ -319,7 +319,7 @@ public class VillageTests
 	}
 
 	[Fact]
-	public void J22_RefillingATrapFromThePanelPaysItsPriceAndRestoresItsCharges()
+	public void RefillingATrapFromThePanelPaysItsPriceAndRestoresItsCharges()
 	{
 		TileEntity trap = Buy("trap1");
 		trap.trapChargesAvailable = 0;
@@ -340,7 +340,7 @@ public class VillageTests
 	}
 
 	[Fact]
-	public void J23_SkippingACampCooldownFromThePanelPaysTheTimeLeftInPremium()
+	public void SkippingACampCooldownFromThePanelPaysTheTimeLeftInPremium()
 	{
 		int bought = Account.audits.Count;
 		TileEntity camp = Buy("mercenarycamp1");
@@ -365,7 +365,7 @@ public class VillageTests
 	}
 
 	[Fact]
-	public void J24_ClaimingACollectionHomelandAndLevelUpAreRecorded()
+	public void ClaimingACollectionHomelandAndLevelUpAreRecorded()
 	{
 		// A found gem's group is claimed for a building placed as its reward.
 		Profile.Collectables.GetCollectableIds().Add("gem_red");
