@@ -6,7 +6,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Troops, heroes, energy, perks, battles, replays, visits and the world map (jobs J25-J36), in
+/// Troops, heroes, energy, perks, battles, replays, visits and the world map, in
 /// the running game against the server stand-in, plus the world rules battles rest on.
 /// </summary>
 [Collection("Game")]

@@ -8,7 +8,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Boot, config, session, login and identity (J01-J13; StartTests holds the start's asserts).
+/// Boot, config, session, login and identity (StartTests holds the start's asserts).
 /// </summary>
 [Collection("Game")]
 public class BootTests

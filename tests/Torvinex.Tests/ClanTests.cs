@@ -7,7 +7,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Clans, contests, tournaments, leagues, leaderboards and territory war (jobs J37-J48), run in the
+/// Clans, contests, tournaments, leagues, leaderboards and territory war, run in the
 /// game against the server stand-in.
 /// </summary>
 [Collection("Game")]

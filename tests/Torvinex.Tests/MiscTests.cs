@@ -11,7 +11,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Jobs J58-J75: Facebook, sharing, push and local notifications, achievements, analytics,
+/// Facebook, sharing, push and local notifications, achievements, analytics,
 /// diagnostics, deep links, sound, language, debug tools, offline comms, panels, entity
 /// components and requirement reasons, run inside the game started by GameFixture.
 /// </summary>

@@ -5,7 +5,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Shop, purchases, server notifications and feeds (jobs J49-J57), in the running game against
+/// Shop, purchases, server notifications and feeds, in the running game against
 /// the server stand-in.
 /// </summary>
 [Collection("Game")]

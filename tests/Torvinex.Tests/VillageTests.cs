@@ -6,7 +6,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Village building management (J14-J24) in the running game: each command's local effect and the
+/// Village building management in the running game: each command's local effect and the
 /// audit the server stand-in receives; then the requirement and cost rules they rest on.
 /// </summary>
 [Collection("Game")]
