@@ -78,7 +78,7 @@ public class BattleTests
 		fixture.WaitForHomeWorld();
 	}
 
-	// ---- J25-J27 troops ----
+	// ---- troops ----
 
 	[Fact]
 	public void TrainingQueuesSpendsAndRefundsAndSkipsForPremium()
@@ -163,7 +163,7 @@ public class BattleTests
 		Assert.Equal(4, fixture.WaitForAudit(AuditChangeType.AC_SKIP_TROOP_REQUEST, skip).skipTroopRequest.premiumSpent);
 	}
 
-	// ---- J28-J30 heroes, energy, perks ----
+	// ---- heroes, energy, perks ----
 
 	[Fact]
 	public void HeroUpgradeStartsPaysToSkipAndHealsThroughAudits()
@@ -241,7 +241,7 @@ public class BattleTests
 		Assert.True(LoggedAfter(log, "Clearing personal perks"));
 	}
 
-	// ---- J31-J35 battles ----
+	// ---- battles ----
 
 	[Fact]
 	public void AttackingDropsTheShieldAsksForOpponentsAndPicksOrGivesUpOne()
@@ -398,7 +398,7 @@ public class BattleTests
 		Assert.Equal(TileWorldMode.Normal, fixture.Game.activeWorld.mode);
 	}
 
-	// ---- J36 world map ----
+	// ---- world map ----
 
 	[Fact]
 	public void TappingAMapNodeTwiceFightsItsVillageAndAWinCompletesTheNode()

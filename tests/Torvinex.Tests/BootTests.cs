@@ -45,7 +45,6 @@ public class BootTests
 		return dialog;
 	}
 
-	// J01
 	[Fact]
 	public void AppBootTracksTheOpenLocksLandscapeAndTheSettingsChooseTheFrameRate()
 	{
@@ -62,7 +61,7 @@ public class BootTests
 		Assert.Equal(60, Application.targetFrameRate);
 	}
 
-	// J01: the device lists of the config match the model exactly.
+	// The device lists of the config match the model exactly.
 	[Fact]
 	public void DeviceListsOfTheConfigFlagOnlyAnExactModel()
 	{
@@ -85,7 +84,6 @@ public class BootTests
 		Assert.False(PandaDevice.IsLowPerformance);
 	}
 
-	// J02
 	[Fact]
 	public void TheSyncedConfigIsCachedWithTheAppVersionAndGetsItsDerivedValues()
 	{
@@ -105,7 +103,7 @@ public class BootTests
 		}
 	}
 
-	// J02: a timed content diff comes into force with the server time; one tagged "restart" sends
+	// A timed content diff comes into force with the server time; one tagged "restart" sends
 	// the player through the login; a replay may rewind content for a while.
 	[Fact]
 	public void ContentDiffsFollowTheContentTimeAndATaggedOneRestartsTheSession()
@@ -151,7 +149,7 @@ public class BootTests
 		Assert.Equal(before, game.gameConfig.globalSettings.lowMemoryDevices);
 	}
 
-	// J04: a soft upgrade may be declined and the profile loads; a forced one sends the player back
+	// A soft upgrade may be declined and the profile loads; a forced one sends the player back
 	// to the login, which offers only the upgrade.
 	[Fact]
 	public void SoftUpgradeCanBeDeclinedAndForcedUpgradeBlocksTheLogin()
@@ -185,7 +183,7 @@ public class BootTests
 		fixture.WaitForHomeWorld();
 	}
 
-	// J05: no input for the configured time sends the player to the login with the inactivity error.
+	// No input for the configured time sends the player to the login with the inactivity error.
 	[Fact]
 	public void InactivityLeavesTheSessionWithTheInactivityError()
 	{
@@ -225,7 +223,7 @@ public class BootTests
 		return dev;
 	}
 
-	// J08: the debug Logout opens the dev login. A login on a host with no server is answered by
+	// The debug Logout opens the dev login. A login on a host with no server is answered by
 	// the failure dialog, whose OK comes back to it; the username login on the server's host reaches
 	// the home world. Its normal login goes back to the device's own account.
 	[Fact]
@@ -257,7 +255,7 @@ public class BootTests
 		fixture.LoginAsPlayer();
 	}
 
-	// J07: a device whose cinta leads to another account than its id is offered both villages at
+	// A device whose cinta leads to another account than its id is offered both villages at
 	// the login, and the one picked plays.
 	[Fact]
 	public void AConflictingLoginOffersBothVillagesAndThePickedOnePlays()
@@ -282,7 +280,7 @@ public class BootTests
 		Assert.Equal(UniqueDevice.Id, retry.deviceId);
 	}
 
-	// J09: nobody can sign in to Google Play here; its command still reaches the server.
+	// Nobody can sign in to Google Play here; its command still reaches the server.
 	[Fact]
 	public void GooglePlaySignInFailsHereAndItsLoginCommandSendsTheGooglePlayKey()
 	{
@@ -299,7 +297,7 @@ public class BootTests
 		Assert.Equal(fixture.Game.clide, answer.respLogin.clide);
 	}
 
-	// J10: Game Center is never enabled; its command sends the Game Center key and name.
+	// Game Center is never enabled; its command sends the Game Center key and name.
 	[Fact]
 	public void TheGameCenterLoginCommandSendsTheGameCenterKeyAndLogsIn()
 	{
@@ -311,7 +309,7 @@ public class BootTests
 		Assert.Equal(fixture.Game.clide, answer.respLogin.clide);
 	}
 
-	// J11: a base under attack is not loaded; the wait is shown and OK tries again.
+	// A base under attack is not loaded; the wait is shown and OK tries again.
 	[Fact]
 	public void AnUnderAttackSyncShowsTheWaitAndOkLogsInAgain()
 	{
@@ -332,7 +330,6 @@ public class BootTests
 		fixture.WaitForHomeWorld();
 	}
 
-	// J12
 	[Fact]
 	public void AnAttachedGooglePlayIdIsSentAndFoundAgain()
 	{
@@ -342,7 +339,7 @@ public class BootTests
 		Assert.Equal(clide, Run(new GetIdByGooglePlayCommand("gp-attach-boot")).respGetIdentity.uid.clide);
 	}
 
-	// J13: a major error leaves the session with its dialog, whose OK logs in again; the back key
+	// A major error leaves the session with its dialog, whose OK logs in again; the back key
 	// asks whether to quit, and OK shuts the game down once the pending audits are sent.
 	[Fact]
 	public void LeavingTheSessionClosesTheConnectionAndTheBackKeyQuits()

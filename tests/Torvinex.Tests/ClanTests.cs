@@ -93,8 +93,6 @@ public class ClanTests
 		return contest;
 	}
 
-	// ---- J37 ----
-
 	[Fact]
 	public void CreatingAClanFromTheSettingsPanelSendsItsNameAndSettingsAndMakesThePlayerItsLeader()
 	{
@@ -126,8 +124,6 @@ public class ClanTests
 		GameFixture.Tap(TopPanel<BasicDialog>().OkButton);
 	}
 
-	// ---- J38 ----
-
 	[Fact]
 	public void SearchRecommendFriendClansAndGetClanFindTheServersClans()
 	{
@@ -156,8 +152,6 @@ public class ClanTests
 		fixture.RunFrames(1);
 		Assert.False(finder);
 	}
-
-	// ---- J39 ----
 
 	[Fact]
 	public void TheLeaderPromotesDemotesAndKicksAMemberAndTheServerAppliesIt()
@@ -211,8 +205,6 @@ public class ClanTests
 		GameFixture.Tap(failed.OkButton);
 	}
 
-	// ---- J40 ----
-
 	[Fact]
 	public void TheLeaderSavesNewSettingsAndStartsRecruitingFromTheSettingsPanel()
 	{
@@ -264,8 +256,6 @@ public class ClanTests
 		return fixture.Server.State.Handle(null, new BaseReq { authenticationTicket = Account.ticket, reqGetClan = new ReqGetClan { clanId = clan.clanId } }, out line).respGetClan.clan;
 	}
 
-	// ---- J41 ----
-
 	[Fact]
 	public void DeclaringWarRallyingAndDonatingToTheWarChestReachTheServer()
 	{
@@ -290,8 +280,6 @@ public class ClanTests
 		Assert.True(fixture.RunUntil(() => WarchestHelper.GetMyWarchest(ResourceTypes.Liquid) == 70, 6000), "the member's donation did not reach the clan");
 	}
 
-	// ---- J42 ----
-
 	[Fact]
 	public void ReportsCarryTheReasonTypeAndTheReportedClanOrPlayer()
 	{
@@ -303,8 +291,6 @@ public class ClanTests
 		Assert.Equal("clide9", chat.reportToCSAgent.offensiveClide);
 		Assert.Equal(1234, chat.reportToCSAgent.offensiveClanChatMessageTimestamp);
 	}
-
-	// ---- J43 ----
 
 	[Fact]
 	public void EnrollingInAPersonalTournamentPutsThePlayerInARoomOnTheLeaderboard()
@@ -339,8 +325,6 @@ public class ClanTests
 		Assert.True(fixture.RunUntil(() => failed));
 		Assert.NotNull(enrolled);
 	}
-
-	// ---- J44 ----
 
 	[Fact]
 	public void AClanEnrollsInAnAllianceContestAndAppearsOnItsLeaderboard()
@@ -377,8 +361,6 @@ public class ClanTests
 		}
 	}
 
-	// ---- J45 ----
-
 	[Fact]
 	public void EnrollingInTheLeaguesPutsThePlayerInTheBottomLeaguesRoom()
 	{
@@ -404,8 +386,6 @@ public class ClanTests
 			Send(new DebugMoveServerTime(-week));
 		}
 	}
-
-	// ---- J46 ----
 
 	[Fact]
 	public void AClanTournamentListsThePlayersClanAndThePrizeWindowListsEachReward()
@@ -445,8 +425,6 @@ public class ClanTests
 		Assert.Equal(20, range.max);
 	}
 
-	// ---- J47 ----
-
 	[Fact]
 	public void LeaderboardsListThePlayerAndTheirClan()
 	{
@@ -473,8 +451,6 @@ public class ClanTests
 		Assert.Contains(clans, c => c.id == mine.clanId);
 		Assert.Contains(Send(new GetConquestLeaderboardCommand(0, 50)).respGetTerritoryWarLeaderboard.topClans, c => c.id == mine.clanId);
 	}
-
-	// ---- J48 ----
 
 	[Fact]
 	public void AClanDeclaresAConquestPlacesAWeaponTakesANodeAndWinsTheWar()

@@ -18,7 +18,7 @@ public class GameFixture : IDisposable
 	public readonly GameServer Server = new GameServer();
 	public readonly string DataPath = Path.Combine(Path.GetTempPath(), "torvinex-tests-" + Guid.NewGuid().ToString("N"));
 	readonly string localEnv = Path.Combine(AppContext.BaseDirectory, "Resources", "envconfig.local.json");
-	// J01: the start, before any pause, enabled immersive mode (the log is short-lived, so it is read here).
+	// The start, before any pause, enabled immersive mode (the log is short-lived, so it is read here).
 	public readonly bool ImmersiveAtStart;
 
 	public GameFixture()
@@ -39,7 +39,7 @@ public class GameFixture : IDisposable
 		GameHost.RegisterScenes();
 		// Nobody touches the screen here: the idle timeout (globalSettings.userInactivityReloadSecs)
 		// would send the game to the login mid-run. The debug menu's switch keeps it in; BootTests
-		// turns it on again to test the timeout (J05).
+		// turns it on again to test the timeout.
 		InactivityDetectionComponent.CanGoInactive = false;
 		Application.LoadLevel("Login");
 		WaitForHomeWorld();

@@ -214,7 +214,7 @@ public class MiscTests
 		}
 	}
 
-	// J64: a download nobody answers ends in an error after its timeout.
+	// A download nobody answers ends in an error after its timeout.
 	[Fact]
 	public void ADownloadNobodyAnswersEndsInAnErrorAfterItsTimeout()
 	{
@@ -429,7 +429,7 @@ public class MiscTests
 		Assert.Null(UnityEngine.Object.FindObjectOfType(typeof(ProfilePanelWithLoad)));
 	}
 
-	// J72: the two-year name colour needs its feature flag and more than 730 days.
+	// The two-year name colour needs its feature flag and more than 730 days.
 	[Fact]
 	public void TheTwoYearNameColourNeedsItsFeatureFlagAndTwoYears()
 	{
@@ -499,7 +499,7 @@ public class MiscTests
 		Assert.True(cancelled && !succeeded);
 	}
 
-	// J75: a feature the server lists under maintenance is unavailable from its next reply on.
+	// A feature the server lists under maintenance is unavailable from its next reply on.
 	[Fact]
 	public void AFeatureUnderMaintenanceIsUnavailableFromTheServersNextReply()
 	{

@@ -115,7 +115,6 @@ public class ShopTests
 		Assert.True(Logged("Consumed", log));
 	}
 
-	// J52
 	[Fact]
 	public void TheHudsOfferButtonShowsTheStartingPackWhosePanelATapOpensUnpaidAndWhoseBonusPanelPopsBeforeItEnds()
 	{

@@ -13,7 +13,6 @@ public class StartTests
 		this.fixture = fixture;
 	}
 
-	// J01, J03, J06, J11
 	[Fact]
 	public void TheGameLogsInSyncsAndEntersTheHomeWorldAndComesBackToTheSameAccount()
 	{
