@@ -182,8 +182,7 @@ namespace UnityEngine
                 MethodInfo m = Messages.Find(mb.GetType(), methodName, true);
                 if (m == null) continue;
                 received = true;
-                ParameterInfo[] ps = m.GetParameters();
-                Messages.Call(mb, m, ps.Length == 0 ? null : new object[] { value });
+                Messages.Call(mb, m, m.GetParameters().Length == 0 ? null : new object[] { value });
             }
             return received;
         }

@@ -154,8 +154,7 @@ namespace UnityEngine
 
         public static Vector3 operator *(Quaternion q, Vector3 v)
         {
-            Matrix4x4 m = Matrix4x4.TRS(Vector3.zero, q, Vector3.one);
-            return m.MultiplyVector(v);
+            return Matrix4x4.TRS(Vector3.zero, q, Vector3.one).MultiplyVector(v);
         }
 
         public static bool operator ==(Quaternion a, Quaternion b) { return a.x * b.x + a.y * b.y + a.z * b.z + a.w * b.w > 0.999999f; }
