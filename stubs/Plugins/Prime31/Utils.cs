@@ -8,8 +8,7 @@ namespace Prime31
         // Logs the object's type and its fields and properties as JSON.
         public static void logObject(object obj)
         {
-            string text = obj == null ? "null" : obj.GetType().Name + " " + JsonConvert.SerializeObject(obj);
-            UnityEngine.Debug.Log(text);
+            UnityEngine.Debug.Log(obj == null ? "null" : obj.GetType().Name + " " + JsonConvert.SerializeObject(obj));
         }
     }
 }
