@@ -58,8 +58,8 @@ public class AnimationAspectFixer : MonoBehaviour {
 
 	private void SetupZoomAndTween() {
 		// load all of the images, since this is not possible to do if they are not active
-        foreach (UIImageWithPathSymbol xx in GetComponentsInChildren<UIImageWithPathSymbol>()) {
-            xx.Load();
+        foreach (UIImageWithPathSymbol image in GetComponentsInChildren<UIImageWithPathSymbol>()) {
+            image.Load();
         }
 
 		// Bounds and target region are both taken into this transform's local space so their sizes
