@@ -54,8 +54,8 @@ public class AdminSkillPointNotification : InGameNotification, QueuedNotificatio
 		Dictionary<string, string> args = new Dictionary<string, string>() { { "points", amount.ToString() } };
 		// English fallback text used when the localised "AdminSkillPointReceived" string is
 		// unavailable, e.g. "Received 5 skill points from admin".
-		string replacements = "Received " + amount + " skill points from admin";
-		string body = Lang.GetString("AdminSkillPointReceived", args, replacements);
+		string fallback = "Received " + amount + " skill points from admin";
+		string body = Lang.GetString("AdminSkillPointReceived", args, fallback);
 
 		BasicDialogClosedHandle closeHandle = new BasicDialogClosedHandle((bool yes) =>
 		    {
