@@ -30,8 +30,8 @@ public class AdminTopupNotification : ResourceTopupNotification
 		string topup = ResourceTypesUtil.GetLocalizedResourceAmount(type, amount);
 		UnityEngine.Debug.Log("autoConsume: "+autoConsume);
 		System.Collections.Generic.Dictionary<string, string> args = new System.Collections.Generic.Dictionary<string, string>() { { "topup", topup } };
-		string replacements = "Received " + topup + " from admin";
-		string body = Lang.GetString("AdminTopupReceived", args, replacements);
+		string fallback = "Received " + topup + " from admin";
+		string body = Lang.GetString("AdminTopupReceived", args, fallback);
 		BasicDialog.Show(body);
 	}
 
