@@ -33,8 +33,8 @@ public class AdminTrophyAdjustNotification : InGameNotification, QueuedNotificat
 		// top-up localisation key is reused.
 		string topup = amount.ToString() + " " + GameConfig.GetHonorText();
 		System.Collections.Generic.Dictionary<string, string> args = new System.Collections.Generic.Dictionary<string, string>() { { "topup", topup } };
-		string replacements = "Received " + topup + " from admin";
-		string body = Lang.GetString("AdminTopupReceived", args, replacements);
+		string fallback = "Received " + topup + " from admin";
+		string body = Lang.GetString("AdminTopupReceived", args, fallback);
 		BasicDialog.Show(body);
 	}
 
