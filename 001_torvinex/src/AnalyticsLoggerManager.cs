@@ -99,7 +99,7 @@ class AnalyticsLoggerManager : MonoBehaviour {
 	{
 		// A duplicate instance skips InitLoggers and so has no loggers; it stays in the scene but
 		// forwards nothing.
-		if(_instance != null && (AnalyticsLoggerManager)_instance != this)
+		if(_instance != null && _instance != this)
 		{
 			Logger.Error(ErrorCode.ASSET_ERROR, "Seems like we have multiple AnalyticsLoggerManager game objects. Please delete from scene.");
 			return;
@@ -110,7 +110,7 @@ class AnalyticsLoggerManager : MonoBehaviour {
 	void OnDestroy() {
 		// Only the registered instance ends the session and clears the static fields; a duplicate
 		// being destroyed leaves them intact.
-		if(_instance != null && (AnalyticsLoggerManager)_instance == this) {
+		if(_instance != null && _instance == this) {
 			EndSession();
 			_instance = null;
 			_instanceGO = null;
@@ -177,7 +177,7 @@ class AnalyticsLoggerManager : MonoBehaviour {
 
 	void InitLoggers() {
 		// Relies on _instanceGO being set by the instance getter before Awake runs.
-		AddLogger(_instanceGO.AddComponent<SwrveLogger>() as SwrveLogger);
+		AddLogger(_instanceGO.AddComponent<SwrveLogger>());
 	}
 
   public void NativeMessageToLoggerCallback(String message)
