@@ -28,7 +28,7 @@ public class AppInitializer : MonoBehaviour, CoroutineHelper
     public void Start()
     {
 		// Only logs a duplicate; unlike the analytics manager, it still goes on to fix rotation.
-		if(_instance != null && (AppInitializer)_instance != this)
+		if(_instance != null && _instance != this)
 		{
 			Logger.Error(ErrorCode.ASSET_ERROR, "Seems like we have multiple AppInitializer game objects. Please delete from scene.");
 		}
