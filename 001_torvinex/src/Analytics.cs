@@ -658,8 +658,7 @@ public class Analytics
 	private int GetDaysBetween(DateTime lastDate, DateTime currentDate)
 	{
 		TimeSpan difference = currentDate.Subtract(lastDate);
-		int daysBetween = difference.Days;
-		return daysBetween;
+		return difference.Days;
 	}
 
 	// returns true if we should send.
