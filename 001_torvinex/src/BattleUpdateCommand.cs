@@ -24,8 +24,7 @@ public class BattleUpdateCommand : AuditChangeCommand
 		{
             foreach (BattleInput input in inputs)
             {
-				BattleInputTO to = input.PopulateToTransferObject();
-				inputsTOs.Add(to);
+				inputsTOs.Add(input.PopulateToTransferObject());
             }
 		}
 		
