@@ -71,8 +71,7 @@ internal class CantAffordCostForTroopReason : RequirementFailedReason
         int cap = profile.GetResourceCap(cost.resource);
         int costAmount = cost.amount;
         // Integer division floors the result, so a cap below the cost gives zero troops.
-        int maxLiquidBuildable = cap/costAmount;
-        return maxLiquidBuildable;
+        return cap/costAmount;
     }
 
     public override void OnButtonClicked(int index, out bool shouldBreak, out bool shouldSucceed)
