@@ -63,8 +63,7 @@ internal class CantAffordCostReason : RequirementFailedReason
     {
         int cap = profile.GetResourceCap(cost.resource);
         int costAmount = cost.amount;
-        int maxLiquidBuildable = cap/costAmount;
-        return maxLiquidBuildable;
+        return cap/costAmount;
     }
 
     /// <summary>
