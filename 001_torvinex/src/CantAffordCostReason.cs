@@ -79,17 +79,17 @@ internal class CantAffordCostReason : RequirementFailedReason
 
     public override bool ShouldHaveOkButton(int index)
     {
-        // Multiples are offered only with extras enabled and when storage holds more than 5 or 10
-        // units of the cost. These literals must match NUM1 and NUM2.
+        // Multiples are offered only with extras enabled and when storage holds more than NUM1 or
+        // NUM2 units of the cost.
         if (index == 0)
         {
             return true;
         }
         if (index == 1)
         {
-            return GetMaxBuildable() > 5 && includeExtras;
+            return GetMaxBuildable() > NUM1 && includeExtras;
         }
-        return GetMaxBuildable() > 10 && includeExtras;
+        return GetMaxBuildable() > NUM2 && includeExtras;
     }
 
     public override string GetLangPrefix()
