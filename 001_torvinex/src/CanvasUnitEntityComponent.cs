@@ -415,9 +415,9 @@ public class CanvasUnitEntityComponent : TileEntityComponent, ITargetingEntity
 		{	
 			TilePosition posToCheck = this.validPositions[i];
 		
-			UnityEngine.Vector2 diff1 = this.targetPos - posToCheck.ToVector2();
+			UnityEngine.Vector2 diff = this.targetPos - posToCheck.ToVector2();
 
-			float sqrMag = diff1.sqrMagnitude;
+			float sqrMag = diff.sqrMagnitude;
 		
 			// The first candidate is accepted only if it is not prevTile; any later one must also
 			// be strictly closer.
