@@ -466,14 +466,14 @@ public class CanvasUnitEntityComponent : TileEntityComponent, ITargetingEntity
 			targetPosFix = targetNode.tilePos.ToVector2() + targetNode.tileOffset - this.parent.GetFullTilePositionForCentre();
 		}
 
-		UnityEngine.Vector2 dir2 = targetPosFix.normalized;
+		UnityEngine.Vector2 direction = targetPosFix.normalized;
 		
 		if(Running())
 		{
-			dir2 *= GetRunningMultiplier();
+			direction *= GetRunningMultiplier();
 		}
 		
-		this.parent.velocity = dir2 * this.speed;
+		this.parent.velocity = direction * this.speed;
 	}
 	
 	protected virtual float GetRunningMultiplier()
