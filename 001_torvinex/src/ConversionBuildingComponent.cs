@@ -202,9 +202,7 @@ public class ConversionBuildingComponent : TileEntityComponent
 	{
 		ResourceTypes resource = ResourceTypesUtil.ResourceFromString(this.conversionTemplate.outputResource);
 		
-		Cost claimAmount = new Cost(this.conversionTemplate.outputResourceAmount, resource);
-		
-		return claimAmount;
+		return new Cost(this.conversionTemplate.outputResourceAmount, resource);
 	}
 	
 	public bool CanGather()
