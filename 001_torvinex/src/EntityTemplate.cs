@@ -177,8 +177,7 @@ public class EntityTemplate
 
     public string[] GetOverlaySprites()
     {
-        string[] sheets = StringUtils.SplitByComma(overlaySprite);
-        return sheets;
+        return StringUtils.SplitByComma(overlaySprite);
     }
 
 	public float GetScaleFactor()
