@@ -334,7 +334,7 @@ public class EntityTemplate
 	public float GetDamageResistanceAgainst(string damageType)
 	{
 		// 1 means full damage, so a type absent from the resistance list takes full damage.
-		float foundResource = 1f;
+		float resistance = 1f;
 
 		if (damageResistanceByType == null)
 		{
@@ -345,10 +345,10 @@ public class EntityTemplate
 		if (damageResistanceByType != null
 			&& damageResistanceByType.TryGetValue(damageType, out defFloat))
 		{
-			foundResource = defFloat.value;
+			resistance = defFloat.value;
 		}
 		
-		return foundResource;
+		return resistance;
 	}
 
 	HashSet<EntityTemplateTags> ParseEnumSetFromCommaSeperatedList(string commaSeperatedListOfEnumValues)
