@@ -248,12 +248,12 @@ public class FacebookHandler
 	{
 		Logger.LogCh("Facebook","Friends Received",friends.Count);
 		friendProfiles = friends;
-		List<string> clideToBeSentToPandaServer = new List<string>();
+		List<string> fbIdsToBeSentToPandaServer = new List<string>();
 		foreach (string fbId in friends.Keys) {
-			clideToBeSentToPandaServer.Add(fbId);
+			fbIdsToBeSentToPandaServer.Add(fbId);
 		}
 		// Every Facebook friend id is sent, whether or not the installed flag is set.
-		new GetClidesByFacebookIdCommand(clideToBeSentToPandaServer){onSuccess = OnGotClides}.execute();
+		new GetClidesByFacebookIdCommand(fbIdsToBeSentToPandaServer){onSuccess = OnGotClides}.execute();
 	}
 
 	private void OnGotClides(BaseResp baseResponse)
