@@ -365,11 +365,11 @@ public class FacebookHandler
 		Logger.DebugCh("Facebook","Load Locally Cached Profiles.");
 		try 
 		{
-			var opts = PlayerPrefs.GetString("pref.cachedFriendProfiles");
+			var serialized = PlayerPrefs.GetString("pref.cachedFriendProfiles");
 			// An empty or missing pref leaves cachedProfiles null; a parse failure is logged and
 			// also leaves it null.
-			if (!string.IsNullOrEmpty(opts))
-				cachedProfiles = JsonWrapper.Deserialize<CombinedProfileList>(opts, true);
+			if (!string.IsNullOrEmpty(serialized))
+				cachedProfiles = JsonWrapper.Deserialize<CombinedProfileList>(serialized, true);
 		} 
 		catch (Exception ex)
 		{
