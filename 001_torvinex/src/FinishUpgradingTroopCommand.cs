@@ -73,7 +73,7 @@ public class FinishUpgradingTroopCommand : AuditChangeCommand
 
         switch (productKind) {
         case TroopProductionUtils.ProductKind.Variation:
-            EntityVariationTemplateWrapper variationWrapper = (EntityVariationTemplateWrapper)GameManager.instance.profile.GetCurrentTroopVariationByType (product);
+            EntityVariationTemplateWrapper variationWrapper = GameManager.instance.profile.GetCurrentTroopVariationByType (product);
             if (variationWrapper != null) {
                 if (variationWrapper.ownerTypes.Count > 0) {
                     GameManager.instance.profile.StartTroopVariationSwitch (variationWrapper.ownerTypes [0], variationWrapper.id);
