@@ -82,9 +82,9 @@ public class FireWallSequencer : MonoBehaviour
 						entity.BroadcastWallFireSequence();
 					}
 				}
-				yield return new WaitForSeconds(0.1f);
+				yield return new WaitForSeconds(ROW_DEALY);
 			}
-			yield return new WaitForSeconds(7f);
+			yield return new WaitForSeconds(SEQUENCE_DEALY);
 		}
 		yield break;
 	}
