@@ -116,9 +116,7 @@ public class FindClanPanel3 : GameUiPanel
 	{
 		string resouceName = "UI/FindClanPanel3";
 		GameObject go = RootUI.AddPanelToTopOfRoot(resouceName).gameObject;
-		FindClanPanel3 scr = go.GetComponent<FindClanPanel3>();
-
-		return scr;
+		return go.GetComponent<FindClanPanel3>();
 
 	} // End Method: AddToRootUI
 	
