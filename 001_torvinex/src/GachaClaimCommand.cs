@@ -5,7 +5,7 @@ using UnityEngine;
 
 public class GachaClaimCommand : RpcCommand
 {
-    public GachaClaimComponent gatherResourceComponent;
+    public GachaClaimComponent gachaClaimComponent;
     private string gachaId;
 
     public GachaClaimCommand(string gachaClaimedId)
