@@ -799,18 +799,18 @@ public class GameManager
     {
         PlayerStateTO self = new PlayerStateTO();
         profile.world.PopulateToTransferObject(self);
-        StartBattleData test = new StartBattleData(self, profile.CreateTO());
+        StartBattleData startData = new StartBattleData(self, profile.CreateTO());
         if (mockedComms)
         {
-            test.warPointsGain = 123;
-            test.warPointsLoss = -45;
-            test.ltCushion = 0.9f;
-            test.ltRatio = 0.05f;
-            test.defencePower = 100;
-            test.attackPower = 100;
-            test.territoryNodeId = territoryNodeId;
+            startData.warPointsGain = 123;
+            startData.warPointsLoss = -45;
+            startData.ltCushion = 0.9f;
+            startData.ltRatio = 0.05f;
+            startData.defencePower = 100;
+            startData.attackPower = 100;
+            startData.territoryNodeId = territoryNodeId;
         }
-        startBattle(test);
+        startBattle(startData);
     }
 
     public virtual void StartVisitSelf()
