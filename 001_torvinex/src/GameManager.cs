@@ -719,10 +719,10 @@ public class GameManager
 		profile.username = village.name;
 		
 		village.PopulateWorld(activeWorld);
-        LoadingPanel l = LoadingPanel.CreateAndAddToRoot();
+        LoadingPanel loadingPanel = LoadingPanel.CreateAndAddToRoot();
         var map = new Dictionary<string, string>();
         map["villagename"] = village.name;
-        l.SetText(Lang.GetString("LoadingVillageLoadingScreenText", map));
+        loadingPanel.SetText(Lang.GetString("LoadingVillageLoadingScreenText", map));
         SceneTranistion.StartTransition(SceneDestination.TileWorld);
     }
 	
@@ -1275,8 +1275,8 @@ public class GameManager
         profile.PopulateFromTransferObject(to, true);
         profile.world.PopulateFromTransferObject(to, false);
 		
-		LoadingPanel l = LoadingPanel.CreateAndAddToRoot();
-		l.SetText(Lang.GetString("LoadingScreenLoadingText") );
+		LoadingPanel loadingPanel = LoadingPanel.CreateAndAddToRoot();
+		loadingPanel.SetText(Lang.GetString("LoadingScreenLoadingText") );
         GotoHomeWorld(TransitionType.Bamboo);
     }
 
