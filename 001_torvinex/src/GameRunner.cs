@@ -160,7 +160,7 @@ public class GameRunner : MonoBehaviour
         }
 
 		if (hudObject) {
-            hudObject.transform.localPosition = new Vector3(0, 0, 120f);
+            hudObject.transform.localPosition = new Vector3(0, 0, Constants.HUD_POSITION_Z);
 			worldView.Hud = hudObject;
 		}
         // These step sizes must stay equal to the ones FixedUpdate hands to the battle (0.05) and
