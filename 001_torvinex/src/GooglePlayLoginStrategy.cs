@@ -76,8 +76,7 @@ public class GooglePlayLoginStrategy : LoginStrategy
 	{
 		Logger.DebugCh("Login", "Google Play StartPromptedLogin");
 		// When already signed in, success runs at once and no event handlers are attached.
-		bool flag = PlayGameServices.isSignedIn();
-		if (flag)
+		if (PlayGameServices.isSignedIn())
 		{
 			GPGPlayerInfo localPlayerInfo = PlayGameServices.getLocalPlayerInfo();
 			Logger.DebugCh("Login", "Google Play already signed in");
