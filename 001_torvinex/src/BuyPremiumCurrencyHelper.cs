@@ -346,9 +346,9 @@ public class BuyPremiumCurrencyHelper
         double price = 0;
         if (double.TryParse(skuDetails.PriceValue, out price))
         {
-            com.adjust.sdk.AdjustEvent eventName = new com.adjust.sdk.AdjustEvent(ADJUST_REVENUE);
-            eventName.setRevenue(price, skuDetails.CurrencyCode);
-            com.adjust.sdk.Adjust.trackEvent(eventName);
+            com.adjust.sdk.AdjustEvent adjustEvent = new com.adjust.sdk.AdjustEvent(ADJUST_REVENUE);
+            adjustEvent.setRevenue(price, skuDetails.CurrencyCode);
+            com.adjust.sdk.Adjust.trackEvent(adjustEvent);
             Logger.DebugCh("Adjust", "Adjust setRevenue, price: " + price.ToString().ToString() + " currencyCode: " + skuDetails.CurrencyCode);
         }
     }
