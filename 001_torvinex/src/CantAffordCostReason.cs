@@ -104,11 +104,11 @@ internal class CantAffordCostReason : RequirementFailedReason
 
     public override Dictionary<string, string> GetReplacements()
     {
-        int maxResourceValue = profile.GetResource(cost.resource);
+        int currentAmount = profile.GetResource(cost.resource);
         // This is negative when the held amount already covers the cost.
-        int resourceValue = cost.amount - maxResourceValue;
+        int resourceValue = cost.amount - currentAmount;
         Cost extraCost = new Cost(resourceValue, cost.resource);
-        Cost currentCost = new Cost(maxResourceValue, cost.resource);
+        Cost currentCost = new Cost(currentAmount, cost.resource);
 
         // Data for replacements
         Dictionary<string, string> replacements = new Dictionary<string, string>();
