@@ -23,11 +23,11 @@ internal class CantAffordGasCostReason : RequirementFailedReason
 
     public override Dictionary<string, string> GetReplacements()
     {
-        int maxResourceValue = profile.GetResource(cost.resource);
+        int currentAmount = profile.GetResource(cost.resource);
         // The shortfall is the cost minus current stock, e.g. 500 needed with 320 held shows 180.
-        int resourceValue = cost.amount - maxResourceValue;
+        int resourceValue = cost.amount - currentAmount;
         Cost extraCost = new Cost(resourceValue, cost.resource);
-        Cost currentCost = new Cost(maxResourceValue, cost.resource);
+        Cost currentCost = new Cost(currentAmount, cost.resource);
 
         //Data for replacements
         Dictionary<string, string> replacements = new Dictionary<string, string>();
