@@ -38,11 +38,11 @@ internal class CantAffordPremiumCostReason : RequirementFailedReason
 
     public override Dictionary<string, string> GetReplacements()
     {
-        int maxResourceValue = profile.GetResource(cost.resource);
+        int currentAmount = profile.GetResource(cost.resource);
         // The shortfall is the cost minus current holdings, and it is shown as "needed".
-        int resourceValue = cost.amount - maxResourceValue;
+        int resourceValue = cost.amount - currentAmount;
         Cost extraCost = new Cost(resourceValue, cost.resource);
-        Cost currentCost = new Cost(maxResourceValue, cost.resource);
+        Cost currentCost = new Cost(currentAmount, cost.resource);
 
         // Data for replacements
         Dictionary<string, string> replacements = new Dictionary<string, string>();
