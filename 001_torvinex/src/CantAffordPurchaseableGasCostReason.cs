@@ -42,10 +42,10 @@ internal class CantAffordPurchaseableGasCostReason : RequirementFailedReason
 
     public override Dictionary<string, string> GetReplacements()
     {
-        int maxResourceValue = profile.GetResource(cost.resource);
-        int resourceValue = cost.amount - maxResourceValue;
+        int currentAmount = profile.GetResource(cost.resource);
+        int resourceValue = cost.amount - currentAmount;
         Cost extraCost = new Cost(resourceValue, cost.resource);
-        Cost currentCost = new Cost(maxResourceValue, cost.resource);
+        Cost currentCost = new Cost(currentAmount, cost.resource);
 
         // Data for replacements
         Dictionary<string, string> replacements = new Dictionary<string, string>();
