@@ -45,8 +45,8 @@ public static class ContestRewardHelper
     /// </summary>
     public static bool IsVisibleReward(com.torvinex.panda.proto.ContestRewardTemplate reward)
     {
-        bool isHomeland = IsContestUnlock(reward);
-        return (!isHomeland || HomelandConfigHelper.RewardTokenUnlocksHomeland(reward.rewardObject));            
+        bool isContestUnlock = IsContestUnlock(reward);
+        return (!isContestUnlock || HomelandConfigHelper.RewardTokenUnlocksHomeland(reward.rewardObject));            
     }
     
     /// <summary>
@@ -55,8 +55,8 @@ public static class ContestRewardHelper
     /// </summary>
     public static bool IsRewardHomelandUnlock(com.torvinex.panda.proto.ContestRewardTemplate reward)
     {
-        bool isHomeland = IsContestUnlock(reward);
-        return (isHomeland && HomelandConfigHelper.RewardTokenUnlocksHomeland(reward.rewardObject));        
+        bool isContestUnlock = IsContestUnlock(reward);
+        return (isContestUnlock && HomelandConfigHelper.RewardTokenUnlocksHomeland(reward.rewardObject));        
     }
     
 	public static bool IsContestUnlock(com.torvinex.panda.proto.ContestRewardTemplate reward)
