@@ -1,6 +1,6 @@
 /// <summary>
 /// The part of a gacha building that a GachaClaimCommand reports back to (the command keeps it in
-/// gachaClaimComponent). The first commit reads nothing from it.
+/// gachaClaimComponent). Nothing reads from it.
 /// </summary>
 public class GachaClaimComponent
 {
