@@ -71,8 +71,7 @@ internal class CantAffordCostForTroopReason : RequirementFailedReason
         int cap = profile.GetResourceCap(cost.resource);
         int costAmount = cost.amount;
         // Integer division floors the result, so a cap below the cost gives zero troops.
-        int maxLiquidBuildable = cap/costAmount;
-        return maxLiquidBuildable;
+        return cap/costAmount;
     }
 
     public override void OnButtonClicked(int index, out bool shouldBreak, out bool shouldSucceed)
@@ -115,11 +114,11 @@ internal class CantAffordCostForTroopReason : RequirementFailedReason
 
     public override Dictionary<string, string> GetReplacements()
     {
-        int maxResourceValue = profile.GetResource(cost.resource);
+        int currentAmount = profile.GetResource(cost.resource);
         // This shortfall goes negative if the player already holds enough.
-        int resourceValue = cost.amount - maxResourceValue;
+        int resourceValue = cost.amount - currentAmount;
         Cost extraCost = new Cost(resourceValue, cost.resource);
-        Cost currentCost = new Cost(maxResourceValue, cost.resource);
+        Cost currentCost = new Cost(currentAmount, cost.resource);
 
         // Data for replacements
         Dictionary<string, string> replacements = new Dictionary<string, string>();

@@ -63,8 +63,7 @@ internal class CantAffordCostReason : RequirementFailedReason
     {
         int cap = profile.GetResourceCap(cost.resource);
         int costAmount = cost.amount;
-        int maxLiquidBuildable = cap/costAmount;
-        return maxLiquidBuildable;
+        return cap/costAmount;
     }
 
     /// <summary>
@@ -80,17 +79,17 @@ internal class CantAffordCostReason : RequirementFailedReason
 
     public override bool ShouldHaveOkButton(int index)
     {
-        // Multiples are offered only with extras enabled and when storage holds more than 5 or 10
-        // units of the cost. These literals must match NUM1 and NUM2.
+        // Multiples are offered only with extras enabled and when storage holds more than NUM1 or
+        // NUM2 units of the cost.
         if (index == 0)
         {
             return true;
         }
         if (index == 1)
         {
-            return GetMaxBuildable() > 5 && includeExtras;
+            return GetMaxBuildable() > NUM1 && includeExtras;
         }
-        return GetMaxBuildable() > 10 && includeExtras;
+        return GetMaxBuildable() > NUM2 && includeExtras;
     }
 
     public override string GetLangPrefix()
@@ -105,11 +104,11 @@ internal class CantAffordCostReason : RequirementFailedReason
 
     public override Dictionary<string, string> GetReplacements()
     {
-        int maxResourceValue = profile.GetResource(cost.resource);
+        int currentAmount = profile.GetResource(cost.resource);
         // This is negative when the held amount already covers the cost.
-        int resourceValue = cost.amount - maxResourceValue;
+        int resourceValue = cost.amount - currentAmount;
         Cost extraCost = new Cost(resourceValue, cost.resource);
-        Cost currentCost = new Cost(maxResourceValue, cost.resource);
+        Cost currentCost = new Cost(currentAmount, cost.resource);
 
         // Data for replacements
         Dictionary<string, string> replacements = new Dictionary<string, string>();

@@ -415,9 +415,9 @@ public class CanvasUnitEntityComponent : TileEntityComponent, ITargetingEntity
 		{	
 			TilePosition posToCheck = this.validPositions[i];
 		
-			UnityEngine.Vector2 diff1 = this.targetPos - posToCheck.ToVector2();
+			UnityEngine.Vector2 diff = this.targetPos - posToCheck.ToVector2();
 
-			float sqrMag = diff1.sqrMagnitude;
+			float sqrMag = diff.sqrMagnitude;
 		
 			// The first candidate is accepted only if it is not prevTile; any later one must also
 			// be strictly closer.
@@ -466,14 +466,14 @@ public class CanvasUnitEntityComponent : TileEntityComponent, ITargetingEntity
 			targetPosFix = targetNode.tilePos.ToVector2() + targetNode.tileOffset - this.parent.GetFullTilePositionForCentre();
 		}
 
-		UnityEngine.Vector2 dir2 = targetPosFix.normalized;
+		UnityEngine.Vector2 direction = targetPosFix.normalized;
 		
 		if(Running())
 		{
-			dir2 *= GetRunningMultiplier();
+			direction *= GetRunningMultiplier();
 		}
 		
-		this.parent.velocity = dir2 * this.speed;
+		this.parent.velocity = direction * this.speed;
 	}
 	
 	protected virtual float GetRunningMultiplier()

@@ -177,8 +177,7 @@ public class EntityTemplate
 
     public string[] GetOverlaySprites()
     {
-        string[] sheets = StringUtils.SplitByComma(overlaySprite);
-        return sheets;
+        return StringUtils.SplitByComma(overlaySprite);
     }
 
 	public float GetScaleFactor()
@@ -335,7 +334,7 @@ public class EntityTemplate
 	public float GetDamageResistanceAgainst(string damageType)
 	{
 		// 1 means full damage, so a type absent from the resistance list takes full damage.
-		float foundResource = 1f;
+		float resistance = 1f;
 
 		if (damageResistanceByType == null)
 		{
@@ -346,10 +345,10 @@ public class EntityTemplate
 		if (damageResistanceByType != null
 			&& damageResistanceByType.TryGetValue(damageType, out defFloat))
 		{
-			foundResource = defFloat.value;
+			resistance = defFloat.value;
 		}
 		
-		return foundResource;
+		return resistance;
 	}
 
 	HashSet<EntityTemplateTags> ParseEnumSetFromCommaSeperatedList(string commaSeperatedListOfEnumValues)

@@ -248,12 +248,12 @@ public class FacebookHandler
 	{
 		Logger.LogCh("Facebook","Friends Received",friends.Count);
 		friendProfiles = friends;
-		List<string> clideToBeSentToPandaServer = new List<string>();
+		List<string> fbIdsToBeSentToPandaServer = new List<string>();
 		foreach (string fbId in friends.Keys) {
-			clideToBeSentToPandaServer.Add(fbId);
+			fbIdsToBeSentToPandaServer.Add(fbId);
 		}
 		// Every Facebook friend id is sent, whether or not the installed flag is set.
-		new GetClidesByFacebookIdCommand(clideToBeSentToPandaServer){onSuccess = OnGotClides}.execute();
+		new GetClidesByFacebookIdCommand(fbIdsToBeSentToPandaServer){onSuccess = OnGotClides}.execute();
 	}
 
 	private void OnGotClides(BaseResp baseResponse)
@@ -365,11 +365,11 @@ public class FacebookHandler
 		Logger.DebugCh("Facebook","Load Locally Cached Profiles.");
 		try 
 		{
-			var opts = PlayerPrefs.GetString("pref.cachedFriendProfiles");
+			var serialized = PlayerPrefs.GetString("pref.cachedFriendProfiles");
 			// An empty or missing pref leaves cachedProfiles null; a parse failure is logged and
 			// also leaves it null.
-			if (!string.IsNullOrEmpty(opts))
-				cachedProfiles = JsonWrapper.Deserialize<CombinedProfileList>(opts, true);
+			if (!string.IsNullOrEmpty(serialized))
+				cachedProfiles = JsonWrapper.Deserialize<CombinedProfileList>(serialized, true);
 		} 
 		catch (Exception ex)
 		{

@@ -719,10 +719,10 @@ public class GameManager
 		profile.username = village.name;
 		
 		village.PopulateWorld(activeWorld);
-        LoadingPanel l = LoadingPanel.CreateAndAddToRoot();
+        LoadingPanel loadingPanel = LoadingPanel.CreateAndAddToRoot();
         var map = new Dictionary<string, string>();
         map["villagename"] = village.name;
-        l.SetText(Lang.GetString("LoadingVillageLoadingScreenText", map));
+        loadingPanel.SetText(Lang.GetString("LoadingVillageLoadingScreenText", map));
         SceneTranistion.StartTransition(SceneDestination.TileWorld);
     }
 	
@@ -799,18 +799,18 @@ public class GameManager
     {
         PlayerStateTO self = new PlayerStateTO();
         profile.world.PopulateToTransferObject(self);
-        StartBattleData test = new StartBattleData(self, profile.CreateTO());
+        StartBattleData startData = new StartBattleData(self, profile.CreateTO());
         if (mockedComms)
         {
-            test.warPointsGain = 123;
-            test.warPointsLoss = -45;
-            test.ltCushion = 0.9f;
-            test.ltRatio = 0.05f;
-            test.defencePower = 100;
-            test.attackPower = 100;
-            test.territoryNodeId = territoryNodeId;
+            startData.warPointsGain = 123;
+            startData.warPointsLoss = -45;
+            startData.ltCushion = 0.9f;
+            startData.ltRatio = 0.05f;
+            startData.defencePower = 100;
+            startData.attackPower = 100;
+            startData.territoryNodeId = territoryNodeId;
         }
-        startBattle(test);
+        startBattle(startData);
     }
 
     public virtual void StartVisitSelf()
@@ -1275,8 +1275,8 @@ public class GameManager
         profile.PopulateFromTransferObject(to, true);
         profile.world.PopulateFromTransferObject(to, false);
 		
-		LoadingPanel l = LoadingPanel.CreateAndAddToRoot();
-		l.SetText(Lang.GetString("LoadingScreenLoadingText") );
+		LoadingPanel loadingPanel = LoadingPanel.CreateAndAddToRoot();
+		loadingPanel.SetText(Lang.GetString("LoadingScreenLoadingText") );
         GotoHomeWorld(TransitionType.Bamboo);
     }
 
