@@ -183,26 +183,26 @@ public class LeaderboardPanel : GameUiPanel
 	public static LeaderboardSelection GetLastContestTabType()
 	{
 		ContestHelper leaderboardEvent = ContestHelper.GetLeaderboardEvent();
-		bool flag = leaderboardEvent != null && leaderboardEvent.HasRankingsPanelSupport();
+		bool hasContest = leaderboardEvent != null && leaderboardEvent.HasRankingsPanelSupport();
 		ClanTournamentTemplate lastClanTournament = ClanTournamentHelper.GetLastClanTournament();
-		bool flag2 = lastClanTournament != null;
-		DateTime dateTime = DateTime.MaxValue;
-		DateTime dateTime2 = DateTime.MaxValue;
-		if (flag)
+		bool hasClanTournament = lastClanTournament != null;
+		DateTime contestEndTime = DateTime.MaxValue;
+		DateTime tournamentEndTime = DateTime.MaxValue;
+		if (hasContest)
 		{
-			dateTime = leaderboardEvent.GetEndTime();
+			contestEndTime = leaderboardEvent.GetEndTime();
 		}
-		if (flag2)
+		if (hasClanTournament)
 		{
-			dateTime2 = DateUtils.UnixTimeStampToDateTime(lastClanTournament.endTime);
+			tournamentEndTime = DateUtils.UnixTimeStampToDateTime(lastClanTournament.endTime);
 		}
 		// Both end times are real here only when the corresponding source exists. A contest with
 		// no rankings panel support counts as absent.
-		if (dateTime != DateTime.MaxValue)
+		if (contestEndTime != DateTime.MaxValue)
 		{
-			if (dateTime2 != DateTime.MaxValue)
+			if (tournamentEndTime != DateTime.MaxValue)
 			{
-				if (dateTime > dateTime2)
+				if (contestEndTime > tournamentEndTime)
 				{
 					return LeaderboardSelection.Contest;
 				}
@@ -210,7 +210,7 @@ public class LeaderboardPanel : GameUiPanel
 			}
 			return LeaderboardSelection.Contest;
 		}
-		if (dateTime2 != DateTime.MaxValue)
+		if (tournamentEndTime != DateTime.MaxValue)
 		{
 			return LeaderboardSelection.ClanTournament;
 		}
@@ -280,7 +280,7 @@ public class LeaderboardPanel : GameUiPanel
 			// startindex 20 holding 20 players gets ranks 21 to 40. The page is sorted by trophies
 			// in descending order before ranks are given, so order is by trophies only within each
 			// page.
-			int num = startindex + 1;
+			int rank = startindex + 1;
 			RespGetLeaderboard respGetLeaderboard = response.respGetLeaderboard;
 			List<PagedDragPanelContents> list = new List<PagedDragPanelContents>();
 			List<ProfileTO> topPlayers = respGetLeaderboard.topPlayers;
@@ -288,11 +288,11 @@ public class LeaderboardPanel : GameUiPanel
 			foreach (ProfileTO item in topPlayers)
 			{
 				PagedDragPanelContents pagedDragPanelContents = new PagedDragPanelContents();
-				pagedDragPanelContents.index = num;
+				pagedDragPanelContents.index = rank;
 				pagedDragPanelContents.key = item.clide;
 				pagedDragPanelContents.data = item;
 				list.Add(pagedDragPanelContents);
-				num++;
+				rank++;
 			}
 			callback(list);
 			done();
@@ -409,15 +409,15 @@ public class LeaderboardPanel : GameUiPanel
 			// then follow that order, starting at startindex plus 1.
 			clans.Sort((ClanLeaderboardTO p1, ClanLeaderboardTO p2) => -p1.score.CompareTo(p2.score));
 			List<PagedDragPanelContents> list = new List<PagedDragPanelContents>();
-			int num = startindex + 1;
+			int rank = startindex + 1;
 			foreach (ClanLeaderboardTO item in clans)
 			{
 				PagedDragPanelContents pagedDragPanelContents = new PagedDragPanelContents();
-				pagedDragPanelContents.index = num;
+				pagedDragPanelContents.index = rank;
 				pagedDragPanelContents.key = item.id;
 				pagedDragPanelContents.data = item;
 				list.Add(pagedDragPanelContents);
-				num++;
+				rank++;
 			}
 			callback(list);
 			done();
@@ -441,15 +441,15 @@ public class LeaderboardPanel : GameUiPanel
 		{
 			clans.Sort((ClanLeaderboardTO p1, ClanLeaderboardTO p2) => -p1.score.CompareTo(p2.score));
 			List<PagedDragPanelContents> list = new List<PagedDragPanelContents>();
-			int num = startindex + 1;
+			int rank = startindex + 1;
 			foreach (ClanLeaderboardTO item in clans)
 			{
 				PagedDragPanelContents pagedDragPanelContents = new PagedDragPanelContents();
-				pagedDragPanelContents.index = num;
+				pagedDragPanelContents.index = rank;
 				pagedDragPanelContents.key = item.id;
 				pagedDragPanelContents.data = item;
 				list.Add(pagedDragPanelContents);
-				num++;
+				rank++;
 			}
 			callback(list);
 			done();
@@ -671,15 +671,15 @@ public class LeaderboardPanel : GameUiPanel
 	{
 		if (IsFacebookEnabled())
 		{
-			string @string = Lang.GetString("LeaderboardBottomButtonInvite");
-			Logger.DebugCh("PAN8630", "Updating buttons - Facebook enabled, " + @string);
-			facebookButton.SetText(@string);
+			string inviteText = Lang.GetString("LeaderboardBottomButtonInvite");
+			Logger.DebugCh("PAN8630", "Updating buttons - Facebook enabled, " + inviteText);
+			facebookButton.SetText(inviteText);
 		}
 		else
 		{
-			string string2 = Lang.GetString("LeaderboardBottomButtonLogin");
-			Logger.DebugCh("PAN8630", "Updating buttons - Facebook not enabled, " + string2);
-			facebookButton.SetText(string2);
+			string loginText = Lang.GetString("LeaderboardBottomButtonLogin");
+			Logger.DebugCh("PAN8630", "Updating buttons - Facebook not enabled, " + loginText);
+			facebookButton.SetText(loginText);
 		}
 	}
 
@@ -689,9 +689,9 @@ public class LeaderboardPanel : GameUiPanel
 		{
 			if (IsFacebookEnabled())
 			{
-				string @string = Lang.GetString("FBRequestMessage");
-				string string2 = Lang.GetString("FBRequestTitle");
-				FacebookHandler.GetInstance().SendAppInvite(string2, @string);
+				string message = Lang.GetString("FBRequestMessage");
+				string title = Lang.GetString("FBRequestTitle");
+				FacebookHandler.GetInstance().SendAppInvite(title, message);
 			}
 			else
 			{
@@ -750,15 +750,15 @@ public class LeaderboardPanel : GameUiPanel
 		// returns true only when it actually added them.
 		if (queuedFriends != null && queuedFriends.Count > 0)
 		{
-			bool flag = false;
+			bool alreadyListed = false;
 			foreach (CombinedProfile queuedFriend in queuedFriends)
 			{
 				if (queuedFriend.clide == combinedProfile.clide)
 				{
-					flag = true;
+					alreadyListed = true;
 				}
 			}
-			if (!flag)
+			if (!alreadyListed)
 			{
 				queuedFriends.Add(combinedProfile);
 				return true;
@@ -843,15 +843,15 @@ public class LeaderboardPanel : GameUiPanel
 	private void AddFriends(List<CombinedProfile> combinedProfiles)
 	{
 		UIUtils.SetActiveIfExists(friendLoader, false);
-		int num = 1;
+		int rank = 1;
 		if (combinedProfiles.Count > 0)
 		{
 			hasFriends = true;
 			foreach (CombinedProfile combinedProfile in combinedProfiles)
 			{
 				bool self = combinedProfile.clide == GameManager.instance.profile.clide;
-				AddFriend(combinedProfile, num, self);
-				num++;
+				AddFriend(combinedProfile, rank, self);
+				rank++;
 			}
 			// This relies on friendGrid having been set by InitGrids, which runs whenever a tab is
 			// selected.
