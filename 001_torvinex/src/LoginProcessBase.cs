@@ -148,8 +148,7 @@ public abstract class LoginProcessBase
 			GameConfig config = new GameConfig(transferObject);
 			GameManager.instance.SetGameConfig(config);
 			GameManager.instance.CacheGameConfigToLocal(array);
-			DateTime now2 = DateTime.Now;
-			Logger.DebugCh("comms", "Reloading config took", (int)(now2 - now).TotalMilliseconds);
+			Logger.DebugCh("comms", "Reloading config took", (int)(DateTime.Now - now).TotalMilliseconds);
 		}
 		else
 		{
@@ -231,8 +230,7 @@ public abstract class LoginProcessBase
 		UserProfile profile = GameManager.instance.profile;
 		foreach (NodeTemplate node in GameManager.instance.gameConfig.nodes)
 		{
-			bool flag = profile.NodeProgression.HasCompletedNode(node.id);
-			if (!flag)
+			if (!profile.NodeProgression.HasCompletedNode(node.id))
 			{
 				continue;
 			}
