@@ -143,11 +143,11 @@ public abstract class LoginProcessBase
 			DateTime now = DateTime.Now;
 			// The server config is base64 text holding compressed protobuf; the decompressed bytes
 			// are both parsed and cached.
-			byte[] array = Compression.Decompress(Convert.FromBase64String(respSyncProfile.gameContent.rawGameConfig));
-			GameConfigTo transferObject = new com.torvinex.network.ProtobufExternalizer(new PersistenceSerializer()).Parse<GameConfigTo>(array);
+			byte[] configBytes = Compression.Decompress(Convert.FromBase64String(respSyncProfile.gameContent.rawGameConfig));
+			GameConfigTo transferObject = new com.torvinex.network.ProtobufExternalizer(new PersistenceSerializer()).Parse<GameConfigTo>(configBytes);
 			GameConfig config = new GameConfig(transferObject);
 			GameManager.instance.SetGameConfig(config);
-			GameManager.instance.CacheGameConfigToLocal(array);
+			GameManager.instance.CacheGameConfigToLocal(configBytes);
 			Logger.DebugCh("comms", "Reloading config took", (int)(DateTime.Now - now).TotalMilliseconds);
 		}
 		else
