@@ -93,13 +93,13 @@ public class LoginProcessAllInOne : LoginProcessBase
 			{
 				// A conflict for the clide already logged in reuses the synced profile instead of
 				// loading it again.
-				bool flag = conflict.clide == GameManager.instance.clide;
-				Logger.InfoCh("Login", "Filter conflict type=" + conflict.type + " clide=" + conflict.clide + " result main=" + flag);
-				if (flag)
+				bool isCurrentPlayer = conflict.clide == GameManager.instance.clide;
+				Logger.InfoCh("Login", "Filter conflict type=" + conflict.type + " clide=" + conflict.clide + " result main=" + isCurrentPlayer);
+				if (isCurrentPlayer)
 				{
 					cachedOtherPlayerStates.Add(conflict.type, response.respSyncProfile.playerState);
 				}
-				return !flag;
+				return !isCurrentPlayer;
 			});
 			validatedEachConflict = Trigit.True;
 		};
@@ -121,20 +121,20 @@ public class LoginProcessAllInOne : LoginProcessBase
 		}
 		// Each remaining conflict is loaded in turn; the first failure stops the loop and fails
 		// the login.
-		foreach (LoginConflict conflict2 in conflictsToValidate)
+		foreach (LoginConflict conflict in conflictsToValidate)
 		{
 			validatedEachConflict = null;
-			new GetProfileCommand(conflict2.clide)
+			new GetProfileCommand(conflict.clide)
 			{
 				onSuccess = delegate(BaseResp response)
 				{
 					validatedEachConflict = Trigit.True;
-					Logger.InfoCh("Login", "Loaded conflicted profile clide=" + conflict2.clide + " type=" + conflict2.type);
-					cachedOtherPlayerStates.Add(conflict2.type, response.respGetProfile.playerState);
+					Logger.InfoCh("Login", "Loaded conflicted profile clide=" + conflict.clide + " type=" + conflict.type);
+					cachedOtherPlayerStates.Add(conflict.type, response.respGetProfile.playerState);
 				},
 				onError = delegate(BaseResp response)
 				{
-					Logger.WarnCh("Login", "Failed to load conflicted profile clide=" + conflict2.clide + " type=" + conflict2.type + " code=" + response.errorCode + " message=" + response.errorMessage);
+					Logger.WarnCh("Login", "Failed to load conflicted profile clide=" + conflict.clide + " type=" + conflict.type + " code=" + response.errorCode + " message=" + response.errorMessage);
 					validatedEachConflict = Trigit.False;
 					failResponse = response;
 				}
