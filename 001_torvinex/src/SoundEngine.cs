@@ -172,11 +172,11 @@ public class SoundEngine
 			string assetName = location.ToString()+"Audio";
 			Logger.InfoCh("Audio","LOAD: audio/"+assetName);
 			try {
-				var obj1a = AssetBundleManager.Instance.GetResourceLoader().Load<GameObject>("audio/" + assetName);
-				var obj1 = GameObject.Instantiate(obj1a) as GameObject;
-				if(obj1 != null)
+				var audioPrefab = AssetBundleManager.Instance.GetResourceLoader().Load<GameObject>("audio/" + assetName);
+				var audioObject = GameObject.Instantiate(audioPrefab) as GameObject;
+				if(audioObject != null)
 				{
-					Fabric.FabricManager.Instance.LoadAsset(obj1, "Audio_LOADED");
+					Fabric.FabricManager.Instance.LoadAsset(audioObject, "Audio_LOADED");
 				}
 				// Streamed content, if present, is loaded in addition to the packaged asset, not
 				// instead of it.
