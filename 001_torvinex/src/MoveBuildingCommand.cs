@@ -21,9 +21,8 @@ public class MoveBuildingCommand : AuditChangeCommand {
         }
         MoveBuildingsAuditChange audit = new MoveBuildingsAuditChange();
         audit.buildingId = entity.GetId();
-        // Coordinates are cast to int; any fractional part is truncated.
-        audit.targetX = (int) targetPosition.x;
-        audit.targetY = (int) targetPosition.y;
+        audit.targetX = targetPosition.x;
+        audit.targetY = targetPosition.y;
         baseAuditChange.type = AuditChangeType.AUDIT_CHANGE_MOVE_BUILDING;
         baseAuditChange.moveBuilding = audit;
     }
