@@ -104,10 +104,10 @@ namespace com.torvinex.network {
 			string result = string.Empty;
 			
 			try {
-				IPHostEntry list = Dns.GetHostEntry (Dns.GetHostName ());
+				IPHostEntry hostEntry = Dns.GetHostEntry (Dns.GetHostName ());
 				
-				if (list != null) {
-					foreach (IPAddress ip in list.AddressList) {
+				if (hostEntry != null) {
+					foreach (IPAddress ip in hostEntry.AddressList) {
 						// "InterNetwork" is the AddressFamily name for IPv4. Later matches
 						// overwrite earlier ones.
 						if (ip.AddressFamily.ToString () == "InterNetwork") {
