@@ -261,14 +261,14 @@ public class SoundEngine
 			// retried.
 			loadedMusic.Add(music);
 			Logger.InfoCh("asset","LOAD MUSIC: audio/" + music);
-			var wasteMusic = AssetBundleManager.Instance.GetResourceLoader().Load<GameObject>("audio/" + music);
-			if(!wasteMusic)
+			var musicPrefab = AssetBundleManager.Instance.GetResourceLoader().Load<GameObject>("audio/" + music);
+			if(!musicPrefab)
 			{
 				Logger.WarnCh("asset","FAILED TO LOAD MUSIC: " + music);
 				return;
 			}
 			
-			var newMusic = GameObject.Instantiate(wasteMusic) as GameObject;
+			var newMusic = GameObject.Instantiate(musicPrefab) as GameObject;
 			Fabric.FabricManager.Instance.LoadAsset(newMusic, "Audio_LOADED");
 			
 			if(StreamingContentLoader.Instance.IsLoaded(music))
