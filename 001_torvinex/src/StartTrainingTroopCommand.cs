@@ -39,14 +39,14 @@ public class StartTrainingTroopCommand : AuditChangeCommand
         analyticsParams.Add("ige_jade_balance", solidCount);
         Analytics.TrackEvent(analyticsEvent, analyticsParams);
         
-        var ature = new StartTrainingTroopAuditChange();
-        ature.productionBuildingId = buildingId;
+        var startTrainingTroopAuditChange = new StartTrainingTroopAuditChange();
+        startTrainingTroopAuditChange.productionBuildingId = buildingId;
         // The troop type and start time come from the queued production item, not from the
         // template.
-        ature.troopType = item.id;
-        ature.startTime = item.queuedTime;
+        startTrainingTroopAuditChange.troopType = item.id;
+        startTrainingTroopAuditChange.startTime = item.queuedTime;
         
         baseAuditChange.type = AuditChangeType.AC_START_TRAINING_TROOP;
-        baseAuditChange.startTrainingTroop = ature;
+        baseAuditChange.startTrainingTroop = startTrainingTroopAuditChange;
     }
 }
