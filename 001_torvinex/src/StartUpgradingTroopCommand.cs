@@ -103,15 +103,15 @@ public class StartUpgradingTroopCommand : AuditChangeCommand
             break;
         }
         
-        var sutat = new StartUpgradingTroopAuditChange();
-        sutat.productionBuildingId = buildingId;
+        var startUpgradingTroopAuditChange = new StartUpgradingTroopAuditChange();
+        startUpgradingTroopAuditChange.productionBuildingId = buildingId;
         // Sends the profile's full resource list after spending, so the server can check the
         // balances.
-        sutat.resourceAfterUpgrade.AddRange(profile.toProfileTO().resources);
-        sutat.targetRefType = targetId;
-        sutat.upgradeType = upgradeType;
+        startUpgradingTroopAuditChange.resourceAfterUpgrade.AddRange(profile.toProfileTO().resources);
+        startUpgradingTroopAuditChange.targetRefType = targetId;
+        startUpgradingTroopAuditChange.upgradeType = upgradeType;
         
         baseAuditChange.type = AuditChangeType.AC_START_UPGRADING_TROOP;
-        baseAuditChange.startUpgradingTroop = sutat;
+        baseAuditChange.startUpgradingTroop = startUpgradingTroopAuditChange;
     }
 }
