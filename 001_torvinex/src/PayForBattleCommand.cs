@@ -22,15 +22,15 @@ public class PayForBattleCommand : AuditChangeCommand {
         Cost battleCost = BattleCostAlgorithm.GetBattleCost(userProfile, collectableId);
         userProfile.SpendResource(battleCost.resource, battleCost.amount, false);
 
-        PayForBattleAuditChange payToSkipAuditChange = new PayForBattleAuditChange();
+        PayForBattleAuditChange payForBattleAuditChange = new PayForBattleAuditChange();
         // AddRange throws if defendersToRelease is null, so callers pass an empty list when no
         // defenders are released.
-        payToSkipAuditChange.defendersToRelease.AddRange(defendersToRelease);
+        payForBattleAuditChange.defendersToRelease.AddRange(defendersToRelease);
         // A null collectable id is left unset in the protobuf message.
         if (collectableId != null) {
-            payToSkipAuditChange.collectableId = collectableId;
+            payForBattleAuditChange.collectableId = collectableId;
         }
-        baseAuditChange.payForBattle = payToSkipAuditChange;
+        baseAuditChange.payForBattle = payForBattleAuditChange;
         baseAuditChange.type = AuditChangeType.AUDIT_CHANGE_PAY_FOR_BATTLE;
     }
 }
