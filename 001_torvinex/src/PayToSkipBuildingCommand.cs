@@ -39,8 +39,8 @@ public class PayToSkipBuildingCommand : AuditChangeCommand {
 
         // XP comes from the difference between the finished template and the template before
         // finishing.
-        int levelGainFromBuilding = XPGainConversions.GetXPGainForBuilding(skippedEntity.template as BuildingTemplate, entity.template as BuildingTemplate);
-        GameManager.instance.profile.Level.AddXP(levelGainFromBuilding);
+        int xpGainFromBuilding = XPGainConversions.GetXPGainForBuilding(skippedEntity.template as BuildingTemplate, entity.template as BuildingTemplate);
+        GameManager.instance.profile.Level.AddXP(xpGainFromBuilding);
 
         // Analytics stuff
         Analytics.TrackEvent("PayToSkipBuilding", new System.Collections.Generic.Dictionary<string, object>() {
