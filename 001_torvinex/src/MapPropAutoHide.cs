@@ -18,9 +18,9 @@ public class MapPropAutoHide : MonoBehaviour
 	{
 		if (MapView.current)
 		{
-			float localZ = MapView.current.IsoCamera.transform.position.x - transform.position.x;
+			float offsetX = MapView.current.IsoCamera.transform.position.x - transform.position.x;
 			// With the default CutOff of 0 the target shows only at exactly equal x.
-			bool enabled = Mathf.Abs(localZ) <= CutOff;
+			bool enabled = Mathf.Abs(offsetX) <= CutOff;
 			SetTargetEnable(enabled);
 		}
 	}
