@@ -24,12 +24,12 @@ public class SkipUpgradingHeroCommand : AuditChangeCommand
 			// Unlike the recharge skip, this uses the Cost overload of SpendResource.
 			GameManager.instance.profile.SpendResource(cost);
 
-			SkipUpgradingHeroAuditChange skipHeroRechargeAuditChange = new SkipUpgradingHeroAuditChange();
+			SkipUpgradingHeroAuditChange skipUpgradingHeroAuditChange = new SkipUpgradingHeroAuditChange();
 			baseAuditChange.type = AuditChangeType.AC_SKIP_UPGRADING_HERO;
 			// The audit identifies the hero by type, while analytics use the hero id.
-			skipHeroRechargeAuditChange.heroType = hero.GetHeroType();
-			skipHeroRechargeAuditChange.costToSkip = cost.ToResourceTransferObject();
-			baseAuditChange.skipUpgradingHero = skipHeroRechargeAuditChange;
+			skipUpgradingHeroAuditChange.heroType = hero.GetHeroType();
+			skipUpgradingHeroAuditChange.costToSkip = cost.ToResourceTransferObject();
+			baseAuditChange.skipUpgradingHero = skipUpgradingHeroAuditChange;
 
 			SendHeroUpgradeSkipAnalytics();
 		}
