@@ -24,8 +24,7 @@ public class SkipConversionCommand : AuditChangeCommand
             // conversion is still in progress.
             SendSkipConversionAnalytics();
             var skipConversionAuditChange = new SkipConversionAuditChange();
-            var type = AuditChangeType.AC_SKIP_CONVERSIONS;
-            baseAuditChange.type = type;
+            baseAuditChange.type = AuditChangeType.AC_SKIP_CONVERSIONS;
             var buildingEntity = building.GetParent();
             var buildingId = buildingEntity.GetId();
             skipConversionAuditChange.buildingId = buildingId;
