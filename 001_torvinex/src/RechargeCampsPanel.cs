@@ -134,14 +134,14 @@ public class RechargeCampsPanel : MonoBehaviour
 		}
 	}
 	
- 	public static void Show(List<TileEntity> traps, TileEntity trap, Action onDone)
+ 	public static void Show(List<TileEntity> camps, TileEntity camp, Action onDone)
  	{
 		GameUiPanel panel = RootUI.AddPanelToTopOfRoot("UI/SkipCampCooldownDialog");
 		RechargeCampsPanel script = panel.GetComponent<RechargeCampsPanel>();
 		
 		// Set straight after the panel is created, before Start reads them in PopulateButtons.
-		script.allCamps = traps;
-		script.selectedCamp = trap;
+		script.allCamps = camps;
+		script.selectedCamp = camp;
 		script.onDone = onDone;
 	}
 }
