@@ -22,16 +22,16 @@ namespace com.torvinex.commands.debug
 		}
 		public override BaseReq buildReq()
 		{
-			ReqDebugAddCloak splitReq = new ReqDebugAddCloak();
-			splitReq.clide = clide;
-			splitReq.cloakByClide = cloakedBy;
-			splitReq.expiry = expiry;
+			ReqDebugAddCloak debugRequest = new ReqDebugAddCloak();
+			debugRequest.clide = clide;
+			debugRequest.cloakByClide = cloakedBy;
+			debugRequest.expiry = expiry;
 
 			// The type tag must match the payload field that is filled, so the server reads the
 			// right sub-request.
 			BaseReq req = new BaseReq {
 				type = ReqRepType.DEBUG_ADD_CLOAK,
-				reqDebugAddCloak = splitReq,
+				reqDebugAddCloak = debugRequest,
 			};
 			return req;
 		}
@@ -47,12 +47,12 @@ namespace com.torvinex.commands.debug
 		}
 		public override BaseReq buildReq()
 		{
-			ReqDebugAddNotification splitReq = new ReqDebugAddNotification();
-			splitReq.notification = notification;
+			ReqDebugAddNotification debugRequest = new ReqDebugAddNotification();
+			debugRequest.notification = notification;
 
 			BaseReq req = new BaseReq {
 				type = ReqRepType.DEBUG_ADD_NOTIFICATION,
-				reqDebugAddNotification = splitReq,
+				reqDebugAddNotification = debugRequest,
 			};
 			return req;
 		}
@@ -78,12 +78,12 @@ public class DebugAttackPlayerCommand : AuthRequiredCommand
 
 	public override BaseReq buildReq()
 	{
-		ReqDebugAttackPlayer splitReq = new ReqDebugAttackPlayer();
-		splitReq.clide = victimClide;
+		ReqDebugAttackPlayer debugRequest = new ReqDebugAttackPlayer();
+		debugRequest.clide = victimClide;
 
 		BaseReq req = new BaseReq {
 			type = ReqRepType.DEBUG_ATTACK_PLAYER,
-			reqDebugAttackPlayer = splitReq,
+			reqDebugAttackPlayer = debugRequest,
 		};
 		return req;
 	}
@@ -151,12 +151,12 @@ namespace com.torvinex.commands.debug
 
 		public override BaseReq buildReq()
 		{
-			ReqDebugRemoveCloak splitReq = new ReqDebugRemoveCloak();
-			splitReq.clide = clide;
+			ReqDebugRemoveCloak debugRequest = new ReqDebugRemoveCloak();
+			debugRequest.clide = clide;
 
 			BaseReq req = new BaseReq {
 				type = ReqRepType.DEBUG_REMOVE_CLOAK,
-				reqDebugRemoveCloak = splitReq,
+				reqDebugRemoveCloak = debugRequest,
 			};
 			return req;
 		}
