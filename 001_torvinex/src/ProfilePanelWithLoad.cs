@@ -79,12 +79,12 @@ public class ProfilePanelWithLoad : MonoBehaviour
 		cmd.execute();
 	}
 	
-	private void PopulateProfile(PlayerStateTO profileTO)
+	private void PopulateProfile(PlayerStateTO playerState)
 	{
 		// A standalone profile built from the response, kept apart from the local player's own
 		// profile.
 		UserProfile profile = new UserProfile();
-		profile.PopulateFromTransferObject(profileTO, true);
+		profile.PopulateFromTransferObject(playerState, true);
 		
 		//Castle level
 		if(this.Castle != null)
@@ -92,7 +92,7 @@ public class ProfilePanelWithLoad : MonoBehaviour
 			BuildingTemplate bt = null;
 			// Takes the first building whose template type is "castle". This relies on every refID
 			// resolving to a BuildingTemplate, since bt.type is read without a null check.
-			foreach(BuildingTO building in profileTO.world.buildings)
+			foreach(BuildingTO building in playerState.world.buildings)
 			{
 				bt = GameManager.instance.gameConfig.FindEntityTemplateForId(building.refID) as BuildingTemplate;
 				if(bt.type == "castle")
