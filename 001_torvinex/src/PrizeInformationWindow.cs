@@ -192,9 +192,9 @@ public class PrizeInformationWindow : GameUiPanel
 
 			if(prizePanel != null)
 			{
-				Vector4 shopClipRange = prizePanel.clipRange;
-				shopClipRange.w = newBGHeight - calculatedY;
-				prizePanel.clipRange = shopClipRange;
+				Vector4 prizeClipRange = prizePanel.clipRange;
+				prizeClipRange.w = newBGHeight - calculatedY;
+				prizePanel.clipRange = prizeClipRange;
 			}
 		}
 	}
