@@ -30,8 +30,8 @@ public class TapjoyTopupNotification : ResourceTopupNotification
 	{
 		string topup = ResourceTypesUtil.GetLocalizedResourceAmount(type, amount);
 		System.Collections.Generic.Dictionary<string, string> args = new System.Collections.Generic.Dictionary<string, string>() { { "topup", topup } };
-		string replacements = "Received " + topup + " from tapjoy";
-		string body = Lang.GetString("TapjoyTopupReceived", args, replacements);
+		string fallback = "Received " + topup + " from tapjoy";
+		string body = Lang.GetString("TapjoyTopupReceived", args, fallback);
 		BasicDialog.Show(body);
 	}
 
