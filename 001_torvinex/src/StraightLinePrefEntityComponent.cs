@@ -162,8 +162,8 @@ public class StraightLinePrefEntityComponent : TileEntityComponent, ITargetingEn
 				{
 						if(this.parent.parentTileMap.IsTileWithinBounds(tilePos.x, tilePos.y))
 						{
-								TileEntity node = this.parent.parentTileMap.GetNodeAtPosition(tilePos).containedEntity;
-								if(node != null && (object)node != (object)this.currentTarget)
+								TileEntity occupant = this.parent.parentTileMap.GetNodeAtPosition(tilePos).containedEntity;
+								if(occupant != null && (object)occupant != (object)this.currentTarget)
 								{
 										foundTile = false;
 								}
