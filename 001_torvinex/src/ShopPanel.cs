@@ -216,9 +216,7 @@ public class ShopPanel : GameUiPanel
 
     private int GetNumberOfAvailableVirals()
     {
-        int x = 0;
-        x = GameManager.instance.profile.FindNumberOfAvailableVirals();
-        return x;
+        return GameManager.instance.profile.FindNumberOfAvailableVirals();
     }
 
     public void OnShopCategoryClicked(string categoryKey)
