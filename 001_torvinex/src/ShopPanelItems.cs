@@ -568,10 +568,10 @@ public class ShopPanelItems : MonoBehaviour
         if (token != null)
         {
             int index = shopItems.FindIndex(item =>  {
-                ShopItemToken shopItemBuilding = item as ShopItemToken;
-                    return shopItemBuilding != null 
-                        && shopItemBuilding.GetTokenTemplate() != null
-                        && shopItemBuilding.GetTokenTemplate().id == token.id;
+                ShopItemToken shopItemToken = item as ShopItemToken;
+                    return shopItemToken != null 
+                        && shopItemToken.GetTokenTemplate() != null
+                        && shopItemToken.GetTokenTemplate().id == token.id;
             });
                 
             this.ScrollToItemIndex(index, animated);
