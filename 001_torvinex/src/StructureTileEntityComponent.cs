@@ -285,8 +285,8 @@ public class StructureTileEntityComponent : TileEntityComponent
 				
 				if(HasDestroyTime)
 				{
-						TimeSpan buildLeft = buildingDestroyTime - ServerTime.GetInstance().GetCurrentTime();
-						string timeString = DateUtils.CreateFriendlyTimeSpanString(buildLeft, false);
+						TimeSpan timeUntilDestroy = buildingDestroyTime - ServerTime.GetInstance().GetCurrentTime();
+						string timeString = DateUtils.CreateFriendlyTimeSpanString(timeUntilDestroy, false);
 						if (this.parent.entityType == EntityType.EntityType_Obstacle) 
 						{
 								baseText += "\n" + Lang.GetString("StructureEntityRemovedTime", new Dictionary<string, string>() { { "time", timeString } });
