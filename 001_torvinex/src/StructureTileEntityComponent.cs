@@ -635,8 +635,7 @@ public class StructureTileEntityComponent : TileEntityComponent
 	public void DoBoostBuilding()
 	{
 			int seconds = template.BoostTimeSecs;
-			DateTime boostFinish = ServerTime.GetInstance().GetCurrentTime().AddSeconds(seconds);
-			boostFinishTime = boostFinish;
+			boostFinishTime = ServerTime.GetInstance().GetCurrentTime().AddSeconds(seconds);
 	}
 
 	public TimeSpan GetActiveBoostRemaining()
