@@ -223,16 +223,16 @@ public abstract partial class Notification
 
     protected virtual Dictionary<string, string> GetTrackingParameters()
     {
-        var params1 = new Dictionary<string, string> {
+        var trackingParameters = new Dictionary<string, string> {
             {"scheduleEvent", template.scheduleEvent},
             {"notification", template.id}
         };
 
         if (!String.IsNullOrEmpty(template.splitTestId))
         {
-            params1["splitTest"] = template.splitTestId;
+            trackingParameters["splitTest"] = template.splitTestId;
         }
-        return params1;
+        return trackingParameters;
     }
 
     virtual protected DateTime getEventTime()
