@@ -149,7 +149,7 @@ public static class Notifications
                         BuildingTemplate targetTemplate = structComp.UpgradeTargetTemplate;
                         if(targetTemplate != null)
                         {
-                            string val = Lang.GetString("text_local_note_upgrade", new Dictionary<string, string>{
+                            string text = Lang.GetString("text_local_note_upgrade", new Dictionary<string, string>{
                                 {"item", Lang.GetString(targetTemplate.nameKey)},
                                 {"level", targetTemplate.level.ToString()}
                             });
@@ -157,7 +157,7 @@ public static class Notifications
 
                             parameters["target"] = targetTemplate.id;
                             parameters["event"] = "upgrade";
-                            scheduleLocalNotification((int)structComp.GetTimeRemainingToUpgrade().TotalSeconds, val, val, val, actionButton, parameters);
+                            scheduleLocalNotification((int)structComp.GetTimeRemainingToUpgrade().TotalSeconds, text, text, text, actionButton, parameters);
                         }
                     }
                     else if(structComp.UpgradeTargetType == UpgradeType.VARINAT)
@@ -165,7 +165,7 @@ public static class Notifications
                         EntityVariationTemplateWrapper targetVariant = structComp.GetUpgradeTargetVarient();
                         if(targetVariant != null)
                         {
-                            string val = Lang.GetString("text_local_note_upgrade", new Dictionary<string, string>{
+                            string text = Lang.GetString("text_local_note_upgrade", new Dictionary<string, string>{
                                 {"item", Lang.GetString(targetVariant.name)},
                                 {"level", targetVariant.level.ToString()}
                             });
@@ -173,7 +173,7 @@ public static class Notifications
 
                             parameters["target"] = targetVariant.id;
                             parameters["event"] = "switchVariant";
-                            scheduleLocalNotification((int)structComp.GetTimeRemainingToUpgrade().TotalSeconds, val, val, val, actionButton, parameters);
+                            scheduleLocalNotification((int)structComp.GetTimeRemainingToUpgrade().TotalSeconds, text, text, text, actionButton, parameters);
                         }
                     }
                 }
