@@ -453,12 +453,12 @@ public class TroopsTrainedNotification : Notification
 
         int availableSpace = GameManager.instance.profile.GetTroopCap() - GameManager.instance.profile.GetTroopCount();
         int spaceAt = 0;
-        int spaceSeconds = 0;
+        int spaceFilled = 0;
         for(int i = 0; i < completionTimes.Count; ++i)
         {
             // Despite its name this adds up troop space, not seconds.
-            spaceSeconds += completionTimes[i].troopSpace;
-            if(spaceSeconds <= availableSpace)
+            spaceFilled += completionTimes[i].troopSpace;
+            if(spaceFilled <= availableSpace)
             {
                 spaceAt = completionTimes[i].timeSeconds;
             }
