@@ -320,8 +320,7 @@ public class ShieldNotification : Notification
 
     protected override TimeSpan getEventOffset()
     {
-        TimeSpan remaining = GameManager.instance.profile.GetShieldRemaining();
-        return remaining;
+        return GameManager.instance.profile.GetShieldRemaining();
     }
 }
 
