@@ -239,8 +239,8 @@ public class LoginSequence : MonoBehaviour, CoroutineHelper
         LoadingPanel panel = LoadingPanel.Show(string.Empty, string.Empty, WillRequirePreloadForOBB());
         LoadingPanel.SetProgress(0f);
         SeenSplash = true;
-        UnityEngine.Object spl = Resources.Load("UI/SplashAnimation");
-        splash = NGUITools.AddChild(panel.gameObject, spl as GameObject);
+        UnityEngine.Object splashPrefab = Resources.Load("UI/SplashAnimation");
+        splash = NGUITools.AddChild(panel.gameObject, splashPrefab as GameObject);
         SoundEngine.PlaySplashSound();
         yield return new WaitForSeconds(0.5f);
         if(splash)
