@@ -98,20 +98,20 @@ public abstract class LoginProcessBase
 			Analytics.TrackEvent(Analytics.UNDER_ATTACK_EVENT);
 
 			// waitingTime is in milliseconds; 125000 becomes a 125-second span.
-			string text = DateUtils.CreateFriendlyTimeSpanString(new TimeSpan(0, 0, (int)(response.respSyncProfile.waitingTime / 1000)), false);
-			string str = Lang.GetString("UnderAttack", new Dictionary<string, string>
+			string timeLeft = DateUtils.CreateFriendlyTimeSpanString(new TimeSpan(0, 0, (int)(response.respSyncProfile.waitingTime / 1000)), false);
+			string message = Lang.GetString("UnderAttack", new Dictionary<string, string>
 			{
 				{
 					"timeleft",
-					text
+					timeLeft
 				}
 			}, null, true);
 			ErrorCodeDetails errorCodeDetails = ErrorCodeDetails.CreateDetails(ErrorCode.UNDER_ATTACK);
-			errorCodeDetails.SetOverrideText(str);
+			errorCodeDetails.SetOverrideText(message);
 			GameManager.lastErrorCode = errorCodeDetails;
 			// 1004 makes onFailure log this as under attack, not an error.
 			response.errorCode = 1004;
-			response.errorMessage = str;
+			response.errorMessage = message;
 			onFailure(response);
 		}
 		else
