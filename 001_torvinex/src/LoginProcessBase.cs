@@ -160,17 +160,17 @@ public abstract class LoginProcessBase
 		}
 
         PurchaseUtil.GetInstance().Init();
-		string text = playerState.profile.localeKey;
+		string localeKey = playerState.profile.localeKey;
 		// A locale sent by the server takes priority over the profile's localeKey.
 		if (respSyncProfile.locale != null)
 		{
 			Logger.LogCh("lang", "Got new locale from server. " + respSyncProfile.locale.localeKey + " " + respSyncProfile.locale.lang.Count);
 			Lang.SetLanguageUsingLocale(respSyncProfile.locale);
 		}
-		else if (!string.IsNullOrEmpty(text) && Lang.GetSelectedLocaleKey() != text)
+		else if (!string.IsNullOrEmpty(localeKey) && Lang.GetSelectedLocaleKey() != localeKey)
 		{
 			Logger.DebugCh("lang", "Server and local Locale did not match and server didn't send the localeTo. Something is not right... ");
-			Lang.SoftSetLanguageKey(text);
+			Lang.SoftSetLanguageKey(localeKey);
 		}
 		GameWorld gameWorld = new GameWorld(TileWorldMode.Canvas);
 		gameWorld.PopulateFromTransferObject(respSyncProfile.playerState, false);
