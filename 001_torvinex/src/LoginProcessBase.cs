@@ -110,7 +110,7 @@ public abstract class LoginProcessBase
 			errorCodeDetails.SetOverrideText(message);
 			GameManager.lastErrorCode = errorCodeDetails;
 			// 1004 makes onFailure log this as under attack, not an error.
-			response.errorCode = 1004;
+			response.errorCode = (int)ErrorCode.UNDER_ATTACK;
 			response.errorMessage = message;
 			onFailure(response);
 		}
@@ -320,7 +320,7 @@ public abstract class LoginProcessBase
 		RemoveLoadingPanel();
 		if (baseResponse != null)
 		{
-			if (baseResponse.errorCode != 1004)
+			if (baseResponse.errorCode != (int)ErrorCode.UNDER_ATTACK)
 			{
 				Logger.ErrorCh("comms", ErrorCode.RPC_ERROR_LOGIN, "Log in error response with error code: " + baseResponse.errorCode + " " + baseResponse.errorMessage + " and status: " + baseResponse.status);
 			}
