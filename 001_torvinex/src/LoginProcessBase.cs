@@ -335,7 +335,7 @@ public abstract class LoginProcessBase
 		}
 		if (GameManager.lastErrorCode == null)
 		{
-			if (baseResponse != null && (int)baseResponse.status == 404)
+			if (baseResponse != null && baseResponse.status == ReqRepStatus.NOT_FOUND)
 			{
 				Logger.ErrorCh("comms", ErrorCode.NOT_FOUND, "User Identity Not Found");
 				GameManager.lastErrorCode = ErrorCodeDetails.CreateDetails(ErrorCode.NOT_FOUND);
