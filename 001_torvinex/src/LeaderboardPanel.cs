@@ -126,8 +126,8 @@ public class LeaderboardPanel : GameUiPanel
 		{
 			prefabPath = "UI/LeaderboardPanelConquest";
 		}
-		GameObject gameObject = RootUI.QueuePanelOnRoot(prefabPath).gameObject;
-		LeaderboardPanel component = gameObject.GetComponent<LeaderboardPanel>();
+		GameObject panelObject = RootUI.QueuePanelOnRoot(prefabPath).gameObject;
+		LeaderboardPanel component = panelObject.GetComponent<LeaderboardPanel>();
 		component.onClosed = closeCallback;
 		component.GoToTab((component.ValidPanel(startPanel) ? startPanel : LeaderboardSelection.Players));
 	}
@@ -140,9 +140,9 @@ public class LeaderboardPanel : GameUiPanel
 		}
 		if (clanTournamentPanelPrefab != null)
 		{
-			GameObject gameObject = NGUITools.AddChild(base.gameObject, clanTournamentPanelPrefab);
-			gameObject.name = "ClanTournamentPanel";
-			ClanTournamentPanel = gameObject.GetComponent<ClanTournamentLeaderboard>();
+			GameObject tournamentPanelObject = NGUITools.AddChild(base.gameObject, clanTournamentPanelPrefab);
+			tournamentPanelObject.name = "ClanTournamentPanel";
+			ClanTournamentPanel = tournamentPanelObject.GetComponent<ClanTournamentLeaderboard>();
 		}
 		ContestHelper.OnStatusUpdate += SetContestButtonStatus;
 	}
@@ -867,14 +867,14 @@ public class LeaderboardPanel : GameUiPanel
 
 	private void AddFriend(CombinedProfile profile, int rank, bool self)
 	{
-		GameObject gameObject;
+		GameObject friendRow;
 		if (self)
 		{
 			if (selfFriendPrefab == null)
 			{
 				selfFriendPrefab = (Resources.Load("UI/LeaderboardItemFriendHighlighted") as GameObject);
 			}
-			gameObject = NGUITools.AddChild(friendTable, selfFriendPrefab);
+			friendRow = NGUITools.AddChild(friendTable, selfFriendPrefab);
 		}
 		else
 		{
@@ -882,22 +882,22 @@ public class LeaderboardPanel : GameUiPanel
 			{
 				friendPrefab = (Resources.Load("UI/LeaderboardItemFriend") as GameObject);
 			}
-			gameObject = NGUITools.AddChild(friendTable, friendPrefab);
+			friendRow = NGUITools.AddChild(friendTable, friendPrefab);
 		}
 		// AddFriends always starts rank at 1, so the "Player" name is never used on that path.
 		// Names are zero-padded, for example rank 7 becomes "00007", so the sorted UIGrid orders
 		// them by rank.
 		if (rank == 0)
 		{
-			gameObject.name = "Player";
+			friendRow.name = "Player";
 		}
 		else
 		{
-			gameObject.name = rank.ToString("00000");
+			friendRow.name = rank.ToString("00000");
 		}
-		LeaderboardFriendItem component = gameObject.GetComponent<LeaderboardFriendItem>();
+		LeaderboardFriendItem component = friendRow.GetComponent<LeaderboardFriendItem>();
 		component.SetFriend(profile, rank);
-		SetListIndex(gameObject, rank);
+		SetListIndex(friendRow, rank);
 	}
 
 	private void SetListIndex(GameObject go, int index)
