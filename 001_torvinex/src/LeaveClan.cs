@@ -16,7 +16,6 @@ public class LeaveClan : RpcCommand
 	{
 		var req = new ReqLeaveClan();
 		req.clanId = clanId;
-		var baseReq = new BaseReq { type = ReqRepType.REQ_LEAVE_CLAN, reqLeaveClan = req };
-		return baseReq;
+		return new BaseReq { type = ReqRepType.REQ_LEAVE_CLAN, reqLeaveClan = req };
 	}
 }
