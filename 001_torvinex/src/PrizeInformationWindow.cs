@@ -205,8 +205,7 @@ public class PrizeInformationWindow : GameUiPanel
 		// "D9" pads to nine digits, for example 3 becomes "prizeItem000000003". Name sorting then
 		// matches numeric order.
 		newPrizeGO.name = "prizeItem" + (prizeCount++).ToString("D9");
-		ClanTournamentPrizeItem newPrizeItem = newPrizeGO.GetComponent<ClanTournamentPrizeItem>();
-		return newPrizeItem;
+		return newPrizeGO.GetComponent<ClanTournamentPrizeItem>();
 	}
 
 	void AddCostPrizeItem(ref int prizeCount, Cost cost)
