@@ -98,20 +98,20 @@ public abstract class LoginProcessBase
 			Analytics.TrackEvent(Analytics.UNDER_ATTACK_EVENT);
 
 			// waitingTime is in milliseconds; 125000 becomes a 125-second span.
-			string text = DateUtils.CreateFriendlyTimeSpanString(new TimeSpan(0, 0, (int)(response.respSyncProfile.waitingTime / 1000)), false);
-			string str = Lang.GetString("UnderAttack", new Dictionary<string, string>
+			string timeLeft = DateUtils.CreateFriendlyTimeSpanString(new TimeSpan(0, 0, (int)(response.respSyncProfile.waitingTime / 1000)), false);
+			string message = Lang.GetString("UnderAttack", new Dictionary<string, string>
 			{
 				{
 					"timeleft",
-					text
+					timeLeft
 				}
 			}, null, true);
 			ErrorCodeDetails errorCodeDetails = ErrorCodeDetails.CreateDetails(ErrorCode.UNDER_ATTACK);
-			errorCodeDetails.SetOverrideText(str);
+			errorCodeDetails.SetOverrideText(message);
 			GameManager.lastErrorCode = errorCodeDetails;
 			// 1004 makes onFailure log this as under attack, not an error.
-			response.errorCode = 1004;
-			response.errorMessage = str;
+			response.errorCode = (int)ErrorCode.UNDER_ATTACK;
+			response.errorMessage = message;
 			onFailure(response);
 		}
 		else
@@ -143,13 +143,12 @@ public abstract class LoginProcessBase
 			DateTime now = DateTime.Now;
 			// The server config is base64 text holding compressed protobuf; the decompressed bytes
 			// are both parsed and cached.
-			byte[] array = Compression.Decompress(Convert.FromBase64String(respSyncProfile.gameContent.rawGameConfig));
-			GameConfigTo transferObject = new com.torvinex.network.ProtobufExternalizer(new PersistenceSerializer()).Parse<GameConfigTo>(array);
+			byte[] configBytes = Compression.Decompress(Convert.FromBase64String(respSyncProfile.gameContent.rawGameConfig));
+			GameConfigTo transferObject = new com.torvinex.network.ProtobufExternalizer(new PersistenceSerializer()).Parse<GameConfigTo>(configBytes);
 			GameConfig config = new GameConfig(transferObject);
 			GameManager.instance.SetGameConfig(config);
-			GameManager.instance.CacheGameConfigToLocal(array);
-			DateTime now2 = DateTime.Now;
-			Logger.DebugCh("comms", "Reloading config took", (int)(now2 - now).TotalMilliseconds);
+			GameManager.instance.CacheGameConfigToLocal(configBytes);
+			Logger.DebugCh("comms", "Reloading config took", (int)(DateTime.Now - now).TotalMilliseconds);
 		}
 		else
 		{
@@ -161,17 +160,17 @@ public abstract class LoginProcessBase
 		}
 
         PurchaseUtil.GetInstance().Init();
-		string text = playerState.profile.localeKey;
+		string localeKey = playerState.profile.localeKey;
 		// A locale sent by the server takes priority over the profile's localeKey.
 		if (respSyncProfile.locale != null)
 		{
 			Logger.LogCh("lang", "Got new locale from server. " + respSyncProfile.locale.localeKey + " " + respSyncProfile.locale.lang.Count);
 			Lang.SetLanguageUsingLocale(respSyncProfile.locale);
 		}
-		else if (!string.IsNullOrEmpty(text) && Lang.GetSelectedLocaleKey() != text)
+		else if (!string.IsNullOrEmpty(localeKey) && Lang.GetSelectedLocaleKey() != localeKey)
 		{
 			Logger.DebugCh("lang", "Server and local Locale did not match and server didn't send the localeTo. Something is not right... ");
-			Lang.SoftSetLanguageKey(text);
+			Lang.SoftSetLanguageKey(localeKey);
 		}
 		GameWorld gameWorld = new GameWorld(TileWorldMode.Canvas);
 		gameWorld.PopulateFromTransferObject(respSyncProfile.playerState, false);
@@ -231,8 +230,7 @@ public abstract class LoginProcessBase
 		UserProfile profile = GameManager.instance.profile;
 		foreach (NodeTemplate node in GameManager.instance.gameConfig.nodes)
 		{
-			bool flag = profile.NodeProgression.HasCompletedNode(node.id);
-			if (!flag)
+			if (!profile.NodeProgression.HasCompletedNode(node.id))
 			{
 				continue;
 			}
@@ -322,7 +320,7 @@ public abstract class LoginProcessBase
 		RemoveLoadingPanel();
 		if (baseResponse != null)
 		{
-			if (baseResponse.errorCode != 1004)
+			if (baseResponse.errorCode != (int)ErrorCode.UNDER_ATTACK)
 			{
 				Logger.ErrorCh("comms", ErrorCode.RPC_ERROR_LOGIN, "Log in error response with error code: " + baseResponse.errorCode + " " + baseResponse.errorMessage + " and status: " + baseResponse.status);
 			}
@@ -337,7 +335,7 @@ public abstract class LoginProcessBase
 		}
 		if (GameManager.lastErrorCode == null)
 		{
-			if (baseResponse != null && (int)baseResponse.status == 404)
+			if (baseResponse != null && baseResponse.status == ReqRepStatus.NOT_FOUND)
 			{
 				Logger.ErrorCh("comms", ErrorCode.NOT_FOUND, "User Identity Not Found");
 				GameManager.lastErrorCode = ErrorCodeDetails.CreateDetails(ErrorCode.NOT_FOUND);

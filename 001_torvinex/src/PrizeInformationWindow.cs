@@ -192,9 +192,9 @@ public class PrizeInformationWindow : GameUiPanel
 
 			if(prizePanel != null)
 			{
-				Vector4 shopClipRange = prizePanel.clipRange;
-				shopClipRange.w = newBGHeight - calculatedY;
-				prizePanel.clipRange = shopClipRange;
+				Vector4 prizeClipRange = prizePanel.clipRange;
+				prizeClipRange.w = newBGHeight - calculatedY;
+				prizePanel.clipRange = prizeClipRange;
 			}
 		}
 	}
@@ -205,8 +205,7 @@ public class PrizeInformationWindow : GameUiPanel
 		// "D9" pads to nine digits, for example 3 becomes "prizeItem000000003". Name sorting then
 		// matches numeric order.
 		newPrizeGO.name = "prizeItem" + (prizeCount++).ToString("D9");
-		ClanTournamentPrizeItem newPrizeItem = newPrizeGO.GetComponent<ClanTournamentPrizeItem>();
-		return newPrizeItem;
+		return newPrizeGO.GetComponent<ClanTournamentPrizeItem>();
 	}
 
 	void AddCostPrizeItem(ref int prizeCount, Cost cost)

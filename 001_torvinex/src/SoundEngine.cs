@@ -172,11 +172,11 @@ public class SoundEngine
 			string assetName = location.ToString()+"Audio";
 			Logger.InfoCh("Audio","LOAD: audio/"+assetName);
 			try {
-				var obj1a = AssetBundleManager.Instance.GetResourceLoader().Load<GameObject>("audio/" + assetName);
-				var obj1 = GameObject.Instantiate(obj1a) as GameObject;
-				if(obj1 != null)
+				var audioPrefab = AssetBundleManager.Instance.GetResourceLoader().Load<GameObject>("audio/" + assetName);
+				var audioObject = GameObject.Instantiate(audioPrefab) as GameObject;
+				if(audioObject != null)
 				{
-					Fabric.FabricManager.Instance.LoadAsset(obj1, "Audio_LOADED");
+					Fabric.FabricManager.Instance.LoadAsset(audioObject, "Audio_LOADED");
 				}
 				// Streamed content, if present, is loaded in addition to the packaged asset, not
 				// instead of it.
@@ -261,14 +261,14 @@ public class SoundEngine
 			// retried.
 			loadedMusic.Add(music);
 			Logger.InfoCh("asset","LOAD MUSIC: audio/" + music);
-			var wasteMusic = AssetBundleManager.Instance.GetResourceLoader().Load<GameObject>("audio/" + music);
-			if(!wasteMusic)
+			var musicPrefab = AssetBundleManager.Instance.GetResourceLoader().Load<GameObject>("audio/" + music);
+			if(!musicPrefab)
 			{
 				Logger.WarnCh("asset","FAILED TO LOAD MUSIC: " + music);
 				return;
 			}
 			
-			var newMusic = GameObject.Instantiate(wasteMusic) as GameObject;
+			var newMusic = GameObject.Instantiate(musicPrefab) as GameObject;
 			Fabric.FabricManager.Instance.LoadAsset(newMusic, "Audio_LOADED");
 			
 			if(StreamingContentLoader.Instance.IsLoaded(music))
