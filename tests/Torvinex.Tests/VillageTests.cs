@@ -114,6 +114,8 @@ public class VillageTests
 		Assert.Equal(Profile.GetResource(ResourceTypes.Premium), Amount(audit.resourcesAfter, ResourceTypeTO.CURRENCY3));
 		Assert.Equal(liquid - 250, Amount(Account.Profile.resources, ResourceTypeTO.CURRENCY2));
 		Assert.Contains(Account.state.world.buildings, b => b.id == built.GetId() && b.refID == "camp1");
+		// The camp is finished here, so its timer sends no audit during a later test.
+		FinishConstructions();
 	}
 
 	[Fact]
