@@ -269,21 +269,14 @@ public class FacebookHandler
 				clideList.Add(fbclide.clide);
 			}
 		}
-		// When no friend has a clide the chain stops here, and waiting callbacks receive an empty
-		// list.
+		// When no friend has a clide the chain stops here and is answered as an empty friends
+		// reply, so waiting callbacks receive an empty list.
 		if (clideList.Count > 0) {
 			new GetFriendsCommand(clideList){onSuccess = OnGotFriends}.execute();
 		}
 		else
 		{
-			cachedProfiles = new CombinedProfileList();
-			cachedProfiles.profiles = new List<CombinedProfile>();
-			if(activeCallback != null)
-			{
-				activeCallback(cachedProfiles.profiles);
-				activeCallback = null;
-			}
-			SaveCachedProfilesLocally();
+			OnGotFriends(new BaseResp { respGetFriends = new RespGetFriends() });
 		}
 	}
 
